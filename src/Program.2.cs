@@ -23,17 +23,17 @@ namespace serviceVehicle
                 string idPP = myReader["idPP"].ToString();
                 string idRN = myReader["id_rn"].ToString();
                 double total = 0;
-                MigraDoc.DocumentObjectModel.Document document = new MigraDoc.DocumentObjectModel.Document();
-                document.DefaultPageSetup.PageFormat = MigraDoc.DocumentObjectModel.PageFormat.A4;
-                document.DefaultPageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Portrait;
+                MigraDocCore.DocumentObjectModel.Document document = new MigraDocCore.DocumentObjectModel.Document();
+                document.DefaultPageSetup.PageFormat = MigraDocCore.DocumentObjectModel.PageFormat.A4;
+                document.DefaultPageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Portrait;
                 document.DefaultPageSetup.TopMargin = "4.9cm";
                 document.DefaultPageSetup.LeftMargin = "0.5cm";
                 document.DefaultPageSetup.RightMargin = "0.5cm";
                 document.DefaultPageSetup.BottomMargin = "1.2cm";
                 document.DefaultPageSetup.FooterDistance = "0.7cm";
-                MigraDoc.DocumentObjectModel.Section section = document.AddSection();
-                MigraDoc.DocumentObjectModel.Paragraph paragraph3 = section.Footers.Primary.AddParagraph();
-                paragraph3.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Center;
+                MigraDocCore.DocumentObjectModel.Section section = document.AddSection();
+                MigraDocCore.DocumentObjectModel.Paragraph paragraph3 = section.Footers.Primary.AddParagraph();
+                paragraph3.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Center;
                 paragraph3.Format.Font.Size = 7;
                 paragraph3.AddText("Power by service * http://service.example/ * EMail:info@service.example  ");
                 paragraph3.AddLineBreak();
@@ -45,21 +45,21 @@ namespace serviceVehicle
                 if (__printHeader == "Y" || isEmail)
                 {
                     document.DefaultPageSetup.TopMargin = "1cm";
-                    MigraDoc.DocumentObjectModel.Tables.Table header = section.AddTable();
+                    MigraDocCore.DocumentObjectModel.Tables.Table header = section.AddTable();
                     header.Format.Font.Name = "Blogger Sans";
                     header.Borders.Width = 0;
                     header.Borders.Left.Width = 0;
                     header.Borders.Right.Width = 0;
                     header.Rows.LeftIndent = 0;
                     header.Borders.Bottom.Width = 0;
-                    MigraDoc.DocumentObjectModel.Tables.Column headerColumn = header.AddColumn("20.0cm");
-                    headerColumn.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Center;
-                    MigraDoc.DocumentObjectModel.Tables.Row row = header.AddRow();
-                    MigraDoc.DocumentObjectModel.Shapes.Image image = row.Cells[0].Elements.AddImage(System.IO.Directory.GetCurrentDirectory() + "\\header.jpg");
+                    MigraDocCore.DocumentObjectModel.Tables.Column headerColumn = header.AddColumn("20.0cm");
+                    headerColumn.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Center;
+                    MigraDocCore.DocumentObjectModel.Tables.Row row = header.AddRow();
+                    MigraDocCore.DocumentObjectModel.Shapes.Image image = row.Cells[0].Elements.AddImage(MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.FromFile(System.IO.Path.Combine(System.IO.Directory.GetCurrentDirectory(), "header.jpg")));
 
                     row = header.AddRow();
                 }
-                MigraDoc.DocumentObjectModel.Tables.Table colHead = section.AddTable();
+                MigraDocCore.DocumentObjectModel.Tables.Table colHead = section.AddTable();
                 colHead.Format.Font.Name = "Blogger Sans";
                 colHead.Borders.Width = 0;
                 colHead.Borders.Left.Width = 0;
@@ -67,18 +67,18 @@ namespace serviceVehicle
                 colHead.Rows.LeftIndent = 0;
                 colHead.Borders.Bottom.Width = 0;
 
-                MigraDoc.DocumentObjectModel.Tables.Column column2 = colHead.AddColumn("10.0cm");
-                column2.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Left;
+                MigraDocCore.DocumentObjectModel.Tables.Column column2 = colHead.AddColumn("10.0cm");
+                column2.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Left;
 
                 column2 = colHead.AddColumn("10cm");
-                column2.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Left;
+                column2.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Left;
 
 
 
                 paragraph3 = section.AddParagraph();
                 paragraph3.Format.SpaceBefore = "0.2cm";
 
-                MigraDoc.DocumentObjectModel.Tables.Table table = section.AddTable();
+                MigraDocCore.DocumentObjectModel.Tables.Table table = section.AddTable();
                 table.Style = "Table";
                 table.Format.Font.Size = fonSizePrn + 1;
                 table.Format.Font.Name = "Blogger Sans";
@@ -86,11 +86,11 @@ namespace serviceVehicle
 
                 table.Rows.LeftIndent = 0;
 
-                MigraDoc.DocumentObjectModel.Tables.Column column = table.AddColumn("10.0cm");
-                column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Left;
+                MigraDocCore.DocumentObjectModel.Tables.Column column = table.AddColumn("10.0cm");
+                column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Left;
 
                 column = table.AddColumn("10.0cm");
-                column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Left;
+                column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Left;
                 column.LeftPadding = "0.8cm";
                 string opis = "";
                 string opis2 = "";
@@ -178,18 +178,18 @@ namespace serviceVehicle
                 poslovni += "\r\n" + myReader["adresa"].ToString();
                 poslovni += "\r\n" + myReader["PTT"].ToString() + " " + myReader["NazivMesta"].ToString();
                 poslovni += "\r\n \r\n";
-                MigraDoc.DocumentObjectModel.Tables.Row row1 = table.AddRow();
+                MigraDocCore.DocumentObjectModel.Tables.Row row1 = table.AddRow();
                 row1.Cells[0].AddParagraph(p);
-                MigraDoc.DocumentObjectModel.Border border;
+                MigraDocCore.DocumentObjectModel.Border border;
 
                 border = row1.Cells[1].Borders.Top;
                 border.Width = 0.2;
-                border.Color = MigraDoc.DocumentObjectModel.Colors.Black;
-                border.Style = MigraDoc.DocumentObjectModel.BorderStyle.Single;
+                border.Color = MigraDocCore.DocumentObjectModel.Colors.Black;
+                border.Style = MigraDocCore.DocumentObjectModel.BorderStyle.Single;
                 border = row1.Cells[1].Borders.Bottom;
                 border.Width = 0.2;
-                border.Color = MigraDoc.DocumentObjectModel.Colors.Black;
-                border.Style = MigraDoc.DocumentObjectModel.BorderStyle.Single;
+                border.Color = MigraDocCore.DocumentObjectModel.Colors.Black;
+                border.Style = MigraDocCore.DocumentObjectModel.BorderStyle.Single;
                 row1.Cells[1].AddParagraph(poslovni);
 
                 paragraph3 = section.AddParagraph();
@@ -205,11 +205,11 @@ namespace serviceVehicle
                 paragraph3 = section.AddParagraph();
                 paragraph3.AddLineBreak();
                 paragraph3.AddLineBreak();
-                MigraDoc.DocumentObjectModel.Tables.Table table2 = section.AddTable();
+                MigraDocCore.DocumentObjectModel.Tables.Table table2 = section.AddTable();
                 table2.Style = "Table";
                 table2.Format.Font.Size = fonSizePrn - 1;
                 table2.Format.Font.Name = "Blogger Sans";
-                table.Borders.Color = MigraDoc.DocumentObjectModel.Colors.Black;
+                table.Borders.Color = MigraDocCore.DocumentObjectModel.Colors.Black;
                 table2.Borders.Width = 0.2;
                 table2.Borders.Left.Width = 0.2;
                 table2.Borders.Right.Width = 0.2;
@@ -217,38 +217,38 @@ namespace serviceVehicle
 
 
                 column = table2.AddColumn("0.8cm");
-                column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Left;
+                column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Left;
 
                 column = table2.AddColumn("1.0cm");
-                column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Left;
+                column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Left;
 
                 column = table2.AddColumn("4.7cm");
-                column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Left;
+                column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Left;
 
                 column = table2.AddColumn("1.0cm");
-                column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Left;
+                column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Left;
 
                 column = table2.AddColumn("1.5cm");
-                column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
 
                 column = table2.AddColumn("2.0cm");
-                column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
 
                 column = table2.AddColumn("0.8cm");
-                column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
 
                 column = table2.AddColumn("1.0cm");
-                column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
 
                 column = table2.AddColumn("2.0cm");
-                column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                 column = table2.AddColumn("2.2cm");
-                column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                 column = table2.AddColumn("3.0cm");
-                column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                 row1 = table2.AddRow();
                 row1.HeadingFormat = true;
-                row1.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Center;
+                row1.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Center;
                 row1.Format.Font.Bold = true;
                 row1.Cells[0].AddParagraph("RB");
                 row1.Cells[1].AddParagraph("Šifra");
@@ -333,7 +333,7 @@ namespace serviceVehicle
                 double pOs = 0;
                 double pdv = 0;
 
-                MigraDoc.DocumentObjectModel.Tables.Table table3 = section.AddTable();
+                MigraDocCore.DocumentObjectModel.Tables.Table table3 = section.AddTable();
                 table3.Format.Font.Name = "Blogger Sans";
                 table3.Borders.Width = 0;
                 table3.Borders.Left.Width = 0;
@@ -343,13 +343,13 @@ namespace serviceVehicle
 
 
                 column = table3.AddColumn("10.0cm");
-                column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Left;
+                column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Left;
 
                 column = table3.AddColumn("6cm");
-                column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Left;
+                column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Left;
 
                 column = table3.AddColumn("4cm");
-                column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
 
 
                 row1 = table3.AddRow();
@@ -433,17 +433,17 @@ namespace serviceVehicle
                     paragraph3.Format.SpaceBefore = "0.8cm";
                     paragraph3.Format.Font.Name = "Blogger Sans";
 
-                    paragraph3.AddFormattedText("Manifestacija kvara na prijemu: ", MigraDoc.DocumentObjectModel.TextFormat.Bold);
-                    paragraph3.AddFormattedText(man, MigraDoc.DocumentObjectModel.TextFormat.NotBold);
+                    paragraph3.AddFormattedText("Manifestacija kvara na prijemu: ", MigraDocCore.DocumentObjectModel.TextFormat.Bold);
+                    paragraph3.AddFormattedText(man, MigraDocCore.DocumentObjectModel.TextFormat.NotBold);
 
                     paragraph3 = section.AddParagraph();
                     paragraph3.Format.Font.Name = "Blogger Sans";
-                    paragraph3.AddFormattedText("Posebna napomena na prijemu: ", MigraDoc.DocumentObjectModel.TextFormat.Bold);
+                    paragraph3.AddFormattedText("Posebna napomena na prijemu: ", MigraDocCore.DocumentObjectModel.TextFormat.Bold);
                     paragraph3.AddFormattedText(manKvar);
 
                     paragraph3 = section.AddParagraph();
                     paragraph3.Format.Font.Name = "Blogger Sans";
-                    paragraph3.AddFormattedText("Opis intervencije: ", MigraDoc.DocumentObjectModel.TextFormat.Bold);
+                    paragraph3.AddFormattedText("Opis intervencije: ", MigraDocCore.DocumentObjectModel.TextFormat.Bold);
                     paragraph3.AddFormattedText("Opis intervencije: " + intervencija);
 
                     paragraph3 = section.AddParagraph();
@@ -513,7 +513,7 @@ namespace serviceVehicle
 
                 }
 
-                MigraDoc.DocumentObjectModel.Tables.Table table4 = section.AddTable();
+                MigraDocCore.DocumentObjectModel.Tables.Table table4 = section.AddTable();
                 table4.Format.Font.Name = "Blogger Sans";
                 table4.Format.Font.Size = "8";
                 table4.Borders.Width = 0;
@@ -523,11 +523,11 @@ namespace serviceVehicle
                 table4.Borders.Bottom.Width = 0;
 
                 column = table4.AddColumn("5.0cm");
-                column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Center;
+                column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Center;
                 column = table4.AddColumn("10cm");
-                column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Center;
+                column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Center;
                 column = table4.AddColumn("5cm");
-                column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Center;
+                column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Center;
 
 
 
@@ -544,9 +544,8 @@ namespace serviceVehicle
                 myReader.Close();
                 document.UseCmykColor = true;
                 const bool unicode = true;
-                const PdfSharp.Pdf.PdfFontEmbedding embedding = PdfSharp.Pdf.PdfFontEmbedding.Default;
 
-                var pdfRenderer = new MigraDoc.Rendering.PdfDocumentRenderer(unicode, embedding);
+                var pdfRenderer = new MigraDocCore.Rendering.PdfDocumentRenderer(unicode);
                 pdfRenderer.Document = document;
                 pdfRenderer.RenderDocument();
                 pdfRenderer.Save(tmpFolder + fileName);

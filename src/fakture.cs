@@ -3,16 +3,12 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using iTextSharp.text;
-using iTextSharp.text.pdf;
-using Syncfusion.Windows.Forms.Tools;
 
 using MySql.Data;
 using MySql.Data.MySqlClient;
-using PdfSharp.Pdf;
+using PdfSharpCore.Pdf;
 using System.Linq;
 using MetroFramework;
-using MetroFramework.Forms;
 using MetroFramework.Controls;
 
 namespace serviceVehicle

@@ -4,11 +4,11 @@ using System.Linq;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using System.Diagnostics;
-using MigraDoc.Rendering;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.DocumentObjectModel;
-using Document = MigraDoc.DocumentObjectModel.Document;
-using Table = MigraDoc.DocumentObjectModel.Tables.Table;
+using MigraDocCore.Rendering;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using Document = MigraDocCore.DocumentObjectModel.Document;
+using Table = MigraDocCore.DocumentObjectModel.Tables.Table;
 using ComponentFactory.Krypton.Toolkit;
 
 namespace serviceVehicle
@@ -54,10 +54,10 @@ namespace serviceVehicle
                     if (ok)
                     {
 
-                        MigraDoc.DocumentObjectModel.Document doc = new MigraDoc.DocumentObjectModel.Document();
+                        MigraDocCore.DocumentObjectModel.Document doc = new MigraDocCore.DocumentObjectModel.Document();
 
-                        doc.DefaultPageSetup.PageFormat = MigraDoc.DocumentObjectModel.PageFormat.A4;
-                        doc.DefaultPageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Portrait;
+                        doc.DefaultPageSetup.PageFormat = MigraDocCore.DocumentObjectModel.PageFormat.A4;
+                        doc.DefaultPageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Portrait;
                         doc.DefaultPageSetup.TopMargin = "1.5cm";
                         doc.DefaultPageSetup.LeftMargin = "0.8cm";
                         doc.DefaultPageSetup.RightMargin = "0.8cm";
@@ -133,7 +133,7 @@ namespace serviceVehicle
                         par.AddLineBreak();
 
                         //--------------------- Tabela zaglavlje -----------------------
-                        MigraDoc.DocumentObjectModel.Tables.Table table = sec.AddTable();
+                        MigraDocCore.DocumentObjectModel.Tables.Table table = sec.AddTable();
                         table.Style = "Table";
                         table.Format.Font.Name = "Blogger Sans";
                         table.Format.Font.Size = Unit.FromPoint(9);
@@ -142,36 +142,36 @@ namespace serviceVehicle
                         table.Borders.Right.Width = 0.1;
                         table.Rows.LeftIndent = 0;
 
-                        MigraDoc.DocumentObjectModel.Tables.Column col = table.AddColumn("0.7cm");
-                        col.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Left;
+                        MigraDocCore.DocumentObjectModel.Tables.Column col = table.AddColumn("0.7cm");
+                        col.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Left;
                         col = table.AddColumn("5cm");
-                        col.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Left;
+                        col.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Left;
                         col = table.AddColumn("1.6cm");
-                        col.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        col.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         col = table.AddColumn("1.8cm");
-                        col.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        col.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         col = table.AddColumn("1.4cm");
-                        col.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
-                        col.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        col.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
+                        col.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         col = table.AddColumn("1.5cm");
-                        col.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        col.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         col = table.AddColumn("1.5cm");
-                        col.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        col.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         col = table.AddColumn("1.5cm");
-                        col.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        col.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         col = table.AddColumn("1.5cm");
-                        col.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        col.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         col = table.AddColumn("1.5cm");
-                        col.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        col.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         col = table.AddColumn("1.5cm");
-                        col.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        col.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         Row row = table.AddRow();
 
                         //---------- KRAJ Tabela zaglavlje -------------------------
 
 
                         row.HeadingFormat = true;
-                        row.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Center;
+                        row.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Center;
                         row.Format.Font.Bold = true;
 
                         row.Cells[0].AddParagraph("RB");
@@ -189,7 +189,7 @@ namespace serviceVehicle
 
                         row = table.AddRow();
                         row.HeadingFormat = true;
-                        row.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Center;
+                        row.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Center;
                         row.Format.Font.Bold = true;
 
                         row.Cells[0].AddParagraph("1.");

@@ -4,11 +4,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using MetroFramework;
-using AutoUpdaterDotNET;
 using System.Drawing.Printing;
-using MetroFramework.Forms;
-using OfficeOpenXml;
-using OfficeOpenXml.Style;
 
 namespace serviceVehicle
 {

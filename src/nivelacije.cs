@@ -7,13 +7,12 @@ using System.Text;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using System.Diagnostics;
-using GenCode128;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
-using PdfSharp.Pdf;
-using PdfSharp.Pdf.IO;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
+using PdfSharpCore.Pdf;
+using PdfSharpCore.Pdf.IO;
 using System.Linq;
 using ComponentFactory.Krypton.Toolkit;
 
@@ -880,7 +879,7 @@ namespace serviceVehicle
                             Document MyMigraDoc = new Document();
 
                             MyMigraDoc.DefaultPageSetup.PageFormat = PageFormat.A4;
-                            MyMigraDoc.DefaultPageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Portrait;
+                            MyMigraDoc.DefaultPageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Portrait;
 
                             MyMigraDoc.DefaultPageSetup.TopMargin = "1.5cm";
                             MyMigraDoc.DefaultPageSetup.LeftMargin = "0.8cm";
@@ -931,7 +930,7 @@ namespace serviceVehicle
                             paraProF.AddLineBreak();
                             paraProF.AddLineBreak();
 
-                            MigraDoc.DocumentObjectModel.Tables.Table table4 = sectProf.AddTable();
+                            MigraDocCore.DocumentObjectModel.Tables.Table table4 = sectProf.AddTable();
                             table4.Style = "Table";
                             table4.Format.Font.Size = 9;
                             table4.Borders.Width = 0.1;
@@ -960,7 +959,7 @@ namespace serviceVehicle
                             collum = table4.AddColumn("2.3cm");
                             collum.Format.Alignment = ParagraphAlignment.Right;
 
-                            MigraDoc.DocumentObjectModel.Tables.Row row4 = table4.AddRow();
+                            MigraDocCore.DocumentObjectModel.Tables.Row row4 = table4.AddRow();
                             row4.HeadingFormat = true;
                             row4.Format.Alignment = ParagraphAlignment.Center;
                             row4.Format.Font.Bold = true;
@@ -1024,7 +1023,7 @@ namespace serviceVehicle
                             paraProF.Format.Font.Size = 10;
                             paraProF.Format.SpaceBefore = "0.4cm";
                             //ovde su podpisi 
-                            MigraDoc.DocumentObjectModel.Tables.Table table5 = sectProf.AddTable();
+                            MigraDocCore.DocumentObjectModel.Tables.Table table5 = sectProf.AddTable();
                             table5.Style = "footer";
 
                             table5.Format.Font.Size = 9;
@@ -1043,7 +1042,7 @@ namespace serviceVehicle
                             collum = table5.AddColumn("4.5cm");
                             collum.Format.Alignment = ParagraphAlignment.Right;
 
-                            MigraDoc.DocumentObjectModel.Tables.Row rowFT = table5.AddRow();
+                            MigraDocCore.DocumentObjectModel.Tables.Row rowFT = table5.AddRow();
                             rowFT.HeadingFormat = true;
                             rowFT.Format.Alignment = ParagraphAlignment.Center;
                             rowFT.Format.Font.Bold = false;
@@ -1055,8 +1054,7 @@ namespace serviceVehicle
 
                             MyMigraDoc.UseCmykColor = true;
                             const bool unicode = true;
-                            const PdfFontEmbedding embedding = PdfFontEmbedding.Default;
-                            PdfDocumentRenderer PdfWriter = new PdfDocumentRenderer(unicode, embedding);
+                            PdfDocumentRenderer PdfWriter = new PdfDocumentRenderer(unicode);
                             PdfWriter.Document = MyMigraDoc;
                             PdfWriter.RenderDocument();
                             PdfWriter.Save(tmpFolder + oo);

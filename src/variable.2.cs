@@ -1,9 +1,9 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
 using MySql.Data.MySqlClient;
-using PdfSharp.Pdf;
+using PdfSharpCore.Pdf;
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -62,7 +62,7 @@ namespace serviceVehicle
                 Row rowx = tablee.AddRow();
                 if (__printHeader == "Y")
                 {
-                    Image image2 = rowx.Cells[0].Elements.AddImage(Directory.GetCurrentDirectory() + "\\header.jpg");
+                    Image image2 = rowx.Cells[0].Elements.AddImage(MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.FromFile(System.IO.Path.Combine(System.IO.Directory.GetCurrentDirectory(), "header.jpg")));
                     rowx = tablee.AddRow();
                 }
 
@@ -226,9 +226,8 @@ namespace serviceVehicle
                 // Create a renderer for PDF that uses Unicode font encoding
                 document.UseCmykColor = true;
                 const bool unicode = true;
-                const PdfFontEmbedding embedding = PdfFontEmbedding.Default;
                 //// Set up the document and render it
-                PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(unicode, embedding);
+                PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(unicode);
                 pdfRenderer.Document = document;
                 pdfRenderer.RenderDocument();
                 pdfRenderer.Save(tmpFolder + Nazpdf);

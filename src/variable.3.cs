@@ -1,16 +1,15 @@
 using System;
 using System.Linq;
 using MySql.Data.MySqlClient;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
-using PdfSharp.Pdf;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
+using PdfSharpCore.Pdf;
 using System.IO;
 using System.Data;
 using System.Globalization;
-using MigraDoc.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Shapes;
 
-using MetroFramework.Forms;
 
 
 
@@ -35,7 +34,7 @@ namespace serviceVehicle {
                 CultureInfo culture = new CultureInfo("sr-Latn-RS");
                 double zbirZa = 0.0;
                 //generisi PDF
-                MigraDoc.DocumentObjectModel.Document documentPdf = new MigraDoc.DocumentObjectModel.Document();
+                MigraDocCore.DocumentObjectModel.Document documentPdf = new MigraDocCore.DocumentObjectModel.Document();
                 documentPdf.DefaultPageSetup.PageFormat = PageFormat.A4;
                 documentPdf.DefaultPageSetup.Orientation = Orientation.Portrait;
                 documentPdf.DefaultPageSetup.TopMargin = "4.9cm";
@@ -44,7 +43,7 @@ namespace serviceVehicle {
                 documentPdf.DefaultPageSetup.BottomMargin = "1.2cm";
                 documentPdf.DefaultPageSetup.FooterDistance = "0.7cm";
 
-                MigraDoc.DocumentObjectModel.Section section = documentPdf.AddSection();
+                MigraDocCore.DocumentObjectModel.Section section = documentPdf.AddSection();
 
                 Paragraph footer = section.Footers.Primary.AddParagraph();
                 footer.Format.Alignment = ParagraphAlignment.Center;
@@ -71,7 +70,7 @@ namespace serviceVehicle {
                     cls.Format.Alignment = ParagraphAlignment.Center;
 
                     Row rws = tableHeader.AddRow();
-                    Image img = rws.Cells[0].Elements.AddImage(Directory.GetCurrentDirectory() + "\\header.jpg");
+                    Image img = rws.Cells[0].Elements.AddImage(MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.FromFile(System.IO.Path.Combine(System.IO.Directory.GetCurrentDirectory(), "header.jpg")));
                     rws = tableHeader.AddRow();
                     string tekstZaglavlja = firma + ", " + fAdresa + ",  " + fMesto + " PIB: " + pib + " tr: " + tRacun + " telefon: " + telefon;
                     rws.Cells[0].Elements.AddParagraph(tekstZaglavlja);
@@ -80,7 +79,7 @@ namespace serviceVehicle {
 
 
 
-                MigraDoc.DocumentObjectModel.Tables.Table table = section.AddTable();
+                MigraDocCore.DocumentObjectModel.Tables.Table table = section.AddTable();
                 table.Format.Font.Name = "Blogger Sans";
                 table.Borders.Width = 0;
                 table.Borders.Left.Width = 0;
@@ -99,7 +98,7 @@ namespace serviceVehicle {
                 footer.Format.SpaceBefore = "0.2cm";
 
 
-                MigraDoc.DocumentObjectModel.Tables.Table table1 = section.AddTable();
+                MigraDocCore.DocumentObjectModel.Tables.Table table1 = section.AddTable();
                 table1.Style = "Table";
                 table1.Format.Font.Size = (fonSizePrn+1);
                 table1.Format.Font.Name = "Blogger Sans";
@@ -215,7 +214,7 @@ namespace serviceVehicle {
                 footer.AddLineBreak();
                 footer.AddLineBreak();
 
-                MigraDoc.DocumentObjectModel.Tables.Table table3 = section.AddTable();
+                MigraDocCore.DocumentObjectModel.Tables.Table table3 = section.AddTable();
                 table3.Style = "Table";
                 table3.Format.Font.Size = (fonSizePrn-1);
                 table3.Format.Font.Name = "Blogger Sans";
@@ -340,7 +339,7 @@ namespace serviceVehicle {
                 double bezPdv = 0.0;
                 double iznosPdv = 0.0;
 
-                MigraDoc.DocumentObjectModel.Tables.Table table4 = section.AddTable();
+                MigraDocCore.DocumentObjectModel.Tables.Table table4 = section.AddTable();
                 table4.Format.Font.Name = "Blogger Sans";
                 table4.Borders.Width = 0;
                 table4.Borders.Left.Width = 0;
@@ -430,7 +429,7 @@ namespace serviceVehicle {
                 footer = section.AddParagraph();
                 footer.Format.SpaceBefore = "2cm";
 
-                MigraDoc.DocumentObjectModel.Tables.Table table5 = section.AddTable();
+                MigraDocCore.DocumentObjectModel.Tables.Table table5 = section.AddTable();
                 table5.Format.Font.Name = "Blogger Sans";
 
                 table5.Format.Font.Size = "8";
@@ -461,8 +460,7 @@ namespace serviceVehicle {
 
                 documentPdf.UseCmykColor = true;
                 const bool unicode = true;
-                PdfFontEmbedding pdfFont = PdfFontEmbedding.Default;
-                var pdfRenderer = new PdfDocumentRenderer(unicode, pdfFont);
+                var pdfRenderer = new PdfDocumentRenderer(unicode);
                 pdfRenderer.Document = documentPdf;
                 pdfRenderer.RenderDocument();
 

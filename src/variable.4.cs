@@ -4,10 +4,10 @@ using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
 
 using MySql.Data.MySqlClient;
 
@@ -40,7 +40,7 @@ namespace serviceVehicle
 
                 Document document = new Document();
                 document.DefaultPageSetup.PageFormat = PageFormat.A4;
-                document.DefaultPageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Portrait;
+                document.DefaultPageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Portrait;
                 document.DefaultPageSetup.TopMargin = "1.0cm";
                 document.DefaultPageSetup.LeftMargin = "0.5cm";
                 document.DefaultPageSetup.RightMargin = "0.5cm";
@@ -86,7 +86,7 @@ namespace serviceVehicle
 
                     Row rowH = table.AddRow();
                     Image image;
-                    image = rowH.Cells[0].Elements.AddImage(Directory.GetCurrentDirectory() + "\\header.jpg");
+                    image = rowH.Cells[0].Elements.AddImage(MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.FromFile(System.IO.Path.Combine(System.IO.Directory.GetCurrentDirectory(), "header.jpg")));
 
                     rowH = table.AddRow();
 
@@ -218,7 +218,7 @@ namespace serviceVehicle
 
                 Row redr = table1.AddRow();
                 redr.Cells[0].AddParagraph(docpocetak);
-                redr.Cells[1].Shading.Color = MigraDoc.DocumentObjectModel.Colors.FloralWhite;
+                redr.Cells[1].Shading.Color = MigraDocCore.DocumentObjectModel.Colors.FloralWhite;
                 redr.Cells[1].Borders.Width = 1;
 
 
@@ -494,7 +494,7 @@ namespace serviceVehicle
 
                 // Unicode encoding in PDF document
                 document.UseCmykColor = true;
-                PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(true, PdfSharp.Pdf.PdfFontEmbedding.Default);
+                PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(true);
                 pdfRenderer.Document = document;
 
                 // Layout and render document to PDF 

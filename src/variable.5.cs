@@ -1,12 +1,12 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
 using MySql.Data.MySqlClient;
-using PdfSharp.Pdf;
+using PdfSharpCore.Pdf;
 
 namespace serviceVehicle
 {
@@ -120,7 +120,7 @@ namespace serviceVehicle
                 tablePDV.Style = "Table";
                 tablePDV.Format.Font.Size = fonSizePrn;
 
-                tablePDV.Borders.Color = MigraDoc.DocumentObjectModel.Colors.Black;
+                tablePDV.Borders.Color = MigraDocCore.DocumentObjectModel.Colors.Black;
                 tablePDV.Borders.Width = 0.1;
                 tablePDV.Borders.Left.Width = 0.1;
                 tablePDV.Borders.Right.Width = 0.1;
@@ -290,7 +290,7 @@ namespace serviceVehicle
                 tableView.Format.Font.Name = "Blogger Sans";
                 tableView.Style = "Table";
                 tableView.Format.Font.Size = fonSizePrn;
-                tableView.Borders.Color = MigraDoc.DocumentObjectModel.Colors.Black;
+                tableView.Borders.Color = MigraDocCore.DocumentObjectModel.Colors.Black;
                 tableView.Borders.Width = 0.1;
                 tableView.Borders.Left.Width = 0.1;
                 tableView.Borders.Right.Width = 0.1;
@@ -402,9 +402,8 @@ namespace serviceVehicle
 
                 doc.UseCmykColor = true;
 
-                PdfFontEmbedding fontEmbedding = PdfFontEmbedding.Always;
 
-                PdfDocumentRenderer docRenderer = new PdfDocumentRenderer(true, fontEmbedding);
+                PdfDocumentRenderer docRenderer = new PdfDocumentRenderer(true);
                 docRenderer.Document = doc;
                 docRenderer.RenderDocument();
 
@@ -512,7 +511,7 @@ namespace serviceVehicle
                 tablePDV.Style = "Table";
                 tablePDV.Format.Font.Size = (fonSizePrn - 1);
                 tablePDV.Format.Font.Name = "Blogger Sans";
-                tablePDV.Borders.Color = MigraDoc.DocumentObjectModel.Colors.Black;
+                tablePDV.Borders.Color = MigraDocCore.DocumentObjectModel.Colors.Black;
                 tablePDV.Borders.Width = 0.1;
                 tablePDV.Borders.Left.Width = 0.1;
                 tablePDV.Borders.Right.Width = 0.1;
@@ -606,9 +605,8 @@ namespace serviceVehicle
 
                 doc.UseCmykColor = true;
 
-                PdfFontEmbedding fontEmbedding = PdfFontEmbedding.Always;
 
-                PdfDocumentRenderer docRenderer = new PdfDocumentRenderer(true, fontEmbedding);
+                PdfDocumentRenderer docRenderer = new PdfDocumentRenderer(true);
                 docRenderer.Document = doc;
                 docRenderer.RenderDocument();
 

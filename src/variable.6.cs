@@ -1,25 +1,16 @@
 using System;
 using MySql.Data.MySqlClient;
-using MigraDoc.Rendering;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
 using ComponentFactory.Krypton.Toolkit;
 using System.Windows.Forms;
 using System.Diagnostics;
-using PdfSharp.Pdf;
+using PdfSharpCore.Pdf;
 namespace serviceVehicle
 {
     partial class variable
     {
-        public static string firma;
-        public static string tRacun;
-        public static string tmpFolder;
-        public static string telefon;
-        public static string pib;
-        public static string fAdresa;
-        public static string fMesto;
-        public static string connStr ;
-        public static int fonSizePrn;
 
         public void printSpecArt(string odDatum, string doDatum, string idArt)
         {
@@ -32,7 +23,7 @@ namespace serviceVehicle
                 MySqlDataReader MyDataReader = null;
                 Document document = new Document();
                 document.DefaultPageSetup.PageFormat = PageFormat.A4;
-                document.DefaultPageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Portrait;
+                document.DefaultPageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Portrait;
                 document.DefaultPageSetup.TopMargin = "1.0cm";
                 document.DefaultPageSetup.LeftMargin = "0.5cm";
                 document.DefaultPageSetup.RightMargin = "0.5cm";
@@ -369,8 +360,7 @@ namespace serviceVehicle
                 }
                 MyDataReader.Close();
                 document.UseCmykColor = true;
-                PdfFontEmbedding oF = PdfFontEmbedding.Default;
-                PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(true, oF);
+                PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(true);
                 pdfRenderer.Document = document;
                 pdfRenderer.RenderDocument();
                 pdfRenderer.Save(variable.tmpFolder + nazFajla);

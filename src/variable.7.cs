@@ -2,10 +2,10 @@ using System;
 using System.Linq;
 using MySql.Data.MySqlClient;
 using serviceVehicle;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
-using PdfSharp.Pdf;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
+using PdfSharpCore.Pdf;
 
 
 namespace serviceVehicle
@@ -211,9 +211,8 @@ namespace serviceVehicle
 
                 const bool unicode = true;
 
-                const PdfFontEmbedding embedding = PdfFontEmbedding.Automatic;
 
-                PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(unicode, embedding);
+                PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(unicode);
 
                 pdfRenderer.Document = doc;
 

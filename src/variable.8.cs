@@ -3,11 +3,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using System.Diagnostics;
-using MetroFramework.Forms;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using PdfSharp.Pdf;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using PdfSharpCore.Pdf;
+using MigraDocCore.Rendering;
 
 namespace serviceVehicle
 {
@@ -34,7 +33,7 @@ namespace serviceVehicle
                 Document document = new Document();
 
                 document.DefaultPageSetup.PageFormat = PageFormat.A4;
-                document.DefaultPageSetup.Orientation = Orientation.Portrait;
+                document.DefaultPageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Portrait;
                 document.DefaultPageSetup.TopMargin = "1.0cm";
                 document.DefaultPageSetup.LeftMargin = "0.5cm";
                 document.DefaultPageSetup.RightMargin = "0.5cm";
@@ -101,11 +100,11 @@ namespace serviceVehicle
 
                 String mDobavLice = rdr["nazivfirme"].ToString() + "\r\nAdresa: " + rdr["adresa"].ToString() + "\r\nMesto: " + rdr["ptt"].ToString() + " " + rdr["NazivMesta"].ToString() + "\r\nPIB: " + rdr["pib"].ToString() + "\r\nMB: " + rdr["maticniBroj"].ToString();
 
-                MigraDoc.DocumentObjectModel.Tables.Table table = section.AddTable();
+                MigraDocCore.DocumentObjectModel.Tables.Table table = section.AddTable();
                 table.Style = "Table";
                 table.Format.Font.Size = variable.fonSizePrn;
                 table.Format.Font.Name = "Blogger Sans";
-                table.Borders.Color = MigraDoc.DocumentObjectModel.Colors.Black;
+                table.Borders.Color = MigraDocCore.DocumentObjectModel.Colors.Black;
                 table.Borders.Width = 0;
                 table.Borders.Left.Width = 0;
                 table.Borders.Right.Width = 0;
@@ -140,12 +139,12 @@ namespace serviceVehicle
                 paragraph.AddLineBreak();
 
                 paragraph.AddLineBreak();
-                MigraDoc.DocumentObjectModel.Tables.Table tableIOS = section.AddTable();
+                MigraDocCore.DocumentObjectModel.Tables.Table tableIOS = section.AddTable();
                 tableIOS.Style = "Table";
                 tableIOS.Format.Font.Size = variable.fonSizePrn;
                 tableIOS.Format.Font.Name = "Blogger Sans";
 
-                tableIOS.Borders.Color = MigraDoc.DocumentObjectModel.Colors.Black;
+                tableIOS.Borders.Color = MigraDocCore.DocumentObjectModel.Colors.Black;
                 tableIOS.Borders.Width = 0.1;
                 tableIOS.Borders.Left.Width = 0.1;
                 tableIOS.Borders.Right.Width = 0.1;
@@ -262,7 +261,7 @@ namespace serviceVehicle
                 paragraph.Format.SpaceBefore = "1cm";
 
 
-                MigraDoc.DocumentObjectModel.Tables.Table tFoot = section.AddTable();
+                MigraDocCore.DocumentObjectModel.Tables.Table tFoot = section.AddTable();
                 tFoot.Format.Font.Name = "Blogger Sans";
                 tFoot.Format.Font.Size = "8";
                 tFoot.Borders.Width = 0;
@@ -302,7 +301,7 @@ namespace serviceVehicle
 
                 paragraph = section.AddParagraph();
                 paragraph.Format.SpaceBefore = "2cm";
-                MigraDoc.DocumentObjectModel.Tables.Table tFoot2 = section.AddTable();
+                MigraDocCore.DocumentObjectModel.Tables.Table tFoot2 = section.AddTable();
                 tFoot2.Format.Font.Name = "Blogger Sans";
                 tFoot2.Format.Font.Size = "8";
                 tFoot2.Borders.Width = 0;
@@ -333,8 +332,7 @@ namespace serviceVehicle
 
                 document.UseCmykColor = true;
                 const bool unicode = true;
-                const PdfFontEmbedding embedding = PdfFontEmbedding.Always;
-                PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(unicode, embedding);
+                PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(unicode);
                 pdfRenderer.Document = document;
                 pdfRenderer.RenderDocument();
                 string filename = makeDirectory() + @"\";
@@ -405,7 +403,7 @@ namespace serviceVehicle
                 Document document = new Document();
 
                 document.DefaultPageSetup.PageFormat = PageFormat.A4;
-                document.DefaultPageSetup.Orientation = Orientation.Landscape;
+                document.DefaultPageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Landscape;
                 document.DefaultPageSetup.TopMargin = "1.0cm";
                 document.DefaultPageSetup.LeftMargin = "0.5cm";
                 document.DefaultPageSetup.RightMargin = "0.5cm";
@@ -450,11 +448,11 @@ namespace serviceVehicle
 
                 string pdfimeFajla2 = DateTime.Now.Ticks.ToString() + ".pdf";
 
-                MigraDoc.DocumentObjectModel.Tables.Table table = section.AddTable();
+                MigraDocCore.DocumentObjectModel.Tables.Table table = section.AddTable();
                 table.Style = "Table";
                 table.Format.Font.Size = variable.fonSizePrn - 1;
                 table.Format.Font.Name = "Blogger Sans";
-                table.Borders.Color = MigraDoc.DocumentObjectModel.Colors.Black;
+                table.Borders.Color = MigraDocCore.DocumentObjectModel.Colors.Black;
                 table.Borders.Width = 0;
                 table.Borders.Left.Width = 0.5;
                 table.Borders.Right.Width = 0.5;
@@ -526,8 +524,7 @@ namespace serviceVehicle
 
                 document.UseCmykColor = true;
                 const bool unicode = true;
-                const PdfFontEmbedding embedding = PdfFontEmbedding.Always;
-                PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(unicode, embedding);
+                PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(unicode);
                 pdfRenderer.Document = document;
                 pdfRenderer.RenderDocument();
 

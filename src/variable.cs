@@ -45,9 +45,9 @@ namespace serviceVehicle
                 firma = myIniData["show"]["firma"];
                 mPrometa = myIniData["show"]["mestoPrometa"];
                 tRacun = myIniData["show"]["racun"];
-                telefon = myIniData["show"]["fAdresa"];
+                telefon = myIniData["show"]["telefon"];
                 pib = myIniData["show"]["pib"];
-                fAdresa = myIniData["show"]["telefon"];
+                fAdresa = myIniData["show"]["fAdresa"];
                 fMesto = myIniData["show"]["fMesto"];
                 pdvBroj = myIniData["show"]["pdvBroj"];
                 __OdgovornoLice = myIniData["show"]["odgovornoLice"];

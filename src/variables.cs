@@ -1,15 +1,13 @@
-using AutoUpdaterDotNET;
 using ComponentFactory.Krypton.Toolkit;
 using MetroFramework;
 using MetroFramework.Controls;
 using Microsoft.CSharp;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
 using MySql.Data.MySqlClient;
-using Newtonsoft.Json;
-using PdfSharp.Pdf;
+using PdfSharpCore.Pdf;
 using serviceVehicle;
 using System;
 using System.Data.SqlClient;
@@ -109,7 +107,7 @@ namespace serviceVehicle
                 // Create a new MigraDoc document
                 Document document = new Document();
                 document.DefaultPageSetup.PageFormat = PageFormat.A4;
-                document.DefaultPageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Portrait;
+                document.DefaultPageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Portrait;
                 document.DefaultPageSetup.TopMargin = "1.0cm";
                 document.DefaultPageSetup.LeftMargin = "0.5cm";                
                 document.DefaultPageSetup.RightMargin = "0.5cm";
@@ -138,7 +136,7 @@ namespace serviceVehicle
                 Row row = table1.AddRow();
                 if (__printHeader == "Y")
                 {
-                    Image img = row.Cells[0].Elements.AddImage(Directory.GetCurrentDirectory() + "\\header.jpg");
+                    Image img = row.Cells[0].Elements.AddImage(MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.FromFile(System.IO.Path.Combine(System.IO.Directory.GetCurrentDirectory(), "header.jpg")));
                     row = table1.AddRow();
                 }
 
@@ -315,8 +313,7 @@ namespace serviceVehicle
 
                 document.UseCmykColor = true;
                 const bool unicode = true;
-                const PdfFontEmbedding embedding = PdfFontEmbedding.Default;
-                PdfDocumentRenderer renderer = new PdfDocumentRenderer(unicode, embedding);
+                PdfDocumentRenderer renderer = new PdfDocumentRenderer(unicode);
                 renderer.Document = document;
                 renderer.RenderDocument();
 

@@ -1,0 +1,21 @@
+using System.Linq;
+using System.Windows.Forms;
+using serviceVehicle;
+using Xunit;
+
+namespace VService.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void SplashOpensMainWindowWithEveryForm()
+        {
+            var main = Ui.Start();
+            Assert.True(main.Visible);
+            var items = main.meni.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripItem>()).Select(i => i.Text).ToList();
+            Assert.Contains("Države", items);
+            Assert.Contains("Podešavanja", items);
+            Assert.Equal("127.0.0.1", new MySql.Data.MySqlClient.MySqlConnectionStringBuilder(variable.connStr).Server);
+        }
+    }
+}
