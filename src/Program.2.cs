@@ -550,7 +550,7 @@ namespace serviceVehicle
                 pdfRenderer.RenderDocument();
                 pdfRenderer.Save(tmpFolder + fileName);
                 if (!isEmail)
-                    System.Diagnostics.Process.Start(tmpFolder + fileName);
+                    variable.openFile(tmpFolder + fileName);
                 conn.Close();
             }
             return tmpFolder + fileName;

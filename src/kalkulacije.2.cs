@@ -456,7 +456,7 @@ namespace serviceVehicle
 
 
                         pdfRenderer.Save(path + filename);
-                        System.Diagnostics.Process.Start(path + filename);
+                        variable.openFile(path + filename);
                         konekcija.Close();
                         konekcija = null;
                     }

@@ -1059,7 +1059,7 @@ namespace serviceVehicle
                             PdfWriter.RenderDocument();
                             PdfWriter.Save(tmpFolder + oo);
 
-                            System.Diagnostics.Process.Start(tmpFolder + oo);
+                            variable.openFile(tmpFolder + oo);
                             conn.Close();
                         }
                     }

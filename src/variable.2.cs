@@ -232,7 +232,7 @@ namespace serviceVehicle
                 pdfRenderer.RenderDocument();
                 pdfRenderer.Save(tmpFolder + Nazpdf);
 
-                Process.Start(tmpFolder + Nazpdf);
+                variable.openFile(tmpFolder + Nazpdf);
                 conn.Close();
             }
         }

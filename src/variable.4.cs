@@ -504,7 +504,7 @@ namespace serviceVehicle
                 pdfRenderer.Save(tmpFolder + filename);
 
                 // ...and start a viewer. 
-                Process.Start(tmpFolder + filename);
+                variable.openFile(tmpFolder + filename);
 
 
 

@@ -409,7 +409,7 @@ namespace serviceVehicle
 
                 docRenderer.Save(tmpFolder + fajl);
 
-                Process.Start(tmpFolder + fajl);
+                variable.openFile(tmpFolder + fajl);
                 conn.Close();
             }
 
@@ -612,7 +612,7 @@ namespace serviceVehicle
 
                 docRenderer.Save(tmpFolder + fajl);
 
-                Process.Start(tmpFolder + fajl);
+                variable.openFile(tmpFolder + fajl);
                 conn.Close();
             }
 

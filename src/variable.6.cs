@@ -364,7 +364,7 @@ namespace serviceVehicle
                 pdfRenderer.Document = document;
                 pdfRenderer.RenderDocument();
                 pdfRenderer.Save(variable.tmpFolder + nazFajla);
-                System.Diagnostics.Process.Start(variable.tmpFolder + nazFajla);
+                variable.openFile(variable.tmpFolder + nazFajla);
                 conn.Close();
             }
         }

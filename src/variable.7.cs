@@ -218,7 +218,7 @@ namespace serviceVehicle
 
                 pdfRenderer.RenderDocument();
                 pdfRenderer.Save(variable.tmpFolder + pdfFile);
-                System.Diagnostics.Process.Start(variable.tmpFolder + pdfFile);
+                variable.openFile(variable.tmpFolder + pdfFile);
 
                 con.Close();
             }

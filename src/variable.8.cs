@@ -335,7 +335,7 @@ namespace serviceVehicle
                 PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(unicode);
                 pdfRenderer.Document = document;
                 pdfRenderer.RenderDocument();
-                string filename = makeDirectory() + @"\";
+                string filename = makeDirectory() + System.IO.Path.DirectorySeparatorChar;
                 pdfRenderer.Save(filename + pdfimeFajla2);
 
                 mConnection.Close();
@@ -353,7 +353,7 @@ namespace serviceVehicle
             string pathRoot = System.IO.Path.GetPathRoot(fullPath);
             string strFirma = "ios_" + variable.firma.Replace(" ", "");
 
-            string strFolder = System.IO.Path.Combine(pathRoot, strFirma);
+            string strFolder = System.IO.Path.Combine(variable.tmpFolder, strFirma);
 
             if (!System.IO.Directory.Exists(strFolder))
             {
@@ -530,7 +530,7 @@ namespace serviceVehicle
 
                 pdfRenderer.Save(variable.tmpFolder + pdfimeFajla2);
 
-                Process.Start(variable.tmpFolder + pdfimeFajla2);
+                variable.openFile(variable.tmpFolder + pdfimeFajla2);
 
                 mConnection.Close();
 

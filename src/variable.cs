@@ -40,7 +40,7 @@ namespace serviceVehicle
                myIniData["db"]["DataBase"]
                );
 
-                tmpFolder = Environment.GetEnvironmentVariable("TEMP") + "\\";
+                tmpFolder = System.IO.Path.GetTempPath();
 
                 firma = myIniData["show"]["firma"];
                 mPrometa = myIniData["show"]["mestoPrometa"];
@@ -71,6 +71,15 @@ namespace serviceVehicle
                 System.Windows.Forms.MessageBox.Show(x.Message);
                 Environment.Exit(1);
             }
+        }
+
+        // Shows a written file in the desktop's viewer: Windows opens it by its type, Mono on Linux through xdg-open.
+        public static void openFile(string path)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", "\"" + path + "\"");
+            else
+                System.Diagnostics.Process.Start(path);
         }
 
         public string aktivnaGodina(string datum)
