@@ -24,7 +24,7 @@ namespace serviceVehicle
             myVar.getDBParam();
             try
             {
-                RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(@"Software\draletix.info\VService\", true);
+                postavke registryKey = new postavke();
                 _dbAddress.Text = registryKey.GetValue("DataBaseAddress").ToString();
                 _dbUser.Text = registryKey.GetValue("dbUser").ToString();
                 _dbPass.Text = registryKey.GetValue("pass").ToString();
@@ -123,7 +123,7 @@ namespace serviceVehicle
             {
                 try
                 {
-                    RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(@"Software\draletix.info\VService\", true);
+                    postavke registryKey = new postavke();
                     registryKey.SetValue("firma", _nazivFirme.Text.Trim());
                     registryKey.SetValue("fAdresa", _adresa.Text.Trim());
                     registryKey.SetValue("fMesto", _mesto.Text.Trim());
@@ -169,7 +169,7 @@ namespace serviceVehicle
             {
                 try
                 {
-                    RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(@"Software\draletix.info\VService\", true);
+                    postavke registryKey = new postavke();
                     registryKey.SetValue("DataBaseAddress", _dbAddress.Text);
                     registryKey.SetValue("dbUser", _dbUser.Text);
                     registryKey.SetValue("DataBase", _dbName.Text);
@@ -192,7 +192,7 @@ namespace serviceVehicle
             {
                 try
                 {
-                    RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(@"Software\draletix.info\VService\", true);
+                    postavke registryKey = new postavke();
                     if (checkPrinter.Checked)
                     {
                         registryKey.SetValue("activeProcessCheck", "true");

@@ -21,6 +21,10 @@ namespace serviceVehicle
             ToolStripMenuItem izvestaji = new ToolStripMenuItem("Izveštaji");
             izvestaji.DropDownItems.Add("IOS", null, (s, e) => new ios().Show());
             izvestaji.DropDownItems.Add("Trošak vozila po komintentu", null, (s, e) => new trosak_komintenti().Show());
+            izvestaji.DropDownItems.Add("Stanje lagera", null, (s, e) => new variable().printLager());
+            izvestaji.DropDownItems.Add("Specifikacija faktura", null, (s, e) => new izvestaj("Specifikacija faktura", izvestaj.partneri, (id, od, @do) => new variable().printSpecFak(od, @do, id)).Show());
+            izvestaji.DropDownItems.Add("Finansijske stavke", null, (s, e) => new izvestaj("Finansijske stavke", izvestaj.partneri, (id, od, @do) => new variable().printFinasijskeStavke(id, od, @do)).Show());
+            izvestaji.DropDownItems.Add("Kartica artikla", null, (s, e) => new izvestaj("Kartica artikla", izvestaj.artikli, (id, od, @do) => new variable().printSpecArt(od, @do, id), "Morate izabrati artikal za koji želite izveštaj!").Show());
             ToolStripMenuItem alati = new ToolStripMenuItem("Alati");
             alati.DropDownItems.Add("Rekalkulacija količina", null, (s, e) => new rekalkulisi_kolicina().Show());
             alati.DropDownItems.Add("Podešavanja", null, (s, e) => new controlPanel().Show());
