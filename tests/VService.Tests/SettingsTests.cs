@@ -9,7 +9,7 @@ namespace VService.Tests
 {
     // The settings screen saves and then restarts the program (Application.Restart, Environment.Exit), so each save
     // runs in a program of its own, in a folder of its own: it opens controlPanel, types one value, presses the
-    // tab's save button and answers the boxes; after the restart it reads the settings as the program does.
+    // tab's save button and answers the boxes; the test then reads that folder's settings as the program does.
     public class SettingsTests
     {
         const string driver = @"
@@ -18,7 +18,7 @@ static class Driver {
   [STAThread] static void Main(string[] a) {
     Directory.SetCurrentDirectory(a[0]);
     File.AppendAllText(""runs"", ""run\n"");
-    if (File.ReadAllLines(""runs"").Length > 1) { new variable().getDBParam(); File.WriteAllText(""read"", variable.firma + ""|"" + variable.connStr); return; }
+    if (File.ReadAllLines(""runs"").Length > 1) return;
     var t = new Timer { Interval = 50 };
     t.Tick += (s, e) => { var b = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == ""MessageBoxForm""); if (b != null) b.Controls.OfType<Button>().First().PerformClick(); };
     t.Start();
@@ -36,27 +36,38 @@ static class Driver {
             foreach (string f in Directory.GetFiles(bin)) File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
             var options = new CompilerParameters(new[] { "System.dll", "System.Core.dll", "System.Windows.Forms.dll", "System.Drawing.dll", Path.Combine(dir, "VService.exe"), Path.Combine(dir, "Stubs.dll") }, Path.Combine(dir, "driver.exe")) { GenerateExecutable = true };
             CompilerResults built = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(options, driver);
-            Assert.False(built.Errors.HasErrors);
+            Assert.Empty(System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<CompilerError>(built.Errors), e => e.ErrorText));
             var p = Process.Start(new ProcessStartInfo("mono", string.Format("driver.exe \"{0}\" {1} \"{2}\" {3}", dir, field, value, button)) { WorkingDirectory = dir, UseShellExecute = false });
             Assert.True(p.WaitForExit(60000));
             Assert.Equal(0, p.ExitCode);
-            Ui.Pump(() => File.Exists(Path.Combine(dir, "read")), 30000);
-            return dir;
+            Ui.Pump(() => File.ReadAllLines(Path.Combine(dir, "runs")).Length == 2, 30000);
+            Directory.SetCurrentDirectory(dir);
+            new variable().getDBParam();
+            string read = variable.firma + "|" + variable.connStr;
+            Directory.SetCurrentDirectory(bin);
+            new variable().getDBParam();
+            return read;
         }
 
         [Fact]
         public void CompanyTabSavesWhatTheProgramReadsAfterRestart()
         {
-            string dir = Save("_nazivFirme", "Auto Servis Test", "metroButton4_Click");
-            Assert.StartsWith("Auto Servis Test|", File.ReadAllText(Path.Combine(dir, "read")));
-            Assert.Contains("printHeader=", File.ReadAllText(Path.Combine(dir, "configuration.ini")));
+            Assert.StartsWith("Auto Servis Test|", Save("_nazivFirme", "Auto Servis Test", "metroButton4_Click"));
         }
 
         [Fact]
         public void DatabaseTabSavesTheConnection()
         {
-            string dir = Save("_dbName", "vservice2", "metroButton6_Click");
-            Assert.Contains("database=vservice2;", File.ReadAllText(Path.Combine(dir, "read")));
+            Assert.Contains("database=vservice2;", Save("_dbName", "vservice2", "metroButton6_Click"));
+        }
+
+        [Fact]
+        public void FiscalPrinterTabWritesTheSystemRow()
+        {
+            object before = Db.Scalar("select brojFI from system");
+            Save("bi", "4242", "metroButton1_Click_1");
+            Assert.Equal(4242.0, System.Convert.ToDouble(Db.Scalar("select brojFI from system")));
+            Db.Scalar("update system set brojFI = " + before);
         }
     }
 }

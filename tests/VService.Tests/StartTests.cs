@@ -17,5 +17,20 @@ namespace VService.Tests
             Assert.Contains("Podešavanja", items);
             Assert.Equal("127.0.0.1", new MySql.Data.MySqlClient.MySqlConnectionStringBuilder(variable.connStr).Server);
         }
+
+        [Fact]
+        public void EveryFormOfTheMenuOpens()
+        {
+            var main = Ui.Start();
+            foreach (var item in main.meni.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).Where(i => i.Text != "Stanje lagera"))
+            {
+                int open = Application.OpenForms.Count;
+                item.PerformClick();
+                Ui.Pump(() => Application.OpenForms.Count > open);
+                Form form = Application.OpenForms[Application.OpenForms.Count - 1];
+                Assert.True(form.Visible, item.Text);
+                form.Close();
+            }
+        }
     }
 }

@@ -47,21 +47,22 @@ namespace VService.Tests
             return Application.OpenForms.OfType<T>().Last();
         }
 
-        // Answers each message box that the action opens with the given button, keeping its text in Messages.
-        public static void Answer(DialogResult answer, Action action)
+        // Answers each message box that the action opens with the given button, keeping its text in Messages;
+        // with until, goes on answering until it holds (for handlers that go on after an await).
+        public static void Answer(DialogResult answer, Action action, Func<bool> until = null)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
                 if (box == null) return;
-                Messages.Add(box.Controls.OfType<Control>().Aggregate("", (t, c) => t + c.Text) + box.Text);
+                Messages.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box));
                 var button = box.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == answer) ?? box.Controls.OfType<Button>().First();
                 button.PerformClick();
             };
             Messages.Clear();
             timer.Start();
-            try { action(); } finally { timer.Stop(); timer.Dispose(); }
+            try { action(); if (until != null) Pump(until, 60000); } finally { timer.Stop(); timer.Dispose(); }
         }
 
         public static object Call(object target, string method, params object[] args)
