@@ -99,8 +99,8 @@ CREATE TABLE `system` (                                -- settings: exactly one 
 CREATE TABLE kalkulacije (                             -- purchase calculations (goods in)
   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   brojK INT NOT NULL DEFAULT 0,
-  godina SMALLINT NOT NULL DEFAULT (YEAR(CURDATE())),
   datumDok DATE NOT NULL DEFAULT (CURDATE()),
+  godina SMALLINT NOT NULL DEFAULT (YEAR(datumDok)),
   idPP INT NOT NULL DEFAULT 0,                         -- supplier
   idMagacina INT NOT NULL DEFAULT 1,
   brojUlDokumenta VARCHAR(50) NOT NULL DEFAULT '',     -- supplier's invoice / delivery note
@@ -132,7 +132,7 @@ CREATE TABLE nivelacije (                              -- price levelling docume
   brNivelacije VARCHAR(20) NOT NULL DEFAULT '',        -- #1, the number (GetString(1), then +1)
   datumNivelacije DATE NOT NULL DEFAULT (CURDATE()),
   napomena VARCHAR(500) NOT NULL DEFAULT '',
-  godina SMALLINT NOT NULL DEFAULT (YEAR(CURDATE())),
+  godina SMALLINT NOT NULL DEFAULT (YEAR(datumNivelacije)),
   stMPVrednost DECIMAL(15,2) NOT NULL DEFAULT 0,       -- totals written by variable.saberiNivelaciju
   stPDV DECIMAL(15,2) NOT NULL DEFAULT 0,
   novMPVrednost DECIMAL(15,2) NOT NULL DEFAULT 0,
