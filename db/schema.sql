@@ -457,9 +457,10 @@ LEFT JOIN pp ON pp.id = r.idPP;
 
 -- Invoices with partner, vehicle and the totals of their items (own items and, for an invoice of
 -- several work orders, those orders' items). _datumDok = 'yyyymmdd' (monthly report). No column roba.
+-- #1 brojDokumenta, #2 datumDok: the invoice grid's SelectedCells[1] and [2] (fakture.cs).
 CREATE VIEW faktureview AS
-SELECT f.id, f.tipDok, f.brojDokumenta, f.idPP, f.idMagacin, f.id_rn,
-       f.datumDok, DATE_FORMAT(f.datumDok, '%Y%m%d') AS _datumDok,
+SELECT f.id, f.brojDokumenta, f.datumDok, f.tipDok, f.idPP, f.idMagacin, f.id_rn,
+       DATE_FORMAT(f.datumDok, '%Y%m%d') AS _datumDok,
        f.datumIzdavanja, f.datumPrometa, f.datumValute, f.mestoIzdavanja, f.napomena,
        pp.nazivfirme, pp.pib, pp.maticniBroj, pp.adresa, pp.ptt AS PTT, pp.NazivMesta, pp.email_adresa,
        f.idMarke, mv.naziv AS markaNaziv, f.tipVozila, tv.naziv AS tipNaziv,
@@ -476,11 +477,11 @@ LEFT JOIN pp ON pp.id = f.idPP
 LEFT JOIN markevozila mv ON mv.id = f.idMarke
 LEFT JOIN tipovivozila tv ON tv.id = f.tipVozila;
 
--- Invoice items with article, invoice and partner.
+-- Invoice items with article, invoice and partner. #1 SifraArtikla: the item grid's SelectedCells[1] (fakture.cs).
 CREATE VIEW fakturestavke AS
-SELECT e.id, e.idFakture, e.idArt, a.id AS SifraArtikla, a.naziv, a.jm,
-       e.kolicina, e.cena, e.rabat, e.idPoreskeStope, e.procStope, e.ukupno, e.ukupnoPDV, e.ukupnoStavka,
-       f.tipDok, f.brojDokumenta, f.datumDok, f.idPP, pp.pib, pp.nazivfirme
+SELECT e.id, a.id AS SifraArtikla, a.naziv, a.jm,
+       e.kolicina, e.cena, e.rabat, e.procStope, e.ukupno, e.ukupnoPDV, e.ukupnoStavka,
+       e.idFakture, e.idArt, e.idPoreskeStope, f.tipDok, f.brojDokumenta, f.datumDok, f.idPP, pp.pib, pp.nazivfirme
 FROM elfakture e
 JOIN fakture f ON f.id = e.idFakture
 LEFT JOIN artikli a ON a._unID = e.idArt
