@@ -13,8 +13,9 @@ here="$(cd "$(dirname "$0")" && pwd)"
 CNF=/etc/mysql/mariadb.conf.d/90-vservice.cnf
 LOG=/var/log/mysql/vservice-mariadbd.log
 # The code spells table names in two cases (artikliView/artikliview, PP/pp, stNivelacije/stnivelacije),
-# and runs `select *, sum(..)` without GROUP BY: so lower_case_table_names=1 and no ONLY_FULL_GROUP_BY.
-SQL_MODE="STRICT_TRANS_TABLES,ERROR_FOR_DIVISION_BY_ZERO,NO_AUTO_CREATE_USER,NO_ENGINE_SUBSTITUTION"
+# and runs `select *, sum(..)` without GROUP BY: so lower_case_table_names=1 and no ONLY_FULL_GROUP_BY;
+# it passes typed text as numbers (an empty rabat box), which only a non-strict mode takes as 0.
+SQL_MODE="ERROR_FOR_DIVISION_BY_ZERO,NO_AUTO_CREATE_USER,NO_ENGINE_SUBSTITUTION"
 
 mkdir -p "$(dirname "$CNF")"
 cat > "$CNF" <<EOF
