@@ -46,7 +46,7 @@ cp "$here/vservice_mailbox" /etc/postfix/vservice_mailbox
 postconf -M# smtp/inet 2>/dev/null || true
 sed -i -E '/^[0-9]+ +inet /d' /etc/postfix/master.cf
 postconf -M "$port/inet=$port inet n - n - - smtpd"
-install -d -o nobody -g nogroup /var/mail/vservice
+install -d -o nobody -g nogroup -m 700 /var/mail/vservice /var/mail/vservice/new /var/mail/vservice/cur /var/mail/vservice/tmp
 touch /var/log/postfix.log
 
 if postfix status >/dev/null 2>&1; then
