@@ -10,7 +10,7 @@ namespace serviceVehicle
 
         public postavke()
         {
-            data = parser.ReadFile(file);
+            data = parser.ReadFile(file, System.Text.Encoding.UTF8);
         }
 
         static string section(string name)

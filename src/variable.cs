@@ -16,7 +16,7 @@ namespace serviceVehicle
             try
             {
                 IniParser.FileIniDataParser MyIni = new IniParser.FileIniDataParser();
-                var myIniData = MyIni.ReadFile("configuration.ini");
+                var myIniData = MyIni.ReadFile("configuration.ini", System.Text.Encoding.UTF8);
 
                 SmtpServer = myIniData["email"]["SmtpServer"];
                 MailAddress = myIniData["email"]["MailAddress"];

@@ -52,7 +52,7 @@ static class Driver {
         [Fact]
         public void CompanyTabSavesWhatTheProgramReadsAfterRestart()
         {
-            Assert.StartsWith("Auto Servis Test|", Save("_nazivFirme", "Auto Servis Test", "metroButton4_Click"));
+            Assert.StartsWith("Auto Servis Čačak|", Save("_nazivFirme", "Auto Servis Čačak", "metroButton4_Click"));
         }
 
         [Fact]
