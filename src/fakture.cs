@@ -15,6 +15,172 @@ namespace serviceVehicle
 {
     public partial class fakture : KryptonForm
     {
+        private variable myVar = new variable();
+        private int selectedRow;
+        private string selectSt;
+        private string idRN;
+        private string idMarke;
+        private string idTipVozila;
+        private string[] strArrayMarke;
+        private string[] strArrayTipovi;
+        private string[] strArrayRN;
+        private string __oldBarCode;
+        private double __oldKolicina;
+        public fakture()
+        {
+            InitializeComponent();
+
+            dgPromet.CellClick += dgPromet_CellClick;
+            dgStavke.CellClick += dgStavke_CellClick;
+            dgStavke.CellDoubleClick += dgStavke_CellDoubleClick;
+            myVar.getDBParam();
+            rnShow(null);
+            napuniMarke();
+        }
+        private void rnShow(string sql)
+        {
+            using (MySqlConnection connection = new MySqlConnection(variable.connStr))
+            {
+                if (sql == null)
+                {
+                    sql = "SELECT * FROM faktureview order by id desc";
+                }
+                MySqlCommand comSearch = new MySqlCommand(sql, connection);
+                MySqlDataAdapter dataAdapter = new MySqlDataAdapter(comSearch);
+                DataSet ds = new DataSet();
+                dataAdapter.Fill(ds, "fakture");
+                dgPromet.AutoGenerateColumns = false;
+                dgPromet.MultiSelect = false;
+                dgPromet.DataSource = ds.Tables["fakture"];
+                connection.Close();
+            }
+        }
+        private void rnStShow()
+        {
+            using (MySqlConnection connection = new MySqlConnection(variable.connStr))
+            {
+                MySqlCommand comSearch = new MySqlCommand("SELECT * FROM fakturestavke where idFakture = @idFakture", connection);
+                comSearch.Parameters.AddWithValue("@idFakture", selectedRow);
+                MySqlDataAdapter dataAdapter = new MySqlDataAdapter(comSearch);
+                DataSet ds = new DataSet();
+                dataAdapter.Fill(ds, "stavke");
+                dgStavke.AutoGenerateColumns = false;
+                dgStavke.MultiSelect = false;
+                dgStavke.DataSource = ds.Tables["stavke"];
+                ukupnoNalogText.Text = string.Format("{0:N2}", ds.Tables["stavke"].Compute("sum(ukupnoStavka)", ""));
+                connection.Close();
+            }
+        }
+        private void dgPromet_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            try
+            {
+                selectedRow = myVar.toInt(dgPromet.SelectedCells[0].Value.ToString());
+            }
+            catch { selectedRow = 0; }
+            selectSt = null;
+            rnStShow();
+        }
+        private void dgStavke_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            try
+            {
+                selectSt = dgStavke.SelectedCells[0].Value.ToString();
+            }
+            catch { selectSt = null; }
+        }
+        private void dgStavke_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            try
+            {
+                using (MySqlConnection connection = new MySqlConnection(variable.connStr))
+                {
+                    connection.Open();
+                    MySqlCommand comSearch = new MySqlCommand("SELECT * FROM fakturestavke where id = @selectSt", connection);
+                    comSearch.Parameters.AddWithValue("@selectSt", selectSt);
+                    MySqlDataReader dataReader = comSearch.ExecuteReader();
+                    dataReader.Read();
+                    boxBarCode.Text = dataReader["SifraArtikla"].ToString();
+                    getKolicina.Text = dataReader["kolicina"].ToString();
+                    getCena.Text = dataReader["cena"].ToString();
+                    getRabat.Text = dataReader["rabat"].ToString();
+                    __oldBarCode = dataReader["idArt"].ToString();
+                    __oldKolicina = myVar.toDouble(dataReader["kolicina"].ToString());
+                    dataReader.Close();
+                    connection.Close();
+                }
+                dgStavke.Visible = false;
+                addArtBox.Visible = true;
+            }
+            catch { }
+        }
+        private bool lContinue(double kolicina)
+        {
+            double raspolozivo = myVar.trenutnaKolicina(boxBarCode.Text.Trim(), "");
+            if (myVar.uniqueID(boxBarCode.Text.Trim()).ToString() == __oldBarCode)
+            {
+                raspolozivo += __oldKolicina;
+            }
+            return kolicina <= raspolozivo;
+        }
+        private void rnBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                idRN = strArrayRN[rnBox.SelectedIndex];
+            }
+            catch { idRN = null; }
+        }
+        private void fldMarkaVozila_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                idMarke = strArrayMarke[fldMarkaVozila.SelectedIndex];
+                napuniTipoveVozila();
+            }
+            catch { }
+        }
+        private void fldTipVozila_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                idTipVozila = strArrayTipovi[fldTipVozila.SelectedIndex];
+            }
+            catch { }
+        }
+        private void napuniTipoveVozila()
+        {
+            using (MySqlConnection connection = new MySqlConnection(variable.connStr))
+            {
+                connection.Open();
+                MySqlCommand comSearch = new MySqlCommand("SELECT * FROM tipovivozila where idMarke = @idMarke order by naziv", connection);
+                comSearch.Parameters.AddWithValue("@idMarke", idMarke);
+                MySqlDataReader dataReader = null;
+                dataReader = comSearch.ExecuteReader();
+
+                fldTipVozila.Items.Clear();
+                fldTipVozila.ResetText();
+
+                string str1 = "";
+                string str2 = "";
+                int ss = 0;
+
+                strArrayTipovi = new string[99999];
+                while (dataReader.Read())
+                {
+                    str1 = dataReader["id"].ToString();
+                    str2 = dataReader["naziv"].ToString();
+
+                    strArrayTipovi[ss++] = str1;
+                    fldTipVozila.Items.Add(str2);
+                    if (str1 == idTipVozila)
+                    {
+                        fldTipVozila.Text = str2;
+                    }
+                }
+                connection.Close();
+            }
+        }
         private void odradiZaduzenjePP()
         {
             using (MySqlConnection connection = new MySqlConnection(variable.connStr))

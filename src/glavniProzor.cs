@@ -17,6 +17,7 @@ namespace serviceVehicle
             sifarnici.DropDownItems.Add("Države", null, (s, e) => new drzave().Show());
             sifarnici.DropDownItems.Add("Magacini", null, (s, e) => new magacini().Show());
             ToolStripMenuItem dokumenti = new ToolStripMenuItem("Dokumenti");
+            dokumenti.DropDownItems.Add("Fakture", null, (s, e) => new fakture().Show());
             dokumenti.DropDownItems.Add("Nivelacije", null, (s, e) => new nivelacije().Show());
             ToolStripMenuItem izvestaji = new ToolStripMenuItem("Izveštaji");
             izvestaji.DropDownItems.Add("IOS", null, (s, e) => new ios().Show());
