@@ -103,6 +103,7 @@ namespace serviceVehicle
             this.metroLabel11 = new System.Windows.Forms.Label();
             this.metroLabel12 = new System.Windows.Forms.Label();
             this.metroLabel13 = new System.Windows.Forms.Label();
+            this.metroLabel14 = new System.Windows.Forms.Label();
             this.myPalette = new ComponentFactory.Krypton.Toolkit.KryptonPalette(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
             this.splitContainer1.Panel1.SuspendLayout();
@@ -179,13 +180,14 @@ namespace serviceVehicle
             this.splitContainer2.Panel1.Controls.Add(this.metroLabel1);
             this.splitContainer2.Panel1.Controls.Add(this.metroLabel2);
             this.splitContainer2.Panel1.Controls.Add(this.metroLabel3);
+            this.splitContainer2.Panel1.Controls.Add(this.metroLabel14);
             // 
             // splitContainer2.Panel2
             // 
             this.splitContainer2.Panel2.BackColor = System.Drawing.Color.FromArgb(250, 250, 250);
             this.splitContainer2.Panel2.Controls.Add(this.splitContainer3);
             this.splitContainer2.Size = new System.Drawing.Size(1454, 703);
-            this.splitContainer2.SplitterDistance = 96;
+            this.splitContainer2.SplitterDistance = 180;
             this.splitContainer2.SplitterWidth = 6;
             this.splitContainer2.TabIndex = 0;
             // 
@@ -209,8 +211,8 @@ namespace serviceVehicle
             this.splitContainer3.Panel2.BackColor = System.Drawing.Color.FromArgb(250, 250, 250);
             this.splitContainer3.Panel2.Controls.Add(this.addArtBox);
             this.splitContainer3.Panel2.Controls.Add(this.dgStavke);
-            this.splitContainer3.Size = new System.Drawing.Size(1454, 601);
-            this.splitContainer3.SplitterDistance = 300;
+            this.splitContainer3.Size = new System.Drawing.Size(1454, 517);
+            this.splitContainer3.SplitterDistance = 260;
             this.splitContainer3.SplitterWidth = 6;
             this.splitContainer3.TabIndex = 0;
             // 
@@ -221,7 +223,7 @@ namespace serviceVehicle
             this.addMarkaVozila.Controls.Add(this.nazivMarke);
             this.addMarkaVozila.BackColor = System.Drawing.Color.FromArgb(230, 242, 245);
             this.addMarkaVozila.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.addMarkaVozila.Location = new System.Drawing.Point(700, 52);
+            this.addMarkaVozila.Location = new System.Drawing.Point(700, 90);
             this.addMarkaVozila.Margin = new System.Windows.Forms.Padding(4);
             this.addMarkaVozila.Name = "addMarkaVozila";
             this.addMarkaVozila.Size = new System.Drawing.Size(300, 84);
@@ -235,7 +237,7 @@ namespace serviceVehicle
             this.addTipVozila.Controls.Add(this.nazivTip);
             this.addTipVozila.BackColor = System.Drawing.Color.FromArgb(230, 242, 245);
             this.addTipVozila.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.addTipVozila.Location = new System.Drawing.Point(990, 52);
+            this.addTipVozila.Location = new System.Drawing.Point(1010, 90);
             this.addTipVozila.Margin = new System.Windows.Forms.Padding(4);
             this.addTipVozila.Name = "addTipVozila";
             this.addTipVozila.Size = new System.Drawing.Size(300, 84);
@@ -358,7 +360,7 @@ namespace serviceVehicle
             this.dgPromet.RowHeadersVisible = false;
             this.dgPromet.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             this.dgPromet.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgPromet.Size = new System.Drawing.Size(1454, 300);
+            this.dgPromet.Size = new System.Drawing.Size(1454, 260);
             this.dgPromet.TabIndex = 0;
             this.dgPromet.Theme = MetroFramework.MetroThemeStyle.Light;
             // 
@@ -499,7 +501,7 @@ namespace serviceVehicle
             this.dgStavke.RowHeadersVisible = false;
             this.dgStavke.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             this.dgStavke.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgStavke.Size = new System.Drawing.Size(1454, 295);
+            this.dgStavke.Size = new System.Drawing.Size(1454, 251);
             this.dgStavke.TabIndex = 0;
             this.dgStavke.Theme = MetroFramework.MetroThemeStyle.Light;
             // 
@@ -863,12 +865,12 @@ namespace serviceVehicle
             // fldRegistracija
             // 
             this.fldRegistracija.Lines = new string[0];
-            this.fldRegistracija.Location = new System.Drawing.Point(1230, 14);
+            this.fldRegistracija.Location = new System.Drawing.Point(700, 52);
             this.fldRegistracija.Margin = new System.Windows.Forms.Padding(4);
             this.fldRegistracija.MaxLength = 32767;
             this.fldRegistracija.Name = "fldRegistracija";
             this.fldRegistracija.PromptText = "registracija";
-            this.fldRegistracija.Size = new System.Drawing.Size(120, 32);
+            this.fldRegistracija.Size = new System.Drawing.Size(192, 32);
             this.fldRegistracija.TabIndex = 6;
             this.fldRegistracija.UseSelectable = true;
             this.fldRegistracija.WaterMark = "registracija";
@@ -1216,6 +1218,16 @@ namespace serviceVehicle
             this.metroLabel13.TabIndex = 32;
             this.metroLabel13.Text = "Rabat %";
             // 
+            // metroLabel14
+            // 
+            this.metroLabel14.AutoSize = true;
+            this.metroLabel14.Location = new System.Drawing.Point(596, 56);
+            this.metroLabel14.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.metroLabel14.Name = "metroLabel14";
+            this.metroLabel14.Size = new System.Drawing.Size(90, 18);
+            this.metroLabel14.TabIndex = 33;
+            this.metroLabel14.Text = "Registracija";
+            // 
             // myPalette
             // 
             this.myPalette.FormStyles.FormMain.StateCommon.Back.Color1 = System.Drawing.Color.FromArgb(250, 250, 252);
@@ -1352,6 +1364,7 @@ namespace serviceVehicle
         private System.Windows.Forms.Label metroLabel11;
         private System.Windows.Forms.Label metroLabel12;
         private System.Windows.Forms.Label metroLabel13;
+        private System.Windows.Forms.Label metroLabel14;
         private ComponentFactory.Krypton.Toolkit.KryptonPalette myPalette;
     }
 }
