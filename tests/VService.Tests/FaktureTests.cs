@@ -155,21 +155,25 @@ namespace VService.Tests
         }
 
         [Fact]
-        public void AddingABrandAndATypeOfIt()
+        public void ChoosingABrandShowsItsTypesAndANewBrandTakesATypeOfIt()
         {
             string marka = "Marka " + DateTime.Now.Ticks;
+            Sql($"insert into markevozila (naziv) values ('{marka} A'); insert into tipovivozila (idMarke, naziv) values (last_insert_id(), '{marka} A1')");
             using (var f = Ui.Open<fakture>("Dokumenti", "Fakture"))
             {
+                var marke = Ui.Field<ComboBox>(f, "fldMarkaVozila");
+                marke.SelectedIndex = marke.Items.IndexOf(marka + " A");
+                Assert.Contains(marka + " A1", Ui.Field<ComboBox>(f, "fldTipVozila").Items.Cast<string>());
                 Ui.Call(f, "metroButton1_Click", null, EventArgs.Empty);
-                Ui.Field<TextBox>(f, "nazivMarke").Text = marka;
+                Ui.Field<TextBox>(f, "nazivMarke").Text = marka + " B";
                 Ui.Answer(DialogResult.Yes, () => Ui.Call(f, "dadajMarku_Click", null, EventArgs.Empty));
                 Ui.Call(f, "metroButton2_Click", null, EventArgs.Empty);
-                Ui.Field<TextBox>(f, "nazivTip").Text = marka + " T";
+                Ui.Field<TextBox>(f, "nazivTip").Text = marka + " B1";
                 Ui.Answer(DialogResult.Yes, () => Ui.Call(f, "dodajTip_Click", null, EventArgs.Empty));
-                Assert.Equal(marka, Ui.Field<ComboBox>(f, "fldMarkaVozila").Text);
-                Assert.Equal(marka + " T", Ui.Field<ComboBox>(f, "fldTipVozila").Text);
+                Assert.Equal(marka + " B", marke.Text);
+                Assert.Equal(marka + " B1", Ui.Field<ComboBox>(f, "fldTipVozila").Text);
             }
-            Assert.Equal(Sql($"select id from markevozila where naziv = '{marka}'"), Sql($"select idMarke from tipovivozila where naziv = '{marka} T'"));
+            Assert.Equal(Sql($"select id from markevozila where naziv = '{marka} B'"), Sql($"select idMarke from tipovivozila where naziv = '{marka} B1'"));
         }
 
         [Fact]
