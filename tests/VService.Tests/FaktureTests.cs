@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using MySql.Data.MySqlClient;
 using serviceVehicle;
 using Xunit;
 
@@ -11,34 +10,24 @@ namespace VService.Tests
 {
     public class FaktureTests
     {
-        static object Sql(string sql)
-        {
-            Ui.Start();
-            using (var c = new MySqlConnection(variable.connStr))
-            {
-                c.Open();
-                return new MySqlCommand(sql, c).ExecuteScalar();
-            }
-        }
-
-        static decimal Dec(string sql) => Convert.ToDecimal(Sql(sql));
+        static decimal Dec(string sql) => Convert.ToDecimal(Db.Scalar(sql));
 
         // A partner, article A<n> (price 100, 10 taken in) and invoice F<n> of today holding 2 of it at 100; returns the invoice id.
-        static int Faktura()
+        internal static int Faktura()
         {
             long n = DateTime.Now.Ticks % 1000000000;
-            Sql("insert ignore into mag (id, naziv) values (1, 'Glavni magacin')");
-            object pp = Sql($"insert into pp (nazivfirme, pib) values ('Kupac {n}', '{n}'); select last_insert_id()");
-            object art = Sql($"insert into artikli (id, naziv, jm, idPoreskeStope, prodajnaCenaPDV) values ('A{n}', 'Ulje {n}', 'kom', 1, 100); select last_insert_id()");
-            Sql($"insert into kalkulacije (brojK) values (1); insert into stkalkulacije (idKalkulacije, idArtikla, kolicina) values (last_insert_id(), {art}, 10)");
-            int fak = Convert.ToInt32(Sql($"insert into fakture (brojDokumenta, idPP, datumIzdavanja, datumPrometa, datumValute, ukupno, ukupnoPDV, ukupnoDok) values ('F{n}', {pp}, curdate(), curdate(), curdate(), 166.67, 33.33, 200); select last_insert_id()"));
-            Sql($"insert into elfakture (idFakture, idArt, cena, kolicina, idPoreskeStope, procStope, ukupno, ukupnoPDV, ukupnoStavka) values ({fak}, {art}, 100, 2, 1, 20, 166.67, 33.33, 200)");
+            Db.Scalar("insert ignore into mag (id, naziv) values (1, 'Glavni magacin')");
+            object pp = Db.Scalar($"insert into pp (nazivfirme, pib) values ('Kupac {n}', '{n}'); select last_insert_id()");
+            object art = Db.Scalar($"insert into artikli (id, naziv, jm, idPoreskeStope, prodajnaCenaPDV) values ('A{n}', 'Ulje {n}', 'kom', 1, 100); select last_insert_id()");
+            Db.Scalar($"insert into kalkulacije (brojK) values (1); insert into stkalkulacije (idKalkulacije, idArtikla, kolicina) values (last_insert_id(), {art}, 10)");
+            int fak = Convert.ToInt32(Db.Scalar($"insert into fakture (brojDokumenta, idPP, datumIzdavanja, datumPrometa, datumValute, ukupno, ukupnoPDV, ukupnoDok) values ('F{n}', {pp}, curdate(), curdate(), curdate(), 166.67, 33.33, 200); select last_insert_id()"));
+            Db.Scalar($"insert into elfakture (idFakture, idArt, cena, kolicina, idPoreskeStope, procStope, ukupno, ukupnoPDV, ukupnoStavka) values ({fak}, {art}, 100, 2, 1, 20, 166.67, 33.33, 200)");
             new variable().proracunajZalihu(art.ToString());
             return fak;
         }
 
         // Opens the invoices from the main window and chooses the invoice in the list.
-        static fakture Otvori(int fak)
+        internal static fakture Otvori(int fak)
         {
             var f = Ui.Open<fakture>("Dokumenti", "Fakture");
             var g = Ui.Field<DataGridView>(f, "dgPromet");
@@ -57,7 +46,7 @@ namespace VService.Tests
             Ui.Call(f, "dgStavke_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
         }
 
-        static string Art(int fak) => Sql($"select idArt from elfakture where idFakture = {fak} limit 1").ToString();
+        static string Art(int fak) => Db.Scalar($"select idArt from elfakture where idFakture = {fak} limit 1").ToString();
 
         [Fact]
         public void ChoosingAnInvoiceShowsItsItemsAndTotal()
@@ -67,7 +56,7 @@ namespace VService.Tests
             {
                 var stavke = Ui.Field<DataGridView>(f, "dgStavke");
                 Assert.Single(stavke.Rows.Cast<DataGridViewRow>());
-                Assert.Equal(Sql($"select id from artikli where _unID = {Art(fak)}"), stavke.Rows[0].Cells[1].Value);
+                Assert.Equal(Db.Scalar($"select id from artikli where _unID = {Art(fak)}"), stavke.Rows[0].Cells[1].Value);
                 Assert.Equal("200.00", Ui.Field<TextBox>(f, "ukupnoNalogText").Text);
             }
         }
@@ -118,7 +107,7 @@ namespace VService.Tests
                 Assert.Equal(10m, Dec($"select sum(_trenutnoStanje) from lager where idArtikla = {art}"));
                 Ui.Answer(DialogResult.Yes, () => Ui.Call(f, "obrisiNalog_Click", null, EventArgs.Empty));
             }
-            Assert.Equal(0L, Sql($"select count(*) from fakture where id = {fak}"));
+            Assert.Equal(0L, Db.Scalar($"select count(*) from fakture where id = {fak}"));
         }
 
         [Fact]
@@ -128,7 +117,7 @@ namespace VService.Tests
             using (var f = Otvori(fak))
                 Ui.Answer(DialogResult.Yes, () => Ui.Call(f, "obrisiNalog_Click", null, EventArgs.Empty));
             Assert.Contains(Ui.Messages, m => m.Contains("postoje stavke"));
-            Assert.Equal(1L, Sql($"select count(*) from fakture where id = {fak}"));
+            Assert.Equal(1L, Db.Scalar($"select count(*) from fakture where id = {fak}"));
         }
 
         [Fact]
@@ -136,8 +125,8 @@ namespace VService.Tests
         {
             int fak = Faktura();
             string art = Art(fak);
-            object rn = Sql($"insert into rn (brojRN, idPP, stanjeNaloga, reg, vozac) select 'RN{fak}', idPP, 'Z', 'BG{fak}', 'Vozač' from fakture where id = {fak}; select last_insert_id()");
-            Sql($"insert into rnelm (idRN, idArt, cena, kolicina, idPoreskeStope, procStope, ukupno, ukupnoPDV, ukupnoStavka) values ({rn}, {art}, 110, 1, 1, 20, 91.67, 18.33, 110)");
+            object rn = Db.Scalar($"insert into rn (brojRN, idPP, stanjeNaloga, reg, vozac) select 'RN{fak}', idPP, 'Z', 'BG{fak}', 'Vozač' from fakture where id = {fak}; select last_insert_id()");
+            Db.Scalar($"insert into rnelm (idRN, idArt, cena, kolicina, idPoreskeStope, procStope, ukupno, ukupnoPDV, ukupnoStavka) values ({rn}, {art}, 110, 1, 1, 20, 91.67, 18.33, 110)");
             using (var f = Otvori(fak))
             {
                 Ui.Call(f, "dodajNalog_Click", null, EventArgs.Empty);
@@ -147,8 +136,8 @@ namespace VService.Tests
                 Ui.Answer(DialogResult.OK, () => Ui.Call(f, "dodajNalog_Click", null, EventArgs.Empty));
             }
             Assert.Contains(Ui.Messages, m => m.Contains("već ubačen jedan radni nalog"));
-            Assert.Equal("F", Sql($"select status from rn where id = {rn}"));
-            Assert.Equal($"BG{fak}", Sql($"select reg from fakture where id = {fak} and id_rn = {rn}"));
+            Assert.Equal("F", Db.Scalar($"select status from rn where id = {rn}"));
+            Assert.Equal($"BG{fak}", Db.Scalar($"select reg from fakture where id = {fak} and id_rn = {rn}"));
             Assert.Equal(310m, Dec($"select potrazuje from uplate where tip = 'F' and idFakture = {fak}"));
             Assert.Equal(7m, Dec($"select sum(_trenutnoStanje) from lager where idArtikla = {art}"));
             Assert.Equal(110m, Dec($"select nMPCena from stnivelacije where idArt = {art}"));
@@ -158,7 +147,7 @@ namespace VService.Tests
         public void ChoosingABrandShowsItsTypesAndANewBrandTakesATypeOfIt()
         {
             string marka = "Marka " + DateTime.Now.Ticks;
-            Sql($"insert into markevozila (naziv) values ('{marka} A'); insert into tipovivozila (idMarke, naziv) values (last_insert_id(), '{marka} A1')");
+            Db.Scalar($"insert into markevozila (naziv) values ('{marka} A'); insert into tipovivozila (idMarke, naziv) values (last_insert_id(), '{marka} A1')");
             using (var f = Ui.Open<fakture>("Dokumenti", "Fakture"))
             {
                 var marke = Ui.Field<ComboBox>(f, "fldMarkaVozila");
@@ -173,7 +162,7 @@ namespace VService.Tests
                 Assert.Equal(marka + " B", marke.Text);
                 Assert.Equal(marka + " B1", Ui.Field<ComboBox>(f, "fldTipVozila").Text);
             }
-            Assert.Equal(Sql($"select id from markevozila where naziv = '{marka} B'"), Sql($"select idMarke from tipovivozila where naziv = '{marka} B1'"));
+            Assert.Equal(Db.Scalar($"select id from markevozila where naziv = '{marka} B'"), Db.Scalar($"select idMarke from tipovivozila where naziv = '{marka} B1'"));
         }
 
         [Fact]
@@ -196,7 +185,7 @@ namespace VService.Tests
             DateTime start = DateTime.Now.AddSeconds(-1);
             using (var f = Otvori(fak))
                 Ui.Answer(DialogResult.Yes, () => Ui.Call(f, "stmpaRN_Click", null, EventArgs.Empty));
-            string broj = Sql($"select brojDokumenta from fakture where id = {fak}").ToString();
+            string broj = Db.Scalar($"select brojDokumenta from fakture where id = {fak}").ToString();
             Assert.Contains(new DirectoryInfo(Path.GetTempPath()).GetFiles("*.pdf").Where(p => p.LastWriteTime >= start), p =>
             {
                 var text = Process.Start(new ProcessStartInfo("pdftotext", "\"" + p.FullName + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });

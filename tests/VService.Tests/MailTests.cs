@@ -8,39 +8,66 @@ using Xunit;
 
 namespace VService.Tests
 {
-    // Sends an invoice through the SMTP server that mail/start.sh runs (Postfix on 127.0.0.1, STARTTLS),
-    // with the settings of configuration.ini, and reads the message back from the server's Maildir.
+    // The invoice form mails the invoice through the SMTP server that mail/start.sh runs (Postfix on 127.0.0.1,
+    // STARTTLS) with the settings of configuration.ini; the message is read back from the server's Maildir.
     public class MailTests
     {
         const string Maildir = "/var/mail/vservice/new";
 
-        [Fact]
-        public void InvoiceToCustomerArrivesWithAttachment()
+        // The message that arrived for the address after the given files.
+        static string Arrived(string[] before, string to)
         {
-            Ui.Start();
-            Assert.Equal("127.0.0.1", variable.SmtpServer);
-            Assert.True(variable.EnableSsl);
-
-            var name = "Faktura_1_2026_" + DateTime.Now.Ticks + ".pdf";
-            var file = Path.Combine(Path.GetTempPath(), name);
-            File.WriteAllText(file, "%PDF-1.4\n% faktura 1/2026\n%%EOF\n");
-            var before = Directory.GetFiles(Maildir);
-
-            Ui.Answer(DialogResult.OK, () => new variable().sendDocToEmail(file, "Faktura 1/2026", "kupac@vservice.local", "1/2026", "F"));
-            Assert.Equal("Dokument je poslat na email kupca", Ui.Messages.Single());
-
-            string message = null;
-            for (int i = 0; i < 100 && message == null; i++)
+            for (int i = 0; i < 100; i++)
             {
-                message = Directory.GetFiles(Maildir).Except(before).Select(File.ReadAllText).FirstOrDefault(t => t.Contains(name));
-                if (message == null) Thread.Sleep(100);
+                string message = Directory.GetFiles(Maildir).Except(before).Select(File.ReadAllText).FirstOrDefault(t => t.Contains("Delivered-To: " + to));
+                if (message != null) return message;
+                Thread.Sleep(100);
             }
+            return null;
+        }
+
+        [Fact]
+        public void InvoiceToTheCustomer()
+        {
+            int fak = FaktureTests.Faktura();
+            Db.Scalar(string.Format("update fakture set brojFI = '{0}' where id = {0}; update pp set email_adresa = 'kupac@vservice.local' where id = (select idPP from fakture where id = {0})", fak));
+            string[] before = Directory.GetFiles(Maildir);
+            using (var f = FaktureTests.Otvori(fak))
+                Ui.Answer(DialogResult.Yes, () => Ui.Call(f, "kupcu_na_email_Click", null, EventArgs.Empty));
+            Assert.Equal("Dokument je poslat na email kupca", Ui.Messages.Last());
+            string message = Arrived(before, "kupac@vservice.local");
             Assert.NotNull(message);
-            Assert.Contains("Delivered-To: kupac@vservice.local", message);
-            Assert.Contains("Subject: Faktura 1/2026", message);
-            Assert.Contains("filename=" + name, message);
+            Assert.Contains("Subject: =?", message);
             Assert.Contains("with ESMTPS", message);
-            File.Delete(file);
+            Assert.Contains(".pdf", message);
+        }
+
+        [Fact]
+        public void InvoiceToTheAccountantMarksItFiscal()
+        {
+            int fak = FaktureTests.Faktura();
+            string broj = (string)Db.Scalar("select brojDokumenta from fakture where id = " + fak);
+            string[] before = Directory.GetFiles(Maildir);
+            using (var f = FaktureTests.Otvori(fak))
+                Ui.Answer(DialogResult.Yes, () => Ui.Call(f, "stampaFI_Click", null, EventArgs.Empty));
+            Assert.Equal("Dokument je poslat", Ui.Messages.Last());
+            string message = Arrived(before, "knjigovodja@vservice.local");
+            Assert.NotNull(message);
+            Assert.Contains("Subject: Faktura broj " + broj, message);
+            Assert.Contains("with ESMTPS", message);
+            Assert.Equal("Y", Db.Scalar("select fiskal from fakture where id = " + fak));
+        }
+
+        [Fact]
+        public void CustomerWithoutAddressGetsNothing()
+        {
+            int fak = FaktureTests.Faktura();
+            int before = Directory.GetFiles(Maildir).Length;
+            using (var f = FaktureTests.Otvori(fak))
+                Ui.Answer(DialogResult.Yes, () => Ui.Call(f, "kupcu_na_email_Click", null, EventArgs.Empty));
+            Assert.StartsWith("Ne postoji uneta email adresa za kupca", Ui.Messages.Last());
+            Thread.Sleep(500);
+            Assert.Equal(before, Directory.GetFiles(Maildir).Length);
         }
     }
 }
