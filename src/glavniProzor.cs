@@ -18,6 +18,7 @@ namespace serviceVehicle
             sifarnici.DropDownItems.Add("Magacini", null, (s, e) => new magacini().Show());
             ToolStripMenuItem dokumenti = new ToolStripMenuItem("Dokumenti");
             dokumenti.DropDownItems.Add("Nivelacije", null, (s, e) => new nivelacije().Show());
+            dokumenti.DropDownItems.Add("Kalkulacije", null, (s, e) => new kalkulacije().Show());
             ToolStripMenuItem izvestaji = new ToolStripMenuItem("Izveštaji");
             izvestaji.DropDownItems.Add("IOS", null, (s, e) => new ios().Show());
             izvestaji.DropDownItems.Add("Trošak vozila po komintentu", null, (s, e) => new trosak_komintenti().Show());

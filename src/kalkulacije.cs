@@ -574,5 +574,505 @@ namespace serviceVehicle
         }
 
         string[] strArraylistGrp = new string[999];
+
+        private void napuniPP()
+        {
+            using (MySqlConnection conn = new MySqlConnection(variable.connStr))
+            {
+                conn.Open();
+                MySqlCommand cmd = new MySqlCommand("SELECT * FROM pp order by nazivfirme", conn);
+                MySqlDataReader dataReader = cmd.ExecuteReader();
+                fldPP.Items.Clear();
+                fldPP.ResetText();
+                strArraylistPP = new string[99999];
+                int i = 0;
+                string id = ppPIB;
+                while (dataReader.Read())
+                {
+                    strArraylistPP[i++] = dataReader["id"].ToString();
+                    fldPP.Items.Add(dataReader["nazivfirme"].ToString() + " - " + dataReader["pib"].ToString());
+                    if (dataReader["id"].ToString() == id)
+                    {
+                        fldPP.SelectedIndex = i - 1;
+                    }
+                }
+                conn.Close();
+            }
+        }
+
+        private void napuniMagacine()
+        {
+            using (MySqlConnection conn = new MySqlConnection(variable.connStr))
+            {
+                conn.Open();
+                MySqlCommand cmd = new MySqlCommand("SELECT * FROM mag order by naziv", conn);
+                MySqlDataReader dataReader = cmd.ExecuteReader();
+                magBox.Items.Clear();
+                magBox.ResetText();
+                strArrayMag = new string[999];
+                int i = 0;
+                string id = idMagacina;
+                while (dataReader.Read())
+                {
+                    strArrayMag[i++] = dataReader["id"].ToString();
+                    magBox.Items.Add(dataReader["naziv"].ToString());
+                    if (dataReader["id"].ToString() == id)
+                    {
+                        magBox.SelectedIndex = i - 1;
+                    }
+                }
+                conn.Close();
+            }
+        }
+
+        private void fldPP_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                ppPIB = strArraylistPP[fldPP.SelectedIndex].ToString();
+            }
+            catch
+            {
+                ppPIB = "";
+            }
+        }
+
+        private void magBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                idMagacina = strArrayMag[magBox.SelectedIndex].ToString();
+            }
+            catch
+            {
+                idMagacina = "";
+            }
+        }
+
+        // na izlazu iz polja za broj kalkulacije se generiše broj ukoliko je prazno
+        private void brojKalkulacije_Leave(object sender, EventArgs e)
+        {
+            if (brojKalkulacije.Text.Trim().Length == 0)
+            {
+                using (MySqlConnection conn = new MySqlConnection(variable.connStr))
+                {
+                    conn.Open();
+                    MySqlCommand command = new MySqlCommand("SELECT * FROM kalkulacije order by id desc limit 1", conn);
+                    MySqlDataReader dr = command.ExecuteReader();
+                    dr.Read();
+                    try
+                    {
+                        brojKalkulacije.Text = (Convert.ToInt32(dr["brojK"].ToString()) + 1).ToString();
+                    }
+                    catch
+                    {
+                        brojKalkulacije.Text = "1";
+                    }
+                    conn.Close();
+                }
+            }
+        }
+
+        private void btnNoviDok_Click(object sender, EventArgs e)
+        {
+            dgPromet.Visible = false;
+            dgStavke.Enabled = false;
+            btnNoviDok.Enabled = false;
+            btnDodaj.Visible = true;
+            btnIzmena.Visible = false;
+            ppPIB = "";
+            idMagacina = "";
+            napuniPP();
+            napuniMagacine();
+            brojKalkulacije.Text = "";
+            brojKalkulacije_Leave(null, null);
+            fldBrojFakture.Text = "";
+            fldNapomena.Text = "";
+            fldPP.Focus();
+            toolStripL.Text = "Dodavanje novog dokumenta";
+        }
+
+        // čuvanje zaglavlja kalkulacije, novog (btnDodaj) ili izmenjenog (btnIzmena)
+        private void btnDodaj_Click(object sender, EventArgs e)
+        {
+            string sql = "Insert into kalkulacije (brojK, godina, datumDok, idPP, idMagacina, brojUlDokumenta, datumUlDok, datumValute, napomena) Values (@brojK, @godina, STR_TO_DATE(@datumDok, GET_FORMAT(DATE,'EUR')), @idPP, @idMagacina, @brojUlDokumenta, STR_TO_DATE(@datumUlDok, GET_FORMAT(DATE,'EUR')), STR_TO_DATE(@datumValute, GET_FORMAT(DATE,'EUR')), @napomena)";
+            if (sender == btnIzmena)
+            {
+                sql = "update kalkulacije set brojK = @brojK, godina = @godina, datumDok = STR_TO_DATE(@datumDok, GET_FORMAT(DATE,'EUR')), idPP = @idPP, idMagacina = @idMagacina, brojUlDokumenta = @brojUlDokumenta, datumUlDok = STR_TO_DATE(@datumUlDok, GET_FORMAT(DATE,'EUR')), datumValute = STR_TO_DATE(@datumValute, GET_FORMAT(DATE,'EUR')), napomena = @napomena where id = @id";
+            }
+            try
+            {
+                if (MessageBox.Show("Da li odobrava upis?", "Service 2024", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                {
+                    using (MySqlConnection conn = new MySqlConnection(variable.connStr))
+                    {
+                        conn.Open();
+                        MySqlCommand command = new MySqlCommand(sql, conn);
+                        command.Parameters.AddWithValue("@brojK", brojKalkulacije.Text.Trim());
+                        command.Parameters.AddWithValue("@godina", myVar.aktivnaGodina(datumKalkulacije.Text));
+                        command.Parameters.AddWithValue("@datumDok", datumKalkulacije.Text);
+                        command.Parameters.AddWithValue("@idPP", ppPIB);
+                        command.Parameters.AddWithValue("@idMagacina", idMagacina);
+                        command.Parameters.AddWithValue("@brojUlDokumenta", fldBrojFakture.Text.Trim());
+                        command.Parameters.AddWithValue("@datumUlDok", fldDatumFak.Text);
+                        command.Parameters.AddWithValue("@datumValute", datumValute.Text);
+                        command.Parameters.AddWithValue("@napomena", fldNapomena.Text.Trim());
+                        command.Parameters.AddWithValue("@id", selectedRow);
+                        command.ExecuteNonQuery();
+                        conn.Close();
+                    }
+                    MessageBox.Show("Podaci uspešno upisani.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    btnOdustaniDok_Click(null, null);
+                    dokumentaShow();
+                }
+            }
+            catch
+            {
+                MessageBox.Show("Nisu popunjeni obavezni parametri! Proverite unete podatke.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+        }
+
+        private void btnIzmena_Click(object sender, EventArgs e)
+        {
+            btnDodaj_Click(btnIzmena, e);
+        }
+
+        private void btnOdustaniDok_Click(object sender, EventArgs e)
+        {
+            dgPromet.Visible = true;
+            dgStavke.Enabled = true;
+            btnNoviDok.Enabled = true;
+            toolStripL.Text = "Nema označenog dokumenta.";
+        }
+
+        // brisanje izabrane kalkulacije ako nema stavki
+        private void eraseKalk_Click(object sender, EventArgs e)
+        {
+            if (selectedRow > 0)
+            {
+                if (dgStavke.Rows.Count > 0)
+                {
+                    MessageBox.Show("Postoje stavke kalkulacije, brisanje nije moguće. Ako želite da obrišete izabranu kalkulaciju potrebno je da uklonite sve stavke iz kalkulacije.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
+                else if (MessageBox.Show("Da li želite da obrišete izabranu kalkulaciju?", "Service 2024", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                {
+                    using (MySqlConnection conn = new MySqlConnection(variable.connStr))
+                    {
+                        conn.Open();
+                        MySqlCommand command = new MySqlCommand("Delete from kalkulacije where id = @id", conn);
+                        command.Parameters.AddWithValue("@id", selectedRow);
+                        command.ExecuteNonQuery();
+                        conn.Close();
+                    }
+                    selectedRow = 0;
+                    dokumentaShow();
+                    stavkeShow();
+                    toolStripL.Text = "Nema označenog dokumenta.";
+                }
+            }
+        }
+
+        private void dgPromet_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            try
+            {
+                selectedRow = Convert.ToDouble(dgPromet.CurrentRow.Cells[0].Value.ToString());
+                lbBrojDok.Text = dgPromet.CurrentRow.Cells[1].Value.ToString();
+                lbDatumDok.Text = dgPromet.CurrentRow.Cells[2].Value.ToString().Substring(0, 10);
+                stavkeShow();
+                toolStripL.Text = "Selektovan je dokument " + lbBrojDok.Text + " od " + lbDatumDok.Text;
+            }
+            catch
+            {
+                toolStripL.Text = "Nema označenog dokumenta.";
+            }
+        }
+
+        // dupli klik na dokument otvara zaglavlje za izmenu
+        private void dgPromet_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            dgPromet_CellClick(sender, e);
+            if (selectedRow > 0)
+            {
+                using (MySqlConnection conn = new MySqlConnection(variable.connStr))
+                {
+                    conn.Open();
+                    MySqlCommand command = new MySqlCommand("SELECT * FROM kalkulacije where id = @id", conn);
+                    command.Parameters.AddWithValue("@id", selectedRow);
+                    MySqlDataReader dr = command.ExecuteReader();
+                    dr.Read();
+                    brojKalkulacije.Text = dr["brojK"].ToString();
+                    datumKalkulacije.Value = Convert.ToDateTime(dr["datumDok"].ToString());
+                    fldDatumFak.Value = Convert.ToDateTime(dr["datumUlDok"].ToString());
+                    datumValute.Value = Convert.ToDateTime(dr["datumValute"].ToString());
+                    fldBrojFakture.Text = dr["brojUlDokumenta"].ToString();
+                    fldNapomena.Text = dr["napomena"].ToString();
+                    ppPIB = dr["idPP"].ToString();
+                    idMagacina = dr["idMagacina"].ToString();
+                    conn.Close();
+                }
+                napuniPP();
+                napuniMagacine();
+                btnDodaj.Visible = false;
+                btnIzmena.Visible = true;
+                btnNoviDok.Enabled = false;
+                dgPromet.Visible = false;
+            }
+        }
+
+        private void dgStavke_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            try
+            {
+                selectedStavka = dgStavke.CurrentRow.Cells[0].Value.ToString();
+            }
+            catch
+            {
+                selectedStavka = null;
+            }
+        }
+
+        private void btnNovast_Click(object sender, EventArgs e)
+        {
+            if (selectedRow > 0)
+            {
+                dgStavke.Visible = false;
+                foreach (TextBox box in new TextBox[] { boxBarCode, boxNazivArt, boxJM, boxKolicina, boxAKolicina, boxCena, rabat, rabat1, rabat2, boxPrPDV, boxPrIznos, manTroskovi, rucBox, boxPStopa, porOsnovica, obrPDV, oldMP, mpCenaBox, mpVrednostBox })
+                {
+                    box.Text = "";
+                }
+                idArt = 0;
+                m_u_Proc.Checked = true;
+                boxBarCode.Enabled = true;
+                btnDodajSt.Visible = true;
+                promeniStavku.Visible = false;
+                btnNovast.Enabled = false;
+                eraseRow.Enabled = false;
+                addArtBox.Visible = false;
+                boxBarCode.Focus();
+            }
+        }
+
+        private void btnOdustaniSt_Click(object sender, EventArgs e)
+        {
+            dgStavke.Visible = true;
+            boxBarCode.Enabled = true;
+            boxBarCode.Text = "";
+            boxNazivArt.Text = "";
+            addArtBox.Visible = false;
+            promeniStavku.Visible = false;
+            btnDodajSt.Visible = true;
+            btnNovast.Enabled = true;
+            eraseRow.Enabled = true;
+            dokumentaShow();
+            stavkeShow();
+        }
+
+        // na izlazu iz polja šifre izvlači podatke o artiklu; ako artikal ne postoji otvara upis novog artikla
+        private void boxBarCode_Leave(object sender, EventArgs e)
+        {
+            string _barCode = boxBarCode.Text.Trim();
+            if (_barCode.Length == 0)
+            {
+                boxNazivArt.Enabled = true;
+                boxNazivArt.ReadOnly = false;
+                boxNazivArt.Focus();
+            }
+            else if (lControl)
+            {
+                using (MySqlConnection conn = new MySqlConnection(variable.connStr))
+                {
+                    conn.Open();
+                    MySqlCommand searchArt = new MySqlCommand("SELECT * FROM artikliView where id = @id", conn);
+                    searchArt.Parameters.AddWithValue("@id", _barCode);
+                    MySqlDataReader artPovrati = searchArt.ExecuteReader();
+                    artPovrati.Read();
+                    if (!artPovrati.HasRows)
+                    {
+                        lControl = false;
+                        btnDodajSt.Enabled = false;
+                        splitContainer5.Panel2.Enabled = true;
+                        napuniPoreskeStope();
+                        napuniGrupeArt();
+                        toolStripL.Text = "Artikal sa šifrom " + _barCode + " ne postoji, upišite novi artikal.";
+                        naziv.Focus();
+                    }
+                    else if (artPovrati["roba"].ToString() == "Y")
+                    {
+                        idArt = Convert.ToDouble(artPovrati["_unID"].ToString());
+                        boxNazivArt.Text = artPovrati["naziv"].ToString();
+                        boxJM.Text = artPovrati["jm"].ToString();
+                        boxPStopa.Text = artPovrati["procenatPoreza"].ToString();
+                        boxPrPDV.Text = boxPStopa.Text;
+                        oldMP.Text = artPovrati["prodajnaCenaPDV"].ToString();
+                        mpCenaBox.Text = oldMP.Text;
+                        rucBox.Text = "";
+                        boxAKolicina.Text = myVar.trenutnaKolicina(_barCode, "").ToString();
+                        boxCena.Text = myVar.zadnjaNabavnaCena(idArt.ToString()).ToString();
+                        addArtBox.Visible = false;
+                        boxKolicina.Focus();
+                    }
+                    else
+                    {
+                        MessageBox.Show("Uneti bar kod ne predstavlja robu, već uslugu. Ne možete raditi kalkulaciju na uslugu!", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        boxBarCode.Focus();
+                    }
+                    conn.Close();
+                }
+            }
+        }
+
+        // pretraga artikala po nazivu, šifri, bar kodu ili kataloškom broju
+        private void boxNazivArt_Leave(object sender, EventArgs e)
+        {
+            using (MySqlConnection conn = new MySqlConnection(variable.connStr))
+            {
+                string sql = "SELECT * FROM artikli where naziv like CONCAT('%', @pretraga, '%') or dopunskiNaziv like CONCAT('%', @pretraga, '%') or barCode like CONCAT('%', @pretraga, '%') or id like CONCAT('%', @pretraga, '%') or kataloskiBroj like CONCAT('%', @pretraga, '%') order by naziv";
+                MySqlCommand searchArt = new MySqlCommand(sql, conn);
+                searchArt.Parameters.AddWithValue("@pretraga", boxNazivArt.Text.Trim());
+                MySqlDataAdapter dataAdapter = new MySqlDataAdapter(searchArt);
+                DataSet dataSet = new DataSet();
+                dataAdapter.Fill(dataSet, "Artikli");
+                artikli.AutoGenerateColumns = false;
+                artikli.MultiSelect = false;
+                artikli.DataSource = dataSet.Tables["Artikli"];
+                addArtBox.Visible = true;
+                artikli.Focus();
+            }
+        }
+
+        // na Enter preuzima izabrani artikal, na Escape zatvara pretragu
+        private void artikli_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyData == Keys.Return)
+            {
+                boxBarCode.Text = artikli.CurrentRow.Cells[0].Value.ToString();
+                boxNazivArt.ReadOnly = true;
+                boxNazivArt.Enabled = false;
+                boxBarCode_Leave(null, null);
+                addArtBox.Visible = false;
+                boxKolicina.Focus();
+            }
+            if (e.KeyData == Keys.Escape)
+            {
+                button1_Click_2(null, null);
+            }
+        }
+
+        // proračun stavke: fakturna cena umanjena za rabate, plus troškovi, plus razlika u ceni, plus PDV daje MP cenu;
+        // kada se upisuje MP cena (ili RUC nije unet) razlika u ceni sledi iz nje
+        private void mpCenaBox_Leave(object sender, EventArgs e)
+        {
+            double neto = myVar.toDouble(boxCena.Text) * (1 - myVar.toDouble(rabat.Text) / 100) * (1 - myVar.toDouble(rabat1.Text) / 100) * (1 - myVar.toDouble(rabat2.Text) / 100);
+            double nabavna = neto + myVar.toDouble(manTroskovi.Text);
+            double stopa = myVar.toDouble(boxPStopa.Text);
+            double osnovica, pdv, mpCena;
+            boxPrIznos.Text = Math.Round(neto * myVar.toDouble(boxPrPDV.Text) / 100, 2).ToString();
+            if (rbMPCena.Checked || rucBox.Text.Trim().Length == 0)
+            {
+                mpCena = myVar.toDouble(mpCenaBox.Text);
+                osnovica = Math.Round(mpCena * 100 / (100 + stopa), 2);
+                pdv = Math.Round(mpCena - osnovica, 2);
+                rucBox.Text = nabavna == 0 ? "" : Math.Round(m_u_Izn.Checked ? osnovica - nabavna : (osnovica - nabavna) * 100 / nabavna, 2).ToString();
+            }
+            else
+            {
+                osnovica = Math.Round(nabavna + (m_u_Izn.Checked ? myVar.toDouble(rucBox.Text) : nabavna * myVar.toDouble(rucBox.Text) / 100), 2);
+                pdv = Math.Round(osnovica * stopa / 100, 2);
+                mpCena = osnovica + pdv;
+            }
+            porOsnovica.Text = osnovica.ToString();
+            obrPDV.Text = pdv.ToString();
+            mpCenaBox.Text = Math.Round(mpCena, 2).ToString();
+            mpVrednostBox.Text = Math.Round(mpCena * myVar.toDouble(boxKolicina.Text), 2).ToString();
+        }
+
+        // upis stavke (btnDodajSt) ili izmena izabrane stavke (promeniStavku); prati je zaliha i nivelacija kada se MP cena menja
+        private void btnDodajSt_Click(object sender, EventArgs e)
+        {
+            mpCenaBox_Leave(null, null);
+            double kolicina = myVar.toDouble(boxKolicina.Text);
+            double mpCena = myVar.toDouble(mpCenaBox.Text);
+            double staraCena = myVar.toDouble(oldMP.Text);
+            lContinue = idArt > 0 && kolicina > 0 && mpCena > 0 && selectedRow > 0;
+            if (!lContinue)
+            {
+                MessageBox.Show("Nisu popunjeni obavezni parametri! Proverite unete podatke.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            else if (MessageBox.Show("Da li odobrava upis?", "Service 2024", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            {
+                string sql = "insert into stkalkulacije (idKalkulacije, idArtikla, kolicina, jedCena, rabat1, rabat2, rabat3, predhodniPDV, procenatPoreza, troskovi, poreskaOsnovica, obracunatiPDV, mpCena, mpVrednost) " +
+                    "values (@idKalkulacije, @idArtikla, @kolicina, @jedCena, @rabat1, @rabat2, @rabat3, @predhodniPDV, @procenatPoreza, @troskovi, @poreskaOsnovica, @obracunatiPDV, @mpCena, @mpVrednost)";
+                if (sender == promeniStavku)
+                {
+                    sql = "delete from stkalkulacije where id = @idStavke; " + sql;
+                }
+                using (MySqlConnection conn = new MySqlConnection(variable.connStr))
+                {
+                    conn.Open();
+                    MySqlCommand command = new MySqlCommand(sql, conn);
+                    command.Parameters.AddWithValue("@idStavke", selectedStavka);
+                    command.Parameters.AddWithValue("@idKalkulacije", selectedRow);
+                    command.Parameters.AddWithValue("@idArtikla", idArt);
+                    command.Parameters.AddWithValue("@kolicina", kolicina);
+                    command.Parameters.AddWithValue("@jedCena", myVar.toDouble(boxCena.Text));
+                    command.Parameters.AddWithValue("@rabat1", myVar.toDouble(rabat.Text));
+                    command.Parameters.AddWithValue("@rabat2", myVar.toDouble(rabat1.Text));
+                    command.Parameters.AddWithValue("@rabat3", myVar.toDouble(rabat2.Text));
+                    command.Parameters.AddWithValue("@predhodniPDV", myVar.toDouble(boxPrIznos.Text));
+                    command.Parameters.AddWithValue("@procenatPoreza", myVar.toDouble(boxPrPDV.Text));
+                    command.Parameters.AddWithValue("@troskovi", myVar.toDouble(manTroskovi.Text));
+                    command.Parameters.AddWithValue("@poreskaOsnovica", myVar.toDouble(porOsnovica.Text));
+                    command.Parameters.AddWithValue("@obracunatiPDV", myVar.toDouble(obrPDV.Text));
+                    command.Parameters.AddWithValue("@mpCena", mpCena);
+                    command.Parameters.AddWithValue("@mpVrednost", myVar.toDouble(mpVrednostBox.Text));
+                    command.ExecuteNonQuery();
+                    conn.Close();
+                }
+                myVar.proracunajZalihu(idArt.ToString());
+                if (mpCena != staraCena)
+                {
+                    myVar.odradiNivelaciju(idArt, myVar.toDouble(boxAKolicina.Text), staraCena, mpCena, selectedRow);
+                }
+                btnOdustaniSt_Click(null, null);
+            }
+        }
+
+        private void promeniStavku_Click(object sender, EventArgs e)
+        {
+            btnDodajSt_Click(promeniStavku, e);
+        }
+
+        // brisanje izabrane stavke, zaliha artikla se preračunava
+        private void eraseRow_Click(object sender, EventArgs e)
+        {
+            if (!string.IsNullOrEmpty(selectedStavka) && MessageBox.Show("Da li želite da obrišete selektovanu stavku?", "Service 2024", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            {
+                string idArtikla;
+                using (MySqlConnection conn = new MySqlConnection(variable.connStr))
+                {
+                    conn.Open();
+                    MySqlCommand command = new MySqlCommand("SELECT * FROM stkalkulacije where id = @id", conn);
+                    command.Parameters.AddWithValue("@id", selectedStavka);
+                    MySqlDataReader dr = command.ExecuteReader();
+                    dr.Read();
+                    idArtikla = dr["idArtikla"].ToString();
+                    dr.Close();
+                    command = new MySqlCommand("delete from stkalkulacije where id = @id", conn);
+                    command.Parameters.AddWithValue("@id", selectedStavka);
+                    command.ExecuteNonQuery();
+                    conn.Close();
+                }
+                myVar.proracunajZalihu(idArtikla);
+                selectedStavka = null;
+                dokumentaShow();
+                stavkeShow();
+            }
+        }
+
+        private void btnZatvori_Click(object sender, EventArgs e)
+        {
+            Dispose();
+        }
     }
 }
