@@ -580,7 +580,7 @@ namespace serviceVehicle
             // __magacin
             // 
             this.__magacin.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.__magacin.DataPropertyName = "nazivMagacina";
+            this.__magacin.DataPropertyName = "magacin";
             this.__magacin.HeaderText = "Magacin";
             this.__magacin.Name = "__magacin";
             this.__magacin.ReadOnly = true;
@@ -882,14 +882,14 @@ namespace serviceVehicle
             // datum_izvoda
             // 
             this.datum_izvoda.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            this.datum_izvoda.Location = new System.Drawing.Point(450, 80);
+            this.datum_izvoda.Location = new System.Drawing.Point(470, 80);
             this.datum_izvoda.Margin = new System.Windows.Forms.Padding(4);
             this.datum_izvoda.MinimumSize = new System.Drawing.Size(0, 29);
             this.datum_izvoda.Name = "datum_izvoda";
             this.datum_izvoda.Size = new System.Drawing.Size(168, 29);
             this.datum_izvoda.TabIndex = 38;
             this.datum_izvoda.Theme = MetroFramework.MetroThemeStyle.Light;
-            this.datum_izvoda.Size = new System.Drawing.Size(170, 29);
+            this.datum_izvoda.Size = new System.Drawing.Size(150, 29);
             // 
             // label4
             // 
@@ -1248,6 +1248,7 @@ namespace serviceVehicle
             this.boxKolicina.Size = new System.Drawing.Size(150, 24);
             this.boxKolicina.TabIndex = 61;
             this.boxKolicina.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.boxKolicina.Leave += new System.EventHandler(this.mpCenaBox_Leave);
             // 
             // label35
             // 
@@ -1286,6 +1287,7 @@ namespace serviceVehicle
             this.boxCena.Size = new System.Drawing.Size(150, 24);
             this.boxCena.TabIndex = 65;
             this.boxCena.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.boxCena.Leave += new System.EventHandler(this.mpCenaBox_Leave);
             // 
             // label34
             // 
@@ -1304,6 +1306,7 @@ namespace serviceVehicle
             this.rabat.Size = new System.Drawing.Size(70, 24);
             this.rabat.TabIndex = 67;
             this.rabat.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.rabat.Leave += new System.EventHandler(this.mpCenaBox_Leave);
             // 
             // rabat1
             // 
@@ -1313,6 +1316,7 @@ namespace serviceVehicle
             this.rabat1.Size = new System.Drawing.Size(70, 24);
             this.rabat1.TabIndex = 68;
             this.rabat1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.rabat1.Leave += new System.EventHandler(this.mpCenaBox_Leave);
             // 
             // rabat2
             // 
@@ -1322,6 +1326,7 @@ namespace serviceVehicle
             this.rabat2.Size = new System.Drawing.Size(70, 24);
             this.rabat2.TabIndex = 69;
             this.rabat2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.rabat2.Leave += new System.EventHandler(this.mpCenaBox_Leave);
             // 
             // label3
             // 
@@ -1340,6 +1345,7 @@ namespace serviceVehicle
             this.boxPrPDV.Size = new System.Drawing.Size(70, 24);
             this.boxPrPDV.TabIndex = 71;
             this.boxPrPDV.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.boxPrPDV.Leave += new System.EventHandler(this.mpCenaBox_Leave);
             // 
             // label22
             // 
@@ -1378,6 +1384,7 @@ namespace serviceVehicle
             this.manTroskovi.Size = new System.Drawing.Size(150, 24);
             this.manTroskovi.TabIndex = 75;
             this.manTroskovi.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.manTroskovi.Leave += new System.EventHandler(this.mpCenaBox_Leave);
             // 
             // label28
             // 
@@ -1396,14 +1403,15 @@ namespace serviceVehicle
             this.rucBox.Size = new System.Drawing.Size(120, 24);
             this.rucBox.TabIndex = 77;
             this.rucBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.rucBox.Leave += new System.EventHandler(this.mpCenaBox_Leave);
             // 
             // m_u_Proc
             // 
-            this.m_u_Proc.AutoSize = true;
             this.m_u_Proc.Checked = true;
-            this.m_u_Proc.Location = new System.Drawing.Point(520, 156);
+            this.m_u_Proc.Location = new System.Drawing.Point(510, 156);
             this.m_u_Proc.Margin = new System.Windows.Forms.Padding(4);
             this.m_u_Proc.Name = "m_u_Proc";
+            this.m_u_Proc.Size = new System.Drawing.Size(65, 24);
             this.m_u_Proc.TabIndex = 78;
             this.m_u_Proc.TabStop = true;
             this.m_u_Proc.Text = "u %";
@@ -1411,20 +1419,20 @@ namespace serviceVehicle
             // 
             // m_u_Izn
             // 
-            this.m_u_Izn.AutoSize = true;
-            this.m_u_Izn.Location = new System.Drawing.Point(590, 156);
+            this.m_u_Izn.Location = new System.Drawing.Point(580, 156);
             this.m_u_Izn.Margin = new System.Windows.Forms.Padding(4);
             this.m_u_Izn.Name = "m_u_Izn";
+            this.m_u_Izn.Size = new System.Drawing.Size(100, 24);
             this.m_u_Izn.TabIndex = 79;
             this.m_u_Izn.Text = "u iznosu";
             this.m_u_Izn.UseVisualStyleBackColor = true;
             // 
             // rbMPCena
             // 
-            this.rbMPCena.AutoSize = true;
-            this.rbMPCena.Location = new System.Drawing.Point(700, 156);
+            this.rbMPCena.Location = new System.Drawing.Point(710, 156);
             this.rbMPCena.Margin = new System.Windows.Forms.Padding(4);
             this.rbMPCena.Name = "rbMPCena";
+            this.rbMPCena.Size = new System.Drawing.Size(100, 24);
             this.rbMPCena.TabIndex = 80;
             this.rbMPCena.Text = "MP cena";
             this.rbMPCena.UseVisualStyleBackColor = true;

@@ -55,7 +55,9 @@ namespace VService.Tests
             {
                 var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
                 if (box == null) return;
-                Messages.Add(box.Controls.OfType<Control>().Aggregate("", (t, c) => t + c.Text) + box.Text);
+                // Mono draws the message text itself (field msgbox_text), so it is not among the box's controls.
+                var text = box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(box) as string;
+                Messages.Add(text + box.Controls.OfType<Control>().Aggregate("", (t, c) => t + c.Text) + box.Text);
                 var button = box.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == answer) ?? box.Controls.OfType<Button>().First();
                 button.PerformClick();
             };
