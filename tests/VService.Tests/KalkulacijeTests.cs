@@ -50,7 +50,7 @@ namespace VService.Tests
         }
 
         static string Item(Rows r, double kolicina) =>
-            Sql($"insert into stkalkulacije (idKalkulacije, idArtikla, procenatPoreza, kolicina, jedCena, predhodniPDV, poreskaOsnovica, obracunatiPDV, mpCena, mpVrednost) values ({r.Kalk}, {r.Art}, 20, {kolicina}, 80, 16, 83.33, 16.67, 100, {kolicina * 100}); select last_insert_id()").ToString();
+            Sql($"insert into stkalkulacije (idKalkulacije, idArtikla, procenatPoreza, kolicina, jedCena, rabat1, rabat2, rabat3, predhodniPDV, poreskaOsnovica, obracunatiPDV, mpCena, mpVrednost) values ({r.Kalk}, {r.Art}, 20, {kolicina}, 80, 0, 0, 0, 16, 83.33, 16.67, 100, {kolicina * 100}); select last_insert_id()").ToString();
 
         static double Stock(Rows r) => Convert.ToDouble(Sql($"select sum(_trenutnoStanje) from lager where idArtikla = {r.Art}"));
 
