@@ -688,6 +688,7 @@ namespace serviceVehicle
             brojKalkulacije_Leave(null, null);
             fldBrojFakture.Text = "";
             fldNapomena.Text = "";
+            datumKalkulacije.Value = fldDatumFak.Value = datumValute.Value = DateTime.Today;
             fldPP.Focus();
             toolStripL.Text = "Dodavanje novog dokumenta";
         }

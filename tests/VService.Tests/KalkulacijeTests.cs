@@ -204,6 +204,25 @@ namespace VService.Tests
         }
 
         [Fact]
+        public void RefusesAnItemWithoutArticleOrQuantity()
+        {
+            var r = Make();
+            var f = Open(r);
+            Click(f, "btnNovast_Click");
+            Set(f, "boxKolicina", "10");
+            Set(f, "mpCenaBox", "150");
+            Click(f, "btnDodajSt_Click");
+            Assert.Contains("Nisu popunjeni obavezni parametri", Ui.Messages.Single());
+            Set(f, "boxBarCode", r.Code);
+            Click(f, "boxBarCode_Leave");
+            Set(f, "boxKolicina", "");
+            Click(f, "btnDodajSt_Click");
+            Assert.Contains("Nisu popunjeni obavezni parametri", Ui.Messages.Single());
+            Assert.Null(Sql($"select id from stkalkulacije where idKalkulacije = {r.Kalk}"));
+            f.Close();
+        }
+
+        [Fact]
         public void ComputesTheRetailPriceFromAMarginAsAnAmount()
         {
             var f = Ui.Open<kalkulacije>("Dokumenti", "Kalkulacije");
