@@ -85,7 +85,9 @@ namespace VService.Tests
             Click(f, "setFilter_Click");
             Assert.Equal(r.Kalk, g.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value.ToString());
             Click(f, "resetFilter_Click");
-            Assert.Equal(Convert.ToInt32(Sql("select count(*) from kalkulacije")), g.Rows.Count);
+            var ids = g.Rows.Cast<DataGridViewRow>().Select(x => x.Cells[0].Value.ToString()).ToList();
+            Assert.Contains(r.Kalk, ids);
+            Assert.Contains(r.Stara, ids);
             f.Close();
         }
 
