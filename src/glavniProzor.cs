@@ -19,6 +19,7 @@ namespace serviceVehicle
             ToolStripMenuItem dokumenti = new ToolStripMenuItem("Dokumenti");
             dokumenti.DropDownItems.Add("Fakture", null, (s, e) => new fakture().Show());
             dokumenti.DropDownItems.Add("Nivelacije", null, (s, e) => new nivelacije().Show());
+            dokumenti.DropDownItems.Add("Kalkulacije", null, (s, e) => new kalkulacije().Show());
             ToolStripMenuItem izvestaji = new ToolStripMenuItem("Izveštaji");
             izvestaji.DropDownItems.Add("IOS", null, (s, e) => new ios().Show());
             izvestaji.DropDownItems.Add("Trošak vozila po komintentu", null, (s, e) => new trosak_komintenti().Show());
