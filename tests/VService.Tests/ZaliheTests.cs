@@ -17,10 +17,13 @@ namespace VService.Tests
 
         static string Code(long art) { return (string)Db.Scalar("select id from artikli where _unID = " + art); }
 
-        // 10 in by a calculation, 3 out by an invoice, 2 on an open work order, in a warehouse of its own.
-        static long Moves(long art)
+        static long[] mags = new long[2];
+
+        // 10 in by a calculation, 3 out by an invoice, 2 on an open work order, in one of the two warehouses of these tests.
+        static long Moves(long art, int which = 0)
         {
-            long mag = Db.Insert("insert into mag (naziv) values ('Magacin zaliha')");
+            if (mags[which] == 0) mags[which] = Db.Insert("insert into mag (naziv) values ('Magacin zaliha')");
+            long mag = mags[which];
             long kalk = Db.Insert(string.Format("insert into kalkulacije (brojK, idMagacina, datumDok) values (1, {0}, '2026-03-02')", mag));
             Db.Insert(string.Format("insert into stkalkulacije (idKalkulacije, idArtikla, kolicina, jedCena) values ({0}, {1}, 10, 50)", kalk, art));
             long fak = Db.Insert(string.Format("insert into fakture (idMagacin) values ({0})", mag));
@@ -46,12 +49,12 @@ namespace VService.Tests
         {
             long art = Article();
             long mag = Moves(art);
-            long other = Moves(art);
+            long other = Moves(art, 1);
             var v = new variable();
             v.proracunajZalihu(art.ToString());
             Assert.Equal(5, v.trenutnaKolicina(Code(art), mag.ToString()));
             Assert.Equal(10, v.trenutnaKolicina(Code(art), ""));
-            Db.Scalar(string.Format("update rn set stanjeNaloga = 'Z' where idMag = {0}", other));
+            Db.Scalar(string.Format("update rn set stanjeNaloga = 'Z' where idMag = {0} and id in (select idRN from rnelm where idArt = {1})", other, art));
             v.proracunajZalihu(art.ToString());
             Assert.Equal(5, v.trenutnaKolicina(Code(art), other.ToString()));
             Assert.Equal("5.000|0.000", Db.Scalar(string.Format("select concat_ws('|', _ukupnoIzlaz, _rezervisano) from lager where idArtikla = {0} and idMag = {1}", art, other)));
@@ -71,7 +74,7 @@ namespace VService.Tests
         {
             long art = Article();
             long mag = Moves(art);
-            long kalk = (int)Db.Scalar("select id from kalkulacije where idMagacina = " + mag);
+            long kalk = (int)Db.Scalar("select idKalkulacije from stkalkulacije where idArtikla = " + art);
             object last = Db.Scalar("select brNivelacije from nivelacije order by id desc limit 1");
             var v = new variable();
             Ui.Answer(DialogResult.OK, () => v.odradiNivelaciju(art, 10, 120, 150, kalk));
