@@ -19,23 +19,14 @@ namespace VService.Tests
             Ui.Start();
             string t = DateTime.Now.Ticks.ToString().Substring(9);
             var r = new Rows { Tag = t, Code = "KT" + t };
-            r.Pp = Sql($"insert into pp (nazivfirme, pib) values ('Dobavljač {t}', '{t}'); select last_insert_id()").ToString();
-            r.Mag = Sql($"insert into mag (naziv) values ('Magacin {t}'); select last_insert_id()").ToString();
-            r.Art = Sql($"insert into artikli (id, naziv, jm, idPoreskeStope, prodajnaCenaPDV) values ('{r.Code}', 'Filter ulja {t}', 'kom', 1, 100); select last_insert_id()").ToString();
-            r.Stara = Sql($"insert into kalkulacije (brojK, idPP, idMagacina, brojUlDokumenta) values (1, {r.Pp}, {r.Mag}, 'S{t}'); select last_insert_id()").ToString();
-            Sql($"insert into stkalkulacije (idKalkulacije, idArtikla, procenatPoreza, kolicina, jedCena, mpCena, mpVrednost) values ({r.Stara}, {r.Art}, 20, 4, 70, 100, 400)");
+            r.Pp = Db.Scalar($"insert into pp (nazivfirme, pib) values ('Dobavljač {t}', '{t}'); select last_insert_id()").ToString();
+            r.Mag = Db.Scalar($"insert into mag (naziv) values ('Magacin {t}'); select last_insert_id()").ToString();
+            r.Art = Db.Scalar($"insert into artikli (id, naziv, jm, idPoreskeStope, prodajnaCenaPDV) values ('{r.Code}', 'Filter ulja {t}', 'kom', 1, 100); select last_insert_id()").ToString();
+            r.Stara = Db.Scalar($"insert into kalkulacije (brojK, idPP, idMagacina, brojUlDokumenta) values (1, {r.Pp}, {r.Mag}, 'S{t}'); select last_insert_id()").ToString();
+            Db.Scalar($"insert into stkalkulacije (idKalkulacije, idArtikla, procenatPoreza, kolicina, jedCena, mpCena, mpVrednost) values ({r.Stara}, {r.Art}, 20, 4, 70, 100, 400)");
             new variable().proracunajZalihu(r.Art);
-            r.Kalk = Sql($"insert into kalkulacije (brojK, idPP, idMagacina, brojUlDokumenta, datumValute) values (2, {r.Pp}, {r.Mag}, 'F{t}', curdate()); select last_insert_id()").ToString();
+            r.Kalk = Db.Scalar($"insert into kalkulacije (brojK, idPP, idMagacina, brojUlDokumenta, datumValute) values (2, {r.Pp}, {r.Mag}, 'F{t}', curdate()); select last_insert_id()").ToString();
             return r;
-        }
-
-        static object Sql(string sql)
-        {
-            using (var c = new MySqlConnection(variable.connStr))
-            {
-                c.Open();
-                return new MySqlCommand(sql, c).ExecuteScalar();
-            }
         }
 
         static double[] Row(string sql)
@@ -50,9 +41,9 @@ namespace VService.Tests
         }
 
         static string Item(Rows r, double kolicina) =>
-            Sql($"insert into stkalkulacije (idKalkulacije, idArtikla, procenatPoreza, kolicina, jedCena, rabat1, rabat2, rabat3, predhodniPDV, poreskaOsnovica, obracunatiPDV, mpCena, mpVrednost) values ({r.Kalk}, {r.Art}, 20, {kolicina}, 80, 0, 0, 0, 16, 83.33, 16.67, 100, {kolicina * 100}); select last_insert_id()").ToString();
+            Db.Scalar($"insert into stkalkulacije (idKalkulacije, idArtikla, procenatPoreza, kolicina, jedCena, rabat1, rabat2, rabat3, predhodniPDV, poreskaOsnovica, obracunatiPDV, mpCena, mpVrednost) values ({r.Kalk}, {r.Art}, 20, {kolicina}, 80, 0, 0, 0, 16, 83.33, 16.67, 100, {kolicina * 100}); select last_insert_id()").ToString();
 
-        static double Stock(Rows r) => Convert.ToDouble(Sql($"select sum(_trenutnoStanje) from lager where idArtikla = {r.Art}"));
+        static double Stock(Rows r) => Convert.ToDouble(Db.Scalar($"select sum(_trenutnoStanje) from lager where idArtikla = {r.Art}"));
 
         static kalkulacije Open(Rows r)
         {
@@ -103,19 +94,19 @@ namespace VService.Tests
             mag.SelectedIndex = mag.FindStringExact("Magacin " + r.Tag);
             Set(f, "fldBrojFakture", "N" + r.Tag);
             Click(f, "btnDodaj_Click");
-            string id = Sql($"select id from kalkulacije where brojUlDokumenta = 'N{r.Tag}' and idPP = {r.Pp} and idMagacina = {r.Mag} and datumDok = curdate()").ToString();
-            Assert.Equal("3/" + DateTime.Now.Year, Sql($"select brojKCeo from kalkulacijeview where id = {id}"));
+            string id = Db.Scalar($"select id from kalkulacije where brojUlDokumenta = 'N{r.Tag}' and idPP = {r.Pp} and idMagacina = {r.Mag} and datumDok = curdate()").ToString();
+            Assert.Equal("3/" + DateTime.Now.Year, Db.Scalar($"select brojKCeo from kalkulacijeview where id = {id}"));
 
             Pick(f, "dgPromet", id);
             Ui.Call(f, "dgPromet_CellDoubleClick", null, null);
             Assert.Equal("N" + r.Tag, Ui.Field<TextBox>(f, "fldBrojFakture").Text);
             Set(f, "fldNapomena", "Roba po otpremnici");
             Click(f, "btnIzmena_Click");
-            Assert.Equal("Roba po otpremnici", Sql($"select napomena from kalkulacije where id = {id} and idPP = {r.Pp}"));
+            Assert.Equal("Roba po otpremnici", Db.Scalar($"select napomena from kalkulacije where id = {id} and idPP = {r.Pp}"));
 
             Pick(f, "dgPromet", id);
             Click(f, "eraseKalk_Click");
-            Assert.Null(Sql($"select id from kalkulacije where id = {id}"));
+            Assert.Null(Db.Scalar($"select id from kalkulacije where id = {id}"));
             f.Close();
         }
 
@@ -144,7 +135,7 @@ namespace VService.Tests
             Pick(f, "dgPromet", r.Stara);
             Click(f, "eraseKalk_Click");
             Assert.Contains("Postoje stavke kalkulacije", Ui.Messages.Single());
-            Assert.NotNull(Sql($"select id from kalkulacije where id = {r.Stara}"));
+            Assert.NotNull(Db.Scalar($"select id from kalkulacije where id = {r.Stara}"));
             f.Close();
         }
 
@@ -171,7 +162,7 @@ namespace VService.Tests
                 Row($"select kolicina, jedCena, rabat1, rabat2, predhodniPDV, troskovi, poreskaOsnovica, obracunatiPDV, mpCena, mpVrednost from stkalkulacije where idKalkulacije = {r.Kalk}"));
             Assert.Equal(new double[] { 1026, 1260, 1026 }, Row($"select ukupnoFak, obrUkupno, razlika from kalkulacijeview where id = {r.Kalk}"));
             Assert.Equal(14, Stock(r));
-            Assert.Equal(126, Convert.ToDouble(Sql($"select prodajnaCenaPDV from artikli where _unID = {r.Art}")));
+            Assert.Equal(126, Convert.ToDouble(Db.Scalar($"select prodajnaCenaPDV from artikli where _unID = {r.Art}")));
             Assert.Equal(new double[] { 4, 100, 126, 104 },
                 Row($"select s.kolicina, s.stCena, s.nMPCena, s.razMPVrednosti from stnivelacije s join nivelacije n on n.id = s.idNivelacije where n._brKalk = {r.Kalk}"));
             Assert.Single(Ui.Field<DataGridView>(f, "dgStavke").Rows.Cast<DataGridViewRow>());
@@ -200,8 +191,8 @@ namespace VService.Tests
             Click(f, "btnDodajSt_Click");
 
             Assert.Equal(new double[] { 125, 25, 150, 1500 }, Row($"select poreskaOsnovica, obracunatiPDV, mpCena, mpVrednost from stkalkulacije where idKalkulacije = {r.Kalk}"));
-            Assert.Equal(150, Convert.ToDouble(Sql($"select prodajnaCenaPDV from artikli where _unID = {r.Art}")));
-            Assert.Equal(200, Convert.ToDouble(Sql($"select novMPVrednost - stMPVrednost from nivelacije where _brKalk = {r.Kalk}")));
+            Assert.Equal(150, Convert.ToDouble(Db.Scalar($"select prodajnaCenaPDV from artikli where _unID = {r.Art}")));
+            Assert.Equal(200, Convert.ToDouble(Db.Scalar($"select novMPVrednost - stMPVrednost from nivelacije where _brKalk = {r.Kalk}")));
             f.Close();
         }
 
@@ -220,7 +211,7 @@ namespace VService.Tests
             Set(f, "boxKolicina", "");
             Click(f, "btnDodajSt_Click");
             Assert.Contains("Nisu popunjeni obavezni parametri", Ui.Messages.Single());
-            Assert.Null(Sql($"select id from stkalkulacije where idKalkulacije = {r.Kalk}"));
+            Assert.Null(Db.Scalar($"select id from stkalkulacije where idKalkulacije = {r.Kalk}"));
             f.Close();
         }
 
@@ -255,9 +246,9 @@ namespace VService.Tests
             Assert.Equal(new double[] { 5, 80, 100, 500 }, Row($"select kolicina, jedCena, mpCena, mpVrednost from stkalkulacije where idKalkulacije = {r.Kalk}"));
             Assert.Equal(9, Stock(r));
 
-            Pick(f, "dgStavke", Sql($"select id from stkalkulacije where idKalkulacije = {r.Kalk}").ToString());
+            Pick(f, "dgStavke", Db.Scalar($"select id from stkalkulacije where idKalkulacije = {r.Kalk}").ToString());
             Click(f, "conBrisanjeToolStripMenuItem_Click");
-            Assert.Null(Sql($"select id from stkalkulacije where idKalkulacije = {r.Kalk}"));
+            Assert.Null(Db.Scalar($"select id from stkalkulacije where idKalkulacije = {r.Kalk}"));
             Assert.Equal(4, Stock(r));
             f.Close();
         }
@@ -266,7 +257,7 @@ namespace VService.Tests
         public void MakesANewArticleFromTheCalculation()
         {
             var r = Make();
-            string grupa = Sql($"insert into artgroup (naziv) values ('Grupa {r.Tag}'); select last_insert_id()").ToString();
+            string grupa = Db.Scalar($"insert into artgroup (naziv) values ('Grupa {r.Tag}'); select last_insert_id()").ToString();
             var f = Open(r);
             Click(f, "btnNovast_Click");
             Set(f, "boxBarCode", "N" + r.Tag);
@@ -278,7 +269,7 @@ namespace VService.Tests
             var grp = Ui.Field<ComboBox>(f, "boxGrupe");
             grp.SelectedIndex = grp.FindStringExact($"Grupa {r.Tag} - Grupa {r.Tag}");
             Click(f, "upisiArt_Click");
-            Assert.Equal($"Svećica {r.Tag}|1|{grupa}|Y", Sql($"select concat_ws('|', naziv, idPoreskeStope, idGrupe, roba) from artikli where id = 'N{r.Tag}'"));
+            Assert.Equal($"Svećica {r.Tag}|1|{grupa}|Y", Db.Scalar($"select concat_ws('|', naziv, idPoreskeStope, idGrupe, roba) from artikli where id = 'N{r.Tag}'"));
             Assert.Equal("Svećica " + r.Tag, Ui.Field<TextBox>(f, "boxNazivArt").Text);
             f.Close();
         }
@@ -294,12 +285,12 @@ namespace VService.Tests
             Ui.Field<TextBox>(f, "naziv").Text = "Svećica " + r.Tag;
             Click(f, "upisiArt_Click");
             Assert.Contains("Nisu popunjeni svi parametri", Ui.Messages.Single());
-            Assert.Null(Sql($"select id from artikli where id = 'N{r.Tag}'"));
+            Assert.Null(Db.Scalar($"select id from artikli where id = 'N{r.Tag}'"));
 
             Set(f, "boxBarCode", r.Code);
             Click(f, "upisiArt_Click");
             Assert.Contains("već unešen", Ui.Messages.First());
-            Assert.Equal(1, Convert.ToInt32(Sql($"select count(*) from artikli where id = '{r.Code}'")));
+            Assert.Equal(1, Convert.ToInt32(Db.Scalar($"select count(*) from artikli where id = '{r.Code}'")));
             f.Close();
         }
 
@@ -314,8 +305,8 @@ namespace VService.Tests
             Assert.Equal("960.00", Ui.Field<TextBox>(f, "iznosPlacanja").Text);
             Set(f, "broj_izvoda", "12");
             Click(f, "metroButton7_Click");
-            Assert.Equal(0, Convert.ToDouble(Sql($"select razlika from kalkulacijeview where id = {r.Kalk}")));
-            Assert.Equal($"{r.Pp}|960.00|12|F{r.Tag}", Sql($"select concat_ws('|', idPP, potrazuje, broj_izvoda, brDokVeze) from uplate where tip = 'K' and idKalkulacije = {r.Kalk}"));
+            Assert.Equal(0, Convert.ToDouble(Db.Scalar($"select razlika from kalkulacijeview where id = {r.Kalk}")));
+            Assert.Equal($"{r.Pp}|960.00|12|F{r.Tag}", Db.Scalar($"select concat_ws('|', idPP, potrazuje, broj_izvoda, brDokVeze) from uplate where tip = 'K' and idKalkulacije = {r.Kalk}"));
             f.Close();
         }
 
