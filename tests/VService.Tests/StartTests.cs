@@ -19,6 +19,17 @@ namespace VService.Tests
         }
 
         [Fact]
+        public void ClosingTheMainWindowEndsTheStart()
+        {
+            Ui.Start();
+            var start = new splash();
+            start.Show();
+            Ui.Pump(() => Application.OpenForms.OfType<glavniProzor>().Count() == 2);
+            Application.OpenForms.OfType<glavniProzor>().Last().Close();
+            Assert.True(start.IsDisposed);
+        }
+
+        [Fact]
         public void EveryFormOfTheMenuOpens()
         {
             var main = Ui.Start();
