@@ -5,7 +5,7 @@
 -- Column order matters where the code reads by position (noted "#n" below, 0-based, as in GetDouble(n)).
 -- Amounts are DECIMAL(15,2), quantities DECIMAL(15,3), unit prices DECIMAL(15,4).
 -- Flags are CHAR(1) 'Y'/'N'. Document dates default to the day of entry.
--- Shipped rows: the VAT rates (poreskestope) and the one `system` row; no business data.
+-- Shipped rows: the VAT rates (poreskestope), the main warehouse and the one `system` row; no business data.
 
 SET NAMES utf8mb4;
 
@@ -563,6 +563,9 @@ INSERT INTO poreskestope (t_id, t_name, t_proc, t_allowed) VALUES
   (1, 'Opšta stopa', 20, 'Y'),
   (2, 'Posebna stopa', 10, 'Y'),
   (3, 'Bez PDV-a', 0, 'Y');
+
+-- The main warehouse: invoices, work orders and levellings, which choose none, are booked into warehouse 1.
+INSERT INTO mag (id, naziv) VALUES (1, 'Glavni magacin');
 
 -- The settings row (controlPanel, fiscal numbering).
 INSERT INTO `system` (activeProcessName, activeProcessPath, brojFI) VALUES ('', '', '0');

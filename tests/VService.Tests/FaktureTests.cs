@@ -16,7 +16,6 @@ namespace VService.Tests
         internal static int Faktura()
         {
             long n = DateTime.Now.Ticks % 1000000000;
-            Db.Scalar("insert ignore into mag (id, naziv) values (1, 'Glavni magacin')");
             object pp = Db.Scalar($"insert into pp (nazivfirme, pib) values ('Kupac {n}', '{n}'); select last_insert_id()");
             object art = Db.Scalar($"insert into artikli (id, naziv, jm, idPoreskeStope, prodajnaCenaPDV) values ('A{n}', 'Ulje {n}', 'kom', 1, 100); select last_insert_id()");
             Db.Scalar($"insert into kalkulacije (brojK) values (1); insert into stkalkulacije (idKalkulacije, idArtikla, kolicina) values (last_insert_id(), {art}, 10)");
