@@ -85,7 +85,13 @@ namespace serviceVehicle {
         }
 
         private void searchBar_Click(object sender, EventArgs e) {
-
+            string pretrazi = searchBar.Text.Trim();
+            if (pretrazi.Length > 0) {
+                rnShow("SELECT * FROM faktureview where (brojDokumenta like CONCAT('%', @pretraga, '%') or nazivfirme like CONCAT('%', @pretraga, '%') or pib like CONCAT('%', @pretraga, '%') or reg like CONCAT('%', @pretraga, '%') or datumDok = STR_TO_DATE(@pretraga, GET_FORMAT(DATE,'EUR'))) order by id desc", pretrazi);
+            }
+            else {
+                rnShow(null);
+            }
         }
 
         private void button1_Click(object sender, EventArgs e) {

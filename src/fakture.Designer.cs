@@ -275,7 +275,7 @@ namespace serviceVehicle
             this.panelPlaceno.Controls.Add(this.metroLabel9);
             this.panelPlaceno.BackColor = System.Drawing.Color.FromArgb(230, 242, 245);
             this.panelPlaceno.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panelPlaceno.Location = new System.Drawing.Point(300, 40);
+            this.panelPlaceno.Location = new System.Drawing.Point(300, 6);
             this.panelPlaceno.Margin = new System.Windows.Forms.Padding(4);
             this.panelPlaceno.Name = "panelPlaceno";
             this.panelPlaceno.Size = new System.Drawing.Size(440, 248);
@@ -602,7 +602,7 @@ namespace serviceVehicle
             this.metroButton5.TabIndex = 1;
             this.metroButton5.Text = "Traži";
             this.metroButton5.UseSelectable = true;
-            this.metroButton5.Click += new System.EventHandler(this.metroButton5_Click);
+            this.metroButton5.Click += new System.EventHandler(this.searchBar_Click);
             // 
             // metroButton1
             // 
@@ -860,7 +860,6 @@ namespace serviceVehicle
             this.searchBar.WaterMark = "broj fakture, datum, kupac";
             this.searchBar.WaterMarkColor = System.Drawing.Color.FromArgb(109, 109, 109);
             this.searchBar.WaterMarkFont = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Pixel);
-            this.searchBar.Click += new System.EventHandler(this.searchBar_Click);
             // 
             // fldRegistracija
             // 

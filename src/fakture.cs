@@ -37,7 +37,7 @@ namespace serviceVehicle
             rnShow(null);
             napuniMarke();
         }
-        private void rnShow(string sql)
+        private void rnShow(string sql, string pretraga = null)
         {
             using (MySqlConnection connection = new MySqlConnection(variable.connStr))
             {
@@ -46,6 +46,7 @@ namespace serviceVehicle
                     sql = "SELECT * FROM faktureview order by id desc";
                 }
                 MySqlCommand comSearch = new MySqlCommand(sql, connection);
+                comSearch.Parameters.AddWithValue("@pretraga", pretraga);
                 MySqlDataAdapter dataAdapter = new MySqlDataAdapter(comSearch);
                 DataSet ds = new DataSet();
                 dataAdapter.Fill(ds, "fakture");
@@ -116,6 +117,16 @@ namespace serviceVehicle
         }
         private bool lContinue(double kolicina)
         {
+            using (MySqlConnection connection = new MySqlConnection(variable.connStr))
+            {
+                connection.Open();
+                MySqlCommand comSearch = new MySqlCommand("SELECT roba FROM artikli where id = @id", connection);
+                comSearch.Parameters.AddWithValue("@id", boxBarCode.Text.Trim());
+                if (Convert.ToString(comSearch.ExecuteScalar()) == "N")
+                {
+                    return true;
+                }
+            }
             double raspolozivo = myVar.trenutnaKolicina(boxBarCode.Text.Trim(), "");
             if (myVar.uniqueID(boxBarCode.Text.Trim()).ToString() == __oldBarCode)
             {
@@ -820,6 +831,15 @@ namespace serviceVehicle
                         email = dataReader["email_adresa"].ToString();
                         dataReader.Close();
                         connection.Close();
+                    }
+                    if (email.Length > 0)
+                    {
+                        fileName = myVar.printFak(selectedRow.ToString(), true, true);
+                        myVar.sendDocToEmail(fileName, subj, email, brojFI, "F");
+                    }
+                    else
+                    {
+                        MessageBox.Show("Ne postoji uneta email adresa za kupca, pa nismo u mogućnosti da fakturu pošaljem na email.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                 }
             }

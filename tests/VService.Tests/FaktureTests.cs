@@ -95,6 +95,42 @@ namespace VService.Tests
         }
 
         [Fact]
+        public void AServiceLineTakesAQuantityAboveTheStock()
+        {
+            int fak = Faktura();
+            Db.Scalar($"update artikli set roba = 'N' where _unID = {Art(fak)}; delete from lager where idArtikla = {Art(fak)}");
+            using (var f = Otvori(fak))
+            {
+                Stavka(f);
+                Ui.Field<TextBox>(f, "getKolicina").Text = "3";
+                Ui.Answer(DialogResult.Yes, () => Ui.Call(f, "izmeniStavku_Click", null, EventArgs.Empty));
+            }
+            Assert.Equal(300m, Dec($"select ukupnoDok from fakture where id = {fak}"));
+            Assert.Equal(300m, Dec($"select potrazuje from uplate where tip = 'F' and idFakture = {fak}"));
+        }
+
+        [Fact]
+        public void SearchingListsTheMatchingInvoices()
+        {
+            int fak = Faktura();
+            string broj = Db.Scalar($"select brojDokumenta from fakture where id = {fak}").ToString();
+            using (var f = Otvori(fak))
+            {
+                var g = Ui.Field<DataGridView>(f, "dgPromet");
+                var search = Ui.Field<TextBox>(f, "searchBar");
+                search.Text = broj;
+                Ui.Field<Button>(f, "metroButton5").PerformClick();
+                Assert.Equal(fak.ToString(), g.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value.ToString());
+                search.Text = DateTime.Today.ToString("dd.MM.yyyy");
+                Ui.Field<Button>(f, "metroButton5").PerformClick();
+                Assert.Equal(Db.Scalar("select count(*) from fakture where datumDok = curdate()"), (long)g.Rows.Count);
+                search.Text = "";
+                Ui.Field<Button>(f, "metroButton5").PerformClick();
+                Assert.Equal(Db.Scalar("select count(*) from fakture"), (long)g.Rows.Count);
+            }
+        }
+
+        [Fact]
         public void DeletingAnItemThenTheInvoice()
         {
             int fak = Faktura();

@@ -43,6 +43,20 @@ namespace VService.Tests
         }
 
         [Fact]
+        public void FiscalReceiptSpecificationToTheCustomer()
+        {
+            int fak = FaktureTests.Faktura();
+            Db.Scalar(string.Format("update fakture set brojFI = '{0}' where id = {0}; update pp set email_adresa = 'kupac@vservice.local' where id = (select idPP from fakture where id = {0})", fak));
+            string[] before = Directory.GetFiles(Maildir);
+            using (var f = FaktureTests.Otvori(fak))
+                Ui.Answer(DialogResult.Yes, () => Ui.Call(f, "prnFI_Click", null, EventArgs.Empty));
+            Assert.Equal("Dokument je poslat na email kupca", Ui.Messages.Last());
+            string message = Arrived(before, "kupac@vservice.local");
+            Assert.NotNull(message);
+            Assert.Contains("content-type: application/pdf", message);
+        }
+
+        [Fact]
         public void InvoiceToTheAccountantMarksItFiscal()
         {
             int fak = FaktureTests.Faktura();
