@@ -974,7 +974,7 @@ namespace serviceVehicle
                 mpCena = myVar.toDouble(mpCenaBox.Text);
                 osnovica = Math.Round(mpCena * 100 / (100 + stopa), 2);
                 pdv = Math.Round(mpCena - osnovica, 2);
-                rucBox.Text = nabavna == 0 ? "" : Math.Round(m_u_Izn.Checked ? osnovica - nabavna : (osnovica - nabavna) * 100 / nabavna, 2).ToString();
+                rucBox.Text = nabavna == 0 || mpCena == 0 ? "" : Math.Round(m_u_Izn.Checked ? osnovica - nabavna : (osnovica - nabavna) * 100 / nabavna, 2).ToString();
             }
             else
             {

@@ -254,7 +254,7 @@ namespace VService.Tests
         }
 
         [Fact]
-        public void MakesANewArticleFromTheCalculation()
+        public void MakesANewArticleFromTheCalculationAndPricesItByMargin()
         {
             var r = Make();
             string grupa = Db.Scalar($"insert into artgroup (naziv) values ('Grupa {r.Tag}'); select last_insert_id()").ToString();
@@ -271,6 +271,17 @@ namespace VService.Tests
             Click(f, "upisiArt_Click");
             Assert.Equal($"Svećica {r.Tag}|1|{grupa}|Y", Db.Scalar($"select concat_ws('|', naziv, idPoreskeStope, idGrupe, roba) from artikli where id = 'N{r.Tag}'"));
             Assert.Equal("Svećica " + r.Tag, Ui.Field<TextBox>(f, "boxNazivArt").Text);
+
+            // without a retail price the margin is left to be typed: 1000 less 10 % + 20 costs = 920, + 25 % = 1150, + 20 % VAT = 1380
+            Set(f, "boxKolicina", "12");
+            Set(f, "boxCena", "1000");
+            Set(f, "rabat", "10");
+            Set(f, "manTroskovi", "20");
+            Click(f, "mpCenaBox_Leave");
+            Assert.Equal("", Ui.Field<TextBox>(f, "rucBox").Text);
+            Set(f, "rucBox", "25");
+            Click(f, "btnDodajSt_Click");
+            Assert.Equal(1380, Convert.ToDouble(Db.Scalar($"select mpCena from stkalkulacije where idKalkulacije = {r.Kalk}")));
             f.Close();
         }
 
