@@ -909,7 +909,7 @@ namespace serviceVehicle
                             paraProF.AddLineBreak();
                             paraProF.Format.Font.Size = 8;//Stampano
                             paraProF.AddFormattedText("Štampano ", TextFormat.Italic);
-                            paraProF.AddDateField("dd.MM.yyyy HH:ss");
+                            paraProF.AddDateField("dd.MM.yyyy HH:mm");
 
                             paraProF = sectProf.AddParagraph();
                             paraProF.Format.SpaceBefore = "0.4cm";

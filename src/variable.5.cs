@@ -80,7 +80,7 @@ namespace serviceVehicle
                 paragraph.Format.Font.Name = "Blogger Sans";
                 paragraph.Format.Font.Size = 8;
                 paragraph.AddFormattedText("Štampano ", TextFormat.Italic);
-                paragraph.AddDateField("dd.MM.yyyy HH:ss");
+                paragraph.AddDateField("dd.MM.yyyy HH:mm");
 
                 if (idPP.Length > 0)
                 {
@@ -480,7 +480,7 @@ namespace serviceVehicle
                 paragraph.Format.Alignment = ParagraphAlignment.Left;
                 paragraph.Format.Font.Size = 8;
                 paragraph.AddFormattedText("Štampano ", TextFormat.Italic);
-                paragraph.AddDateField("dd.MM.yyyy HH:ss");
+                paragraph.AddDateField("dd.MM.yyyy HH:mm");
 
                 if (idPP.Length > 0)
                 {

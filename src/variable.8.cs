@@ -68,7 +68,7 @@ namespace serviceVehicle
                 paragraph.Format.Font.Size = 8;
                 paragraph.Format.Font.Name = "Blogger Sans";
                 paragraph.AddFormattedText("Štampano ", TextFormat.Italic);
-                paragraph.AddDateField("dd.MM.yyyy HH:ss");
+                paragraph.AddDateField("dd.MM.yyyy HH:mm");
 
                 String headerStrZahtev = "USAGLAŠAVANJE POTRAŽIVANJA I OBAVEZA - IZVOD OTVORENIH STAVKI (IOS OBRAZAC)\n\rIZVOD OTVORENIH STAVKI\r\na dan " + DateTime.Now.ToString("dd.MM.yyyy") + "\r\n (zahtev za usaglašavanje stanja potraživanja i obaveza)";
                 paragraph = section.AddParagraph();
@@ -432,7 +432,7 @@ namespace serviceVehicle
                 paragraph.Format.Font.Size = 8;
                 paragraph.Format.Font.Name = "Blogger Sans";
                 paragraph.AddFormattedText("Štampano ", TextFormat.Italic);
-                paragraph.AddDateField("dd.MM.yyyy HH:ss");
+                paragraph.AddDateField("dd.MM.yyyy HH:mm");
 
                 String headerStrZahtev = "Izveštaj utroška po vozilu za PP- "+ nazivPP + " i period od " + odDatuma + " do " + doDatuma;
                 paragraph = section.AddParagraph();
