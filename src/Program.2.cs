@@ -126,7 +126,7 @@ namespace serviceVehicle
                 }
                 catch
                 {
-
+                    opis2 = "";
                 }
                 p += "\r\nDatum dokumenta: " + opis2;
 
@@ -138,7 +138,7 @@ namespace serviceVehicle
                 }
                 catch
                 {
-
+                    opis2 = "";
                 }
                 p += "\r\nDatum izdavanja: " + opis2;
 
@@ -149,7 +149,7 @@ namespace serviceVehicle
                 }
                 catch
                 {
-
+                    opis2 = "";
                 }
                 p += "\r\nDatum prometa: " + opis2;
 
@@ -160,7 +160,7 @@ namespace serviceVehicle
                 }
                 catch
                 {
-
+                    opis2 = "";
                 }
                 p += "\r\nDatum valute: " + opis2;
 
@@ -169,7 +169,7 @@ namespace serviceVehicle
 
                 p += "\r\nOdgovorno lice: " + __OdgovornoLice;
                 var poslovni = "\r\n\r\n\r\nKomintent: " + myReader["nazivfirme"].ToString();
-                if (myReader["maticniBroj"].ToString() != null)
+                if (myReader["maticniBroj"].ToString() != "")
                 {
                     poslovni += "\r\nPDV Broj: " + myReader["maticniBroj"].ToString();
                 }
@@ -209,7 +209,7 @@ namespace serviceVehicle
                 table2.Style = "Table";
                 table2.Format.Font.Size = fonSizePrn - 1;
                 table2.Format.Font.Name = "Blogger Sans";
-                table.Borders.Color = MigraDocCore.DocumentObjectModel.Colors.Black;
+                table2.Borders.Color = MigraDocCore.DocumentObjectModel.Colors.Black;
                 table2.Borders.Width = 0.2;
                 table2.Borders.Left.Width = 0.2;
                 table2.Borders.Right.Width = 0.2;
@@ -444,7 +444,7 @@ namespace serviceVehicle
                     paragraph3 = section.AddParagraph();
                     paragraph3.Format.Font.Name = "Blogger Sans";
                     paragraph3.AddFormattedText("Opis intervencije: ", MigraDocCore.DocumentObjectModel.TextFormat.Bold);
-                    paragraph3.AddFormattedText("Opis intervencije: " + intervencija);
+                    paragraph3.AddFormattedText(intervencija);
 
                     paragraph3 = section.AddParagraph();
 

@@ -214,8 +214,20 @@ namespace serviceVehicle
                 {
                     date = Convert.ToDateTime(dataReader["datumValute"].ToString());
                     valuta = date.ToString("dd.MM.yyyy");
+                }
+                catch
+                {
+                }
+                try
+                {
                     date = Convert.ToDateTime(dataReader["datumIzdavanja"].ToString());
                     izdavanje = date.ToString("dd.MM.yyyy");
+                }
+                catch
+                {
+                }
+                try
+                {
                     date = Convert.ToDateTime(dataReader["datumDok"].ToString());
                     dok = date.ToString("dd.MM.yyyy");
                 }
@@ -657,7 +669,7 @@ namespace serviceVehicle
 
                         }
                     }
-                    catch { }
+                    catch (Exception ex) { MessageBox.Show(ex.Message, "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                     connection.Close();
                 }
             }

@@ -144,7 +144,7 @@ namespace serviceVehicle {
                     datum = parseDate.ToString("dd.MM.yyyy");
                 }
 
-                catch { }
+                catch { datum = ""; }
                 fakturnaTekst = fakturnaTekst + "\r\nDatum dokumenta: " + datum;
 
                 try
@@ -154,7 +154,7 @@ namespace serviceVehicle {
                     datum = parseDate.ToString("dd.MM.yyyy");
                 }
 
-                catch { }
+                catch { datum = ""; }
                 fakturnaTekst = fakturnaTekst + "\r\nDatum izdavanja: " + datum;
 
                 try
@@ -164,7 +164,7 @@ namespace serviceVehicle {
                     datum = parseDate.ToString("dd.MM.yyyy");
                 }
 
-                catch { }
+                catch { datum = ""; }
                 fakturnaTekst = fakturnaTekst + "\r\nDatum prometa: " + datum;
 
 
@@ -175,14 +175,14 @@ namespace serviceVehicle {
                     datum = parseDate.ToString("dd.MM.yyyy");
                 }
 
-                catch { }
+                catch { datum = ""; }
                 fakturnaTekst = fakturnaTekst + "\r\nDatum valute: " + datum;
 
                 fakturnaTekst = fakturnaTekst + "\r\nMesto izdavanja: " + dr["mestoIzdavanja"].ToString();
                 fakturnaTekst = fakturnaTekst + "\r\nOdgovorno lice: " + __OdgovornoLice;
 
                 firmaText = "\r\n\r\n\r\nKomintent: " + dr["nazivfirme"].ToString();
-                if (dr["maticniBroj"].ToString() != null)
+                if (dr["maticniBroj"].ToString() != "")
                 {
                     firmaText = firmaText + "\r\nPDV Broj: " + dr["maticniBroj"].ToString();
                 }
@@ -218,7 +218,7 @@ namespace serviceVehicle {
                 table3.Style = "Table";
                 table3.Format.Font.Size = (fonSizePrn-1);
                 table3.Format.Font.Name = "Blogger Sans";
-                table1.Borders.Color =  Colors.Black;
+                table3.Borders.Color =  Colors.Black;
                 table3.Borders.Width = 0.20;
                 table3.Borders.Left.Width = 0.20;
                 table3.Borders.Right.Width = 0.20;

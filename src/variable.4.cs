@@ -163,6 +163,7 @@ namespace serviceVehicle
                 }
                 catch
                 {
+                    right2 = "";
                 }
                 docpocetak = docpocetak + "\r\nDatum dokumenta: " + right2;
 
@@ -174,6 +175,7 @@ namespace serviceVehicle
                 }
                 catch
                 {
+                    right2 = "";
                 }
                 docpocetak = docpocetak + "\r\nDatum izdavanja: " + right2;
 
@@ -184,6 +186,7 @@ namespace serviceVehicle
                 }
                 catch
                 {
+                    right2 = "";
                 }
                 docpocetak = docpocetak + "\r\nDatum prometa: " + right2;
 
@@ -194,6 +197,7 @@ namespace serviceVehicle
                 }
                 catch
                 {
+                    right2 = "";
                 }
                 docpocetak = docpocetak + "\r\nDatum valute: " + right2;
 
@@ -247,7 +251,7 @@ namespace serviceVehicle
                 tableart.Style = "Table";
                 tableart.Format.Font.Size = fonSizePrn - 1;
                 tableart.Format.Font.Name = "Blogger Sans";
-                table1.Borders.Color = Colors.Black;
+                tableart.Borders.Color = Colors.Black;
                 tableart.Borders.Width = 0.2;
                 tableart.Borders.Left.Width = 0.2;
                 tableart.Borders.Right.Width = 0.2;

@@ -646,7 +646,7 @@ namespace serviceVehicle
                 msg.Attachments.Add(data);
                 sender.Port = toInt(Port);
                 sender.Credentials = new NetworkCredential(MailAddress, Credentials);
-                sender.EnableSsl = true;
+                sender.EnableSsl = EnableSsl;
                 sender.Send(msg);
                 using (MySqlConnection conn = new MySqlConnection(connStr))
                 {

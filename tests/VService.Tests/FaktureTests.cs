@@ -213,19 +213,22 @@ namespace VService.Tests
             Assert.Equal(200m, Dec($"select duguje from uplate where tip = 'F' and idDokVeze = {fak} and broj_izvoda = '12'"));
         }
 
+        // An invoice without a due date prints that label empty, not the date printed above it.
         [Fact]
         public void PrintingWritesTheInvoiceAsPdf()
         {
             int fak = Faktura();
+            Db.Scalar($"update fakture set datumPrometa = '2026-01-05', datumValute = null where id = {fak}");
             DateTime start = DateTime.Now.AddSeconds(-1);
             using (var f = Otvori(fak))
                 Ui.Answer(DialogResult.Yes, () => Ui.Call(f, "stmpaRN_Click", null, EventArgs.Empty));
             string broj = Db.Scalar($"select brojDokumenta from fakture where id = {fak}").ToString();
-            Assert.Contains(new DirectoryInfo(Path.GetTempPath()).GetFiles("*.pdf").Where(p => p.LastWriteTime >= start), p =>
+            string text = new DirectoryInfo(Path.GetTempPath()).GetFiles("*.pdf").Where(p => p.LastWriteTime >= start).Select(p =>
             {
-                var text = Process.Start(new ProcessStartInfo("pdftotext", "\"" + p.FullName + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
-                return text.StandardOutput.ReadToEnd().Contains(broj);
-            });
+                var pdf = Process.Start(new ProcessStartInfo("pdftotext", "\"" + p.FullName + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+                return pdf.StandardOutput.ReadToEnd();
+            }).First(t => t.Contains(broj));
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(text, "05.01.2026"));
         }
     }
 }

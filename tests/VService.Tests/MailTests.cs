@@ -56,19 +56,27 @@ namespace VService.Tests
             Assert.Contains("content-type: application/pdf", message);
         }
 
-        [Fact]
-        public void InvoiceToTheAccountantMarksItFiscal()
+        // EnableSsl of configuration.ini decides whether the message goes through STARTTLS.
+        [Theory]
+        [InlineData(true, "with ESMTPS id")]
+        [InlineData(false, "with ESMTP id")]
+        public void InvoiceToTheAccountantMarksItFiscal(bool ssl, string received)
         {
             int fak = FaktureTests.Faktura();
             string broj = (string)Db.Scalar("select brojDokumenta from fakture where id = " + fak);
             string[] before = Directory.GetFiles(Maildir);
             using (var f = FaktureTests.Otvori(fak))
-                Ui.Answer(DialogResult.Yes, () => Ui.Call(f, "stampaFI_Click", null, EventArgs.Empty));
+                try
+                {
+                    variable.EnableSsl = ssl;
+                    Ui.Answer(DialogResult.Yes, () => Ui.Call(f, "stampaFI_Click", null, EventArgs.Empty));
+                }
+                finally { variable.EnableSsl = true; }
             Assert.Equal("Dokument je poslat", Ui.Messages.Last());
             string message = Arrived(before, "knjigovodja@vservice.local");
             Assert.NotNull(message);
             Assert.Contains("Subject: Faktura broj " + broj, message);
-            Assert.Contains("with ESMTPS", message);
+            Assert.Contains(received, message);
             Assert.Equal("Y", Db.Scalar("select fiskal from fakture where id = " + fak));
         }
 
