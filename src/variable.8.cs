@@ -87,7 +87,11 @@ namespace serviceVehicle
                 cmd = new MySqlCommand(strSql, mConnection);
                 cmd.Parameters.AddWithValue("@idPP", idPP);
                 rdr = cmd.ExecuteReader();
-                rdr.Read();
+                if (!rdr.Read())
+                {
+                    MessageBox.Show("Izabrani komintent ne postoji, IOS nije kreiran.", "Servis 2024", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
 
                 String pdfFirma = rdr["nazivfirme"].ToString();
 

@@ -70,6 +70,18 @@ namespace VService.Tests
         }
 
         [Fact]
+        public void IosForAPartnerThatIsGone()
+        {
+            long pp = Db.Insert(string.Format("insert into pp (nazivfirme, pib) values ('Kupac {0}', '{0}')", Guid.NewGuid().ToString("N").Substring(0, 6)));
+            var form = Ui.Open<ios>("Izveštaji", "IOS");
+            Choose(Ui.Field<ComboBox>(form, "fldPP"), Name(pp));
+            Db.Scalar("delete from pp where id = " + pp);
+            Ui.Answer(DialogResult.OK, () => Ui.Call(form, "stampaIOS_Click", null, EventArgs.Empty));
+            Assert.StartsWith("Izabrani komintent ne postoji", Ui.Messages.First());
+            form.Close();
+        }
+
+        [Fact]
         public void VehicleCostPerPartnerAsksForThePartner()
         {
             var r = Rows();
