@@ -100,6 +100,7 @@ namespace serviceVehicle
                 pdfFirma = pdfFirma.Replace("'", "");
                 pdfFirma = pdfFirma.Replace("&", "");
                 pdfFirma = pdfFirma.Replace(".", " ");
+                foreach (char c in System.IO.Path.GetInvalidFileNameChars()) pdfFirma = pdfFirma.Replace(c.ToString(), "");
                 string pdfimeFajla2 = pdfFirma + ".pdf";
 
                 String mDobavLice = rdr["nazivfirme"].ToString() + "\r\nAdresa: " + rdr["adresa"].ToString() + "\r\nMesto: " + rdr["ptt"].ToString() + " " + rdr["NazivMesta"].ToString() + "\r\nPIB: " + rdr["pib"].ToString() + "\r\nMB: " + rdr["maticniBroj"].ToString();
@@ -310,9 +311,9 @@ namespace serviceVehicle
                 tFoot2.Format.Font.Size = "8";
                 tFoot2.Borders.Width = 0;
 
-                tFoot.Borders.Left.Width = 0;
-                tFoot.Borders.Right.Width = 0;
-                tFoot.Rows.LeftIndent = 0;
+                tFoot2.Borders.Left.Width = 0;
+                tFoot2.Borders.Right.Width = 0;
+                tFoot2.Rows.LeftIndent = 0;
                 tFoot2.Borders.Bottom.Width = 0;
 
                 column = tFoot2.AddColumn(Unit.FromCentimeter(5.0));
