@@ -88,6 +88,10 @@ namespace serviceVehicle
                     {
                         address = String.Format("Spesifikacija finansijskog stanja \r\nza period od {0} do {1} za {2} ", odDatum, doDatum, reader["nazivFirme"].ToString());
                     }
+                    else
+                    {
+                        address = String.Format("Spesifikacija finansijskog stanja \r\nza period od {0} do {1} ", odDatum, doDatum);
+                    }
                 }
                 else
                 {
@@ -488,6 +492,10 @@ namespace serviceVehicle
                     {
                         address = String.Format("Spesifikacija izdatih faktura \r\nza period od {0} do {1} za {2} ", odDatum, doDatum, reader["nazivFirme"].ToString());
                     }
+                    else
+                    {
+                        address = String.Format("Spesifikacija izdatih faktura \r\nza period od {0} do {1} ", odDatum, doDatum);
+                    }
                 }
                 else
                 {
@@ -599,9 +607,9 @@ namespace serviceVehicle
                 r1 = tablePDV.AddRow();
                 r1.Cells[0].MergeRight = 5;
                 r1.Cells[0].AddParagraph("Ukupno za period");
-                r1.Cells[6].AddParagraph(npo.ToString());
-                r1.Cells[7].AddParagraph(npdv.ToString());
-                r1.Cells[8].AddParagraph(nuk.ToString());
+                r1.Cells[6].AddParagraph(npo.ToString("0.00"));
+                r1.Cells[7].AddParagraph(npdv.ToString("0.00"));
+                r1.Cells[8].AddParagraph(nuk.ToString("0.00"));
 
                 doc.UseCmykColor = true;
 
