@@ -73,9 +73,9 @@ namespace serviceVehicle
                 Table table8 = section.AddTable();
                 table8.Format.Font.Name = "Blogger Sans";
                 table8.Borders.Width = 0.0;
-                tablee.Borders.Left.Width = 0;
-                tablee.Borders.Right.Width = 0;
-                tablee.Rows.LeftIndent = 0;
+                table8.Borders.Left.Width = 0;
+                table8.Borders.Right.Width = 0;
+                table8.Rows.LeftIndent = 0;
                 table8.Borders.Bottom.Width = 0.0;
                 Column column8 = table8.AddColumn("10.0cm");
                 column8.Format.Alignment = ParagraphAlignment.Left;
@@ -110,7 +110,7 @@ namespace serviceVehicle
                 tt1 += "\r\nOdgovorno lice: " + __OdgovornoLice;
                 String tt2 = "\r\nKomintent: " + reader["nazivfirme"].ToString();
                 tt2 += "\r\nPIB: " + reader["pib"].ToString();
-                if (reader["maticniBroj"].ToString() != null)
+                if (reader["maticniBroj"].ToString() != "")
                 {
                     tt2 += "\r\nPDV broj: " + reader["maticniBroj"].ToString();
                 }
@@ -144,7 +144,7 @@ namespace serviceVehicle
                 table3.Style = "Table";
                 table3.Format.Font.Size = fonSizePrn;
                 table3.Format.Font.Name = "Blogger Sans";
-                table.Borders.Color = Colors.Black;
+                table3.Borders.Color = Colors.Black;
                 table3.Borders.Width = 0.1;
                 table3.Borders.Left.Width = 0.1;
                 table3.Borders.Right.Width = 0.1;

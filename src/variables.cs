@@ -147,9 +147,9 @@ namespace serviceVehicle
                 Table table2 = section.AddTable();
                 table2.Format.Font.Name = "Blogger Sans";
                 table2.Borders.Width = 0;
-                table1.Borders.Left.Width = 0;
-                table1.Borders.Right.Width = 0;
-                table1.Rows.LeftIndent = 0;
+                table2.Borders.Left.Width = 0;
+                table2.Borders.Right.Width = 0;
+                table2.Rows.LeftIndent = 0;
                 table2.Borders.Bottom.Width = 0;
 
                 column = table2.AddColumn("10.0cm");
@@ -185,7 +185,7 @@ namespace serviceVehicle
                 string poslov;
                     poslov = "\r\nKomintent: " + dbRead["nazivfirme"].ToString();
                     poslov = poslov +  "\r\nPIB: " + dbRead["pib"].ToString();
-                    if (dbRead["maticniBroj"].ToString() != null) poslov = poslov + "\r\nPDV broj: " + dbRead["maticniBroj"].ToString();
+                    if (dbRead["maticniBroj"].ToString() != "") poslov = poslov + "\r\nPDV broj: " + dbRead["maticniBroj"].ToString();
                     poslov = poslov +  "\r\n" + dbRead["adresa"].ToString();
                     poslov = poslov +  "\r\n" + dbRead["t_PTT"].ToString() + " " + dbRead["t_NazivMesta"].ToString();
                 poslov = poslov + "\r\n \r\n";
@@ -217,7 +217,7 @@ namespace serviceVehicle
                 table3.Style = "Table";
                 table3.Format.Font.Size = variable.fonSizePrn;
                 table3.Format.Font.Name = "Blogger Sans";
-                table.Borders.Color = Colors.Black;
+                table3.Borders.Color = Colors.Black;
                 table3.Borders.Width = 0.1;
                 table3.Borders.Left.Width = 0.1;
                 table3.Borders.Right.Width = 0.1;
