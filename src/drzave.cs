@@ -108,8 +108,8 @@ namespace serviceVehicle
 
                             }
                         }
-                        catch
-                        { }
+                        catch (Exception err)
+                        { MessageBox.Show(err.ToString()); }
                     }
                 }
             }
@@ -156,8 +156,8 @@ namespace serviceVehicle
                             MySqlDataReader rdr = cmd.ExecuteReader();
                             MessageBox.Show("Uspešno upisan slog.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
-                        catch
-                        { }
+                        catch (Exception err)
+                        { MessageBox.Show(err.ToString()); }
                         dbConn.Close();
                     }
                 }
@@ -190,7 +190,7 @@ namespace serviceVehicle
                             this.otkazi_Click(null, null);
                             MessageBox.Show("Uspešno upisan slog.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
-                        catch { }
+                        catch (Exception err) { MessageBox.Show(err.ToString()); }
                         dbConn.Close();
 
                     }

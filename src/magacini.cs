@@ -126,7 +126,7 @@ namespace serviceVehicle
                                 this.izmeniSlog.Visible = true;
                             }
                         }
-                        catch { }
+                        catch (Exception ex) { MessageBox.Show(ex.ToString()); }
                     }
                 }
             }
@@ -172,7 +172,7 @@ namespace serviceVehicle
                             MySqlDataReader rdr = cmd.ExecuteReader();
                             MessageBox.Show("Uspešno upisan slog.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
-                        catch { }
+                        catch (Exception ex) { MessageBox.Show(ex.ToString()); }
                         conn.Close();
                     }
                 }
@@ -202,7 +202,7 @@ namespace serviceVehicle
                             MessageBox.Show("Uspešno upisan slog.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             otkazi_Click(null, null);
                         }
-                        catch { }
+                        catch (Exception ex) { MessageBox.Show(ex.ToString()); }
                         conn.Close();
                     }
                 }

@@ -34,6 +34,20 @@ namespace VService.Tests
             Ui.Field<TextBox>(form, "lokacija").Text = "L2";
             Ui.Answer(DialogResult.Yes, () => Ui.Call(form, "izmeniSlog_Click", null, EventArgs.Empty));
             Assert.Equal("L2", Db.Scalar(string.Format("select {0} from {1} where naziv = '{2}'", column, table, name)));
+
+            // A write that the database refuses says why, and no success.
+            string conn = serviceVehicle.variable.connStr;
+            try
+            {
+                serviceVehicle.variable.connStr = conn.Replace("database=", "database=missing_");
+                foreach (string button in new[] { "izmeniSlog_Click", "upisiSlog_Click" })
+                {
+                    Ui.Answer(DialogResult.Yes, () => Ui.Call(form, button, null, EventArgs.Empty));
+                    Assert.Equal(2, Ui.Messages.Count);
+                    Assert.Contains("missing_", Ui.Messages[1]);
+                }
+            }
+            finally { serviceVehicle.variable.connStr = conn; }
             form.Close();
         }
     }
