@@ -77,7 +77,7 @@ namespace serviceVehicle
         {
             try
             {
-                selectedRow = dgArtikli.SelectedCells[0].Value.ToString();
+                selectedRow = dgArtikli.SelectedCells[0].OwningRow.Cells["_unID"].Value.ToString();
             }
             catch { selectedRow = ""; }
         }
