@@ -46,7 +46,7 @@ namespace serviceVehicle
             }
             catch { }
         }
-        private void trazi_KeyPress(object sender, KeyPressEventArgs e)
+        private void trazi_KeyUp(object sender, KeyEventArgs e)
         {
             _trazi_Click(null, null);
         }

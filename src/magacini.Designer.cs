@@ -134,7 +134,7 @@ namespace serviceVehicle
             this.trazi.WaterMark = "Unesite string za pretragu";
             this.trazi.WaterMarkColor = System.Drawing.Color.FromArgb(109, 109, 109);
             this.trazi.WaterMarkFont = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Pixel);
-            this.trazi.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.trazi_KeyPress);
+            this.trazi.KeyUp += new System.Windows.Forms.KeyEventHandler(this.trazi_KeyUp);
 
             // 
             // dgArtikli

@@ -89,7 +89,7 @@ namespace serviceVehicle
             }
             catch { }
         }
-        private void trazi_KeyPress(object sender, KeyPressEventArgs e)
+        private void trazi_KeyUp(object sender, KeyEventArgs e)
         {
             _trazi_Click(null, null);
         }
