@@ -46,7 +46,7 @@ namespace serviceVehicle
             }
             catch { }
         }
-        private void trazi_KeyPress(object sender, KeyPressEventArgs e)
+        private void trazi_KeyUp(object sender, KeyEventArgs e)
         {
             _trazi_Click(null, null);
         }
@@ -77,7 +77,7 @@ namespace serviceVehicle
         {
             try
             {
-                selectedRow = dgArtikli.SelectedCells[0].Value.ToString();
+                selectedRow = dgArtikli.SelectedCells[0].OwningRow.Cells["_unID"].Value.ToString();
             }
             catch { selectedRow = ""; }
         }
@@ -108,8 +108,8 @@ namespace serviceVehicle
 
                             }
                         }
-                        catch
-                        { }
+                        catch (Exception err)
+                        { MessageBox.Show(err.ToString()); }
                     }
                 }
             }
@@ -156,8 +156,8 @@ namespace serviceVehicle
                             MySqlDataReader rdr = cmd.ExecuteReader();
                             MessageBox.Show("Uspešno upisan slog.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
-                        catch
-                        { }
+                        catch (Exception err)
+                        { MessageBox.Show(err.ToString()); }
                         dbConn.Close();
                     }
                 }
@@ -190,7 +190,7 @@ namespace serviceVehicle
                             this.otkazi_Click(null, null);
                             MessageBox.Show("Uspešno upisan slog.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
-                        catch { }
+                        catch (Exception err) { MessageBox.Show(err.ToString()); }
                         dbConn.Close();
 
                     }

@@ -89,7 +89,7 @@ namespace serviceVehicle
             }
             catch { }
         }
-        private void trazi_KeyPress(object sender, KeyPressEventArgs e)
+        private void trazi_KeyUp(object sender, KeyEventArgs e)
         {
             _trazi_Click(null, null);
         }
@@ -97,7 +97,7 @@ namespace serviceVehicle
         {
             try
             {
-                selectedRow = dgArtikli.SelectedCells[0].Value.ToString();
+                selectedRow = dgArtikli.SelectedCells[0].OwningRow.Cells["_unID"].Value.ToString();
             }
             catch { selectedRow = ""; }
         }
@@ -126,7 +126,7 @@ namespace serviceVehicle
                                 this.izmeniSlog.Visible = true;
                             }
                         }
-                        catch { }
+                        catch (Exception ex) { MessageBox.Show(ex.ToString()); }
                     }
                 }
             }
@@ -172,7 +172,7 @@ namespace serviceVehicle
                             MySqlDataReader rdr = cmd.ExecuteReader();
                             MessageBox.Show("Uspešno upisan slog.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
-                        catch { }
+                        catch (Exception ex) { MessageBox.Show(ex.ToString()); }
                         conn.Close();
                     }
                 }
@@ -202,7 +202,7 @@ namespace serviceVehicle
                             MessageBox.Show("Uspešno upisan slog.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             otkazi_Click(null, null);
                         }
-                        catch { }
+                        catch (Exception ex) { MessageBox.Show(ex.ToString()); }
                         conn.Close();
                     }
                 }
