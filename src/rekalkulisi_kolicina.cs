@@ -184,11 +184,12 @@ namespace serviceVehicle
                             trenutni++;
 
                                 double _value = Math.Round((trenutni / ukupno) * 100, 2);
+                                double preostalo = ukupno - trenutni;
 
                                 opis.BeginInvoke((MethodInvoker)delegate()
                                         {
                                             opis.Text = "Proračunavaju se količine za " + naziv;
-                                            preostalo_art.Text = "Preostalo artikala za rekalkulaciju: " + (ukupno - trenutni).ToString();
+                                            preostalo_art.Text = "Preostalo artikala za rekalkulaciju: " + preostalo.ToString();
                                             progressBar.Value = (int)_value;
                                         });
 
@@ -199,9 +200,10 @@ namespace serviceVehicle
 
                         });
                     }
-                    catch
+                    catch (Exception ex)
                     {
-                        
+                        MessageBox.Show(ex.Message, "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
                     }
                 }
 

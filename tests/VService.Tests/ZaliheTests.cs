@@ -45,6 +45,19 @@ namespace VService.Tests
         }
 
         [Fact]
+        public void RecalculationSaysWhenTheDatabaseFails()
+        {
+            var form = Ui.Open<rekalkulisi_kolicina>("Alati", "Rekalkulacija količina");
+            string conn = variable.connStr;
+            variable.connStr = conn.Replace("database=", "database=nema_");
+            try { Ui.Answer(DialogResult.Yes, () => Ui.Call(form, "novaStavka_Click", null, EventArgs.Empty), () => Ui.Messages.Count > 1); }
+            finally { variable.connStr = conn; }
+            Assert.DoesNotContain("Zalihe su preracunate", Ui.Messages);
+            Assert.Contains("nema_", Ui.Messages.Last());
+            form.Close();
+        }
+
+        [Fact]
         public void CurrentQuantityIsPerWarehouseOrSummed()
         {
             long art = Article();
