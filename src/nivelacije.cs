@@ -236,7 +236,7 @@ namespace serviceVehicle
         }
 
         //pretraga pri pritisku tastera
-        private void trazi_KeyPress(object sender, KeyPressEventArgs e)
+        private void trazi_KeyPress(object sender, EventArgs e)
         {
             searchButton_Click(null, null);
         }
@@ -389,8 +389,9 @@ namespace serviceVehicle
                     boxNazivArt.Focus();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -455,7 +456,9 @@ namespace serviceVehicle
                             boxBarCode.Text = dr["sifraArtikla"].ToString();
                             boxBarCode.Enabled = false;
                             boxBarCode_Leave(null, null);
+                            boxCena.Text = dr["stCena"].ToString();
                             btnDodajSt.Visible = false;
+                            btnIzmenaStavke.Visible = true;
                             dgStavke.Visible = false;
                         }
                         else
@@ -2257,7 +2260,7 @@ namespace serviceVehicle
             this.searchBar.WaterMark = "broj nivelacije, datum";
             this.searchBar.WaterMarkColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(109)))), ((int)(((byte)(109)))));
             this.searchBar.WaterMarkFont = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Pixel);
-            this.searchBar.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.trazi_KeyPress);
+            this.searchBar.TextChanged += new System.EventHandler(this.trazi_KeyPress);
             // 
             // splitContainer3
             // 
