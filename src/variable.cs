@@ -612,8 +612,10 @@ namespace serviceVehicle
                     myreader = comm.ExecuteReader();
                     myreader.Close();
                 }
-                catch
-                { }
+                catch (Exception x)
+                {
+                    MessageBox.Show(x.Message, "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
                 conn.Close();
             }
         }
