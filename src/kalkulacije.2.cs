@@ -238,12 +238,12 @@ namespace serviceVehicle
                             row.Cells[4].AddParagraph(citac["rabat1"].ToString() + "%");
                             row.Cells[4].AddParagraph(citac["rabat2"].ToString() + "%");
                             row.Cells[4].AddParagraph(citac["rabat3"].ToString() + "%");
-                            popust = 0;
+                            popust = citac.GetDouble(6);
 
                             try
                             {
                                 popust1 = (1.0 - citac.GetDouble(11) / 100.0) ;
-                                popust = citac.GetDouble(6) * popust1;
+                                popust *= popust1;
                             }
                             catch { }
 
@@ -267,7 +267,7 @@ namespace serviceVehicle
                             row.Cells[5].AddParagraph(Math.Round(citac.GetDouble(7) * citac.GetDouble(5), 2).ToString("0.00"));
 
 
-                            porez = Math.Round((citac.GetDouble(14) / popust - 1) * 100.0, variable._zaokruzenje);
+                            porez = Math.Round((citac.GetDouble(14) / (popust + citac.GetDouble(9)) - 1) * 100.0, variable._zaokruzenje);
                             row.Cells[6].AddParagraph(porez.ToString("0.00") + "%");
 
                             porez = citac.GetDouble(14) - popust - citac.GetDouble(9);
@@ -301,6 +301,7 @@ namespace serviceVehicle
                         }
 
                         upit = "Select * from kalkulacijeview where id = @id";
+                        konekcija.Close();
                         konekcija = new MySqlConnection(variable.connStr);
                         konekcija.Open();
                         komanda = new MySqlCommand(upit, konekcija);
@@ -374,7 +375,7 @@ namespace serviceVehicle
                         double pu4 = 0;
                         for (r = 0; r < 99; r++)
                         {
-                            if (tabelaPdv[r, 0] > 0)
+                            if (tabelaPdv[r, 0] > 0 || tabelaPdv[r, 3] != 0)
                             {
                                 try
                                 {
