@@ -73,7 +73,11 @@ namespace serviceVehicle
                             result = true;
                         }
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                        result = true;
+                    }
                     conn.Close();
                 }
             }
@@ -117,8 +121,11 @@ namespace serviceVehicle
                             MySqlDataReader reader = command.ExecuteReader();
                             MessageBox.Show("Uspešno upisan slog.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
-                        catch
-                        { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message);
+                            return;
+                        }
                         conn.Close();
 
                         splitContainer5.Panel2.Enabled = false;
@@ -157,7 +164,7 @@ namespace serviceVehicle
                 String sql = "SELECT * FROM artgroup order by naziv";
                 MySqlCommand cmd = new MySqlCommand(sql, conn);
                 MySqlDataReader dataReader = cmd.ExecuteReader();
-                arrayGrpArt = new String[99];
+                arrayGrpArt = new String[9999];
                 int i = 0;
                 double t_id = 0;
                 String t_name = null;

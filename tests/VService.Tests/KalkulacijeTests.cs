@@ -289,6 +289,7 @@ namespace VService.Tests
         public void RefusesANewArticleWithoutGroupOrRateOrWithAnExistingCode()
         {
             var r = Make();
+            Db.Scalar($"insert into artgroup (naziv) values ('Grupa {r.Tag}')");
             var f = Open(r);
             Click(f, "btnNovast_Click");
             Set(f, "boxBarCode", "N" + r.Tag);
@@ -302,6 +303,28 @@ namespace VService.Tests
             Click(f, "upisiArt_Click");
             Assert.Contains("već unešen", Ui.Messages.First());
             Assert.Equal(1, Convert.ToInt32(Db.Scalar($"select count(*) from artikli where id = '{r.Code}'")));
+
+            // another workstation saves the same code while the user confirms: the insert fails and the typed article stays
+            Set(f, "boxBarCode", "N" + r.Tag);
+            var ps = Ui.Field<ComboBox>(f, "ps");
+            ps.SelectedIndex = ps.FindStringExact("Opšta stopa - 20");
+            var grp = Ui.Field<ComboBox>(f, "boxGrupe");
+            grp.SelectedIndex = grp.FindStringExact($"Grupa {r.Tag} - Grupa {r.Tag}");
+            var texts = new System.Collections.Generic.List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(b => b.GetType().Name == "MessageBoxForm");
+                if (box == null) return;
+                if (texts.Count == 0) Db.Scalar($"insert into artikli (id, naziv) values ('N{r.Tag}', 'Drugi {r.Tag}')");
+                texts.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box));
+                (box.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes) ?? box.Controls.OfType<Button>().First()).PerformClick();
+            };
+            timer.Start();
+            try { Ui.Call(f, "upisiArt_Click", null, EventArgs.Empty); } finally { timer.Dispose(); }
+            Assert.Contains(texts, t => t.Contains("Duplicate entry"));
+            Assert.Equal("Svećica " + r.Tag, Ui.Field<TextBox>(f, "naziv").Text);
+            Assert.True(Ui.Field<SplitContainer>(f, "splitContainer5").Panel2.Enabled);
             f.Close();
         }
 
