@@ -423,7 +423,10 @@ namespace serviceVehicle
                     conn.Close();
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
         double idGrp = 0;
 
@@ -569,7 +572,11 @@ namespace serviceVehicle
                         btnNovast.Enabled = false;
                     }
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    dgStavke.Visible = true;
+                    MessageBox.Show(ex.Message);
+                }
             }
         }
 
