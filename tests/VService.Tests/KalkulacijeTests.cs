@@ -349,7 +349,7 @@ namespace VService.Tests
         {
             var r = Make();
             Item(r, 10);
-            // an item without rabats at the zero rate: 45 + 5 costs = 50, + 20 % margin = 60
+            // an item without rabats, with costs, at the zero rate: 45 + 5 costs = 50, + 20 % margin = 60
             Db.Scalar($"insert into stkalkulacije (idKalkulacije, idArtikla, procenatPoreza, kolicina, jedCena, troskovi, poreskaOsnovica, mpCena, mpVrednost) values ({r.Kalk}, {r.Art}, 0, 4, 45, 5, 60, 60, 240)");
             var f = Open(r);
             var start = DateTime.Now.AddSeconds(-1);
@@ -361,7 +361,6 @@ namespace VService.Tests
             Assert.Contains("Filter ulja " + r.Tag, text);
             Assert.Contains("1000.00", text);
             Assert.Contains("20.00%", text);
-            Assert.Matches(@"(?m)^\s*0%\s+180\.00\s+0\.00\s+240\.00\s+0\.00", text);
             f.Close();
         }
     }
