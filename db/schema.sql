@@ -220,7 +220,7 @@ CREATE TABLE fakture (                                 -- invoices: tipDok 'F' i
   brojFI VARCHAR(20) NOT NULL DEFAULT ''
 );
 
-CREATE TABLE elfakture (                               -- invoice items (no idPP, reg or roba: variable.makeReportVinicle joins it unqualified)
+CREATE TABLE elfakture (                               -- invoice items (no idPP, reg or roba: variable.makeReportVehicle joins it unqualified)
   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   idFakture INT NOT NULL,
   idArt INT NOT NULL,                                  -- artikli._unID
@@ -339,7 +339,7 @@ JOIN rn r ON r.id = e.idRN;
 -- Views: calculations
 -- ------------------------------------------------------------------------------------------------
 
--- Items with article and document. Positions read by kalkulacije.2.cs: #3 procenatPoreza (GetInt32),
+-- Items with article and document. Positions read by kalkulacije.Print.cs: #3 procenatPoreza (GetInt32),
 -- #5 kolicina, #6 jedCena, #7 predhodniPDV, #9 troskovi (subtracted in RUC), #10 troskovi (printed as
 -- "Man. Troš."), #11-#13 rabat1-3, #14 poreskaOsnovica, #15 obracunatiPDV, #16 mpCena, #17 mpVrednost.
 CREATE VIEW stkalkulacijeview AS
@@ -357,7 +357,7 @@ LEFT JOIN artikli a ON a._unID = s.idArtikla
 LEFT JOIN pp ON pp.id = k.idPP;
 
 -- Calculation documents with supplier, warehouse and totals of their items. Positions read by
--- kalkulacije.2.cs: #8 costs, #9 input VAT, #11 output VAT, #12 retail value (obrUkupno);
+-- kalkulacije.Print.cs: #8 costs, #9 input VAT, #11 output VAT, #12 retail value (obrUkupno);
 -- razlika = supplier's invoice total (net goods + input VAT) less what is paid (uplate tip 'K').
 CREATE VIEW kalkulacijeview AS
 SELECT k.id, CONCAT(k.brojK, '/', k.godina) AS brojKCeo, k.datumDok, pp.pib, pp.nazivfirme,

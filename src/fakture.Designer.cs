@@ -53,7 +53,7 @@ namespace serviceVehicle
             this.metroButton5 = new MetroFramework.Controls.MetroButton();
             this.metroButton1 = new MetroFramework.Controls.MetroButton();
             this.metroButton2 = new MetroFramework.Controls.MetroButton();
-            this.dadajMarku = new MetroFramework.Controls.MetroButton();
+            this.dodajMarku = new MetroFramework.Controls.MetroButton();
             this.odustaniMarka = new MetroFramework.Controls.MetroButton();
             this.dodajTip = new MetroFramework.Controls.MetroButton();
             this.odustaniTip = new MetroFramework.Controls.MetroButton();
@@ -68,7 +68,7 @@ namespace serviceVehicle
             this.obrisiStavku = new MetroFramework.Controls.MetroButton();
             this.obrisiNalog = new MetroFramework.Controls.MetroButton();
             this.uplata = new MetroFramework.Controls.MetroButton();
-            this.stmpaRN = new MetroFramework.Controls.MetroButton();
+            this.stampaRN = new MetroFramework.Controls.MetroButton();
             this.prnFI = new MetroFramework.Controls.MetroButton();
             this.stampaFI = new MetroFramework.Controls.MetroButton();
             this.kupcu_na_email = new MetroFramework.Controls.MetroButton();
@@ -146,7 +146,7 @@ namespace serviceVehicle
             this.splitContainer1.Panel2.Controls.Add(this.obrisiStavku);
             this.splitContainer1.Panel2.Controls.Add(this.obrisiNalog);
             this.splitContainer1.Panel2.Controls.Add(this.uplata);
-            this.splitContainer1.Panel2.Controls.Add(this.stmpaRN);
+            this.splitContainer1.Panel2.Controls.Add(this.stampaRN);
             this.splitContainer1.Panel2.Controls.Add(this.prnFI);
             this.splitContainer1.Panel2.Controls.Add(this.stampaFI);
             this.splitContainer1.Panel2.Controls.Add(this.kupcu_na_email);
@@ -218,7 +218,7 @@ namespace serviceVehicle
             // 
             // addMarkaVozila
             // 
-            this.addMarkaVozila.Controls.Add(this.dadajMarku);
+            this.addMarkaVozila.Controls.Add(this.dodajMarku);
             this.addMarkaVozila.Controls.Add(this.odustaniMarka);
             this.addMarkaVozila.Controls.Add(this.nazivMarke);
             this.addMarkaVozila.BackColor = System.Drawing.Color.FromArgb(230, 242, 245);
@@ -626,16 +626,16 @@ namespace serviceVehicle
             this.metroButton2.UseSelectable = true;
             this.metroButton2.Click += new System.EventHandler(this.metroButton2_Click);
             // 
-            // dadajMarku
+            // dodajMarku
             // 
-            this.dadajMarku.Location = new System.Drawing.Point(8, 44);
-            this.dadajMarku.Margin = new System.Windows.Forms.Padding(4);
-            this.dadajMarku.Name = "dadajMarku";
-            this.dadajMarku.Size = new System.Drawing.Size(112, 32);
-            this.dadajMarku.TabIndex = 1;
-            this.dadajMarku.Text = "Upiši";
-            this.dadajMarku.UseSelectable = true;
-            this.dadajMarku.Click += new System.EventHandler(this.dadajMarku_Click);
+            this.dodajMarku.Location = new System.Drawing.Point(8, 44);
+            this.dodajMarku.Margin = new System.Windows.Forms.Padding(4);
+            this.dodajMarku.Name = "dodajMarku";
+            this.dodajMarku.Size = new System.Drawing.Size(112, 32);
+            this.dodajMarku.TabIndex = 1;
+            this.dodajMarku.Text = "Upiši";
+            this.dodajMarku.UseSelectable = true;
+            this.dodajMarku.Click += new System.EventHandler(this.dodajMarku_Click);
             // 
             // odustaniMarka
             // 
@@ -791,16 +791,16 @@ namespace serviceVehicle
             this.uplata.UseSelectable = true;
             this.uplata.Click += new System.EventHandler(this.uplata_Click);
             // 
-            // stmpaRN
+            // stampaRN
             // 
-            this.stmpaRN.Location = new System.Drawing.Point(558, 4);
-            this.stmpaRN.Margin = new System.Windows.Forms.Padding(4);
-            this.stmpaRN.Name = "stmpaRN";
-            this.stmpaRN.Size = new System.Drawing.Size(112, 32);
-            this.stmpaRN.TabIndex = 4;
-            this.stmpaRN.Text = "Štampa";
-            this.stmpaRN.UseSelectable = true;
-            this.stmpaRN.Click += new System.EventHandler(this.stmpaRN_Click);
+            this.stampaRN.Location = new System.Drawing.Point(558, 4);
+            this.stampaRN.Margin = new System.Windows.Forms.Padding(4);
+            this.stampaRN.Name = "stampaRN";
+            this.stampaRN.Size = new System.Drawing.Size(112, 32);
+            this.stampaRN.TabIndex = 4;
+            this.stampaRN.Text = "Štampa";
+            this.stampaRN.UseSelectable = true;
+            this.stampaRN.Click += new System.EventHandler(this.stampaRN_Click);
             // 
             // prnFI
             // 
@@ -1313,7 +1313,7 @@ namespace serviceVehicle
         private MetroFramework.Controls.MetroButton metroButton5;
         private MetroFramework.Controls.MetroButton metroButton1;
         private MetroFramework.Controls.MetroButton metroButton2;
-        private MetroFramework.Controls.MetroButton dadajMarku;
+        private MetroFramework.Controls.MetroButton dodajMarku;
         private MetroFramework.Controls.MetroButton odustaniMarka;
         private MetroFramework.Controls.MetroButton dodajTip;
         private MetroFramework.Controls.MetroButton odustaniTip;
@@ -1328,7 +1328,7 @@ namespace serviceVehicle
         private MetroFramework.Controls.MetroButton obrisiStavku;
         private MetroFramework.Controls.MetroButton obrisiNalog;
         private MetroFramework.Controls.MetroButton uplata;
-        private MetroFramework.Controls.MetroButton stmpaRN;
+        private MetroFramework.Controls.MetroButton stampaRN;
         private MetroFramework.Controls.MetroButton prnFI;
         private MetroFramework.Controls.MetroButton stampaFI;
         private MetroFramework.Controls.MetroButton kupcu_na_email;

@@ -459,7 +459,7 @@ namespace serviceVehicle
             nazivMarke.Text = "";
             nazivMarke.Focus();
         }
-        private void dadajMarku_Click(object sender, EventArgs e)
+        private void dodajMarku_Click(object sender, EventArgs e)
         {
             MessageBoxButtons messageButton = MessageBoxButtons.YesNo;
             MessageBoxIcon icon = MessageBoxIcon.Question;
@@ -776,7 +776,7 @@ namespace serviceVehicle
                 }
             }
         }
-        private void stmpaRN_Click(object sender, EventArgs e)
+        private void stampaRN_Click(object sender, EventArgs e)
         {
 
             if (selectedRow > 0) {

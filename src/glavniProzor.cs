@@ -25,7 +25,7 @@ namespace serviceVehicle
             izvestaji.DropDownItems.Add("Trošak vozila po komintentu", null, (s, e) => new trosak_komintenti().Show());
             izvestaji.DropDownItems.Add("Stanje lagera", null, (s, e) => new variable().printLager());
             izvestaji.DropDownItems.Add("Specifikacija faktura", null, (s, e) => new izvestaj("Specifikacija faktura", izvestaj.partneri, (id, od, @do) => new variable().printSpecFak(od, @do, id)).Show());
-            izvestaji.DropDownItems.Add("Finansijske stavke", null, (s, e) => new izvestaj("Finansijske stavke", izvestaj.partneri, (id, od, @do) => new variable().printFinasijskeStavke(id, od, @do)).Show());
+            izvestaji.DropDownItems.Add("Finansijske stavke", null, (s, e) => new izvestaj("Finansijske stavke", izvestaj.partneri, (id, od, @do) => new variable().printFinansijskeStavke(id, od, @do)).Show());
             izvestaji.DropDownItems.Add("Kartica artikla", null, (s, e) => new izvestaj("Kartica artikla", izvestaj.artikli, (id, od, @do) => new variable().printSpecArt(od, @do, id), "Morate izabrati artikal za koji želite izveštaj!").Show());
             ToolStripMenuItem alati = new ToolStripMenuItem("Alati");
             alati.DropDownItems.Add("Rekalkulacija količina", null, (s, e) => new rekalkulisi_kolicina().Show());

@@ -47,7 +47,7 @@ namespace serviceVehicle
             }
         }
 
-        private Boolean chekID()
+        private Boolean checkID()
         {
             String id = boxBarCode.Text.Trim();
             Boolean result = false;
@@ -95,7 +95,7 @@ namespace serviceVehicle
             string katbr = kataloskiBr.Text.Trim();
             string jeRoba = "Y";
 
-            if (!chekID() && idGrp > 0 && idStope > 0)
+            if (!checkID() && idGrp > 0 && idStope > 0)
             {
                 if (DialogResult.Yes == MessageBox.Show("Da li se odabrava upis?", "Service 2024", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {

@@ -73,7 +73,7 @@ namespace serviceVehicle
         private DataGridViewTextBoxColumn _barCode, _naziv, __dopunskiNaziv, __kataloskiBroj, __barCode, __prodCena;
         private DataGridViewTextBoxColumn id, brNivelacije, datumNivelacije, stMPVrednost, stPDV, novMPVrednost, novPDV;
         private DataGridViewTextBoxColumn stID, barCode, Naziv, JM, porStopa, kolicina, stCena, _stPDV, _StMPVrednost, _novaCena, _noviPDV, _novaMPVrednost, RazVred, RacPDV;
-        private Button erraseRow;
+        private Button eraseRow;
         private Button btnIzmenaStavke;
         private Button searchButton;
         private KryptonPalette myPalette;
@@ -834,12 +834,12 @@ namespace serviceVehicle
                 if (isLast())
                 {
                     btnNovast.Enabled = true;
-                    erraseRow.Enabled = true;
+                    eraseRow.Enabled = true;
                 }
                 else
                 {
                     btnNovast.Enabled = false;
-                    erraseRow.Enabled = false;
+                    eraseRow.Enabled = false;
                 }
             }
             catch
@@ -1268,7 +1268,7 @@ namespace serviceVehicle
         }
 
         // pomocu ove metode se brisu stavke iz stavke nivelacije pri tome se artiklu vraca predhodna prodajna cena....
-        private void erraseRow_Click(object sender, EventArgs e)
+        private void eraseRow_Click(object sender, EventArgs e)
         {
             if (!string.IsNullOrEmpty(selectedStavka))
             {
@@ -1454,7 +1454,7 @@ namespace serviceVehicle
             this.__kataloskiBroj = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.__barCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.__prodCena = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.erraseRow = new System.Windows.Forms.Button();
+            this.eraseRow = new System.Windows.Forms.Button();
             this.myPalette = new ComponentFactory.Krypton.Toolkit.KryptonPalette(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.dgPromet)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgStavke)).BeginInit();
@@ -2394,7 +2394,7 @@ namespace serviceVehicle
             // 
             // splitContainer4.Panel2
             // 
-            this.splitContainer4.Panel2.Controls.Add(this.erraseRow);
+            this.splitContainer4.Panel2.Controls.Add(this.eraseRow);
             this.splitContainer4.Panel2.Controls.Add(this.btnNovast);
             this.splitContainer4.Panel2.Controls.Add(this.btnZatvori);
             this.splitContainer4.Size = new System.Drawing.Size(1454, 389);
@@ -2530,16 +2530,16 @@ namespace serviceVehicle
             this.__prodCena.ReadOnly = true;
             this.__prodCena.Width = 56;
             // 
-            // erraseRow
+            // eraseRow
             // 
-            this.erraseRow.Location = new System.Drawing.Point(678, 4);
-            this.erraseRow.Margin = new System.Windows.Forms.Padding(4);
-            this.erraseRow.Name = "erraseRow";
-            this.erraseRow.Size = new System.Drawing.Size(112, 32);
-            this.erraseRow.TabIndex = 134;
-            this.erraseRow.Text = "Brisanje";
-            this.erraseRow.UseVisualStyleBackColor = true;
-            this.erraseRow.Click += new System.EventHandler(this.erraseRow_Click);
+            this.eraseRow.Location = new System.Drawing.Point(678, 4);
+            this.eraseRow.Margin = new System.Windows.Forms.Padding(4);
+            this.eraseRow.Name = "eraseRow";
+            this.eraseRow.Size = new System.Drawing.Size(112, 32);
+            this.eraseRow.TabIndex = 134;
+            this.eraseRow.Text = "Brisanje";
+            this.eraseRow.UseVisualStyleBackColor = true;
+            this.eraseRow.Click += new System.EventHandler(this.eraseRow_Click);
             // 
             // myPalette
             // 

@@ -82,7 +82,7 @@ namespace serviceVehicle
             if (idPP.Length != 0)
             {
                 Cursor.Current = Cursors.WaitCursor;
-                myVar.makeReportVinicle(idPP, odDatuma.Text.Substring(0, 10), doDatuma.Text.Substring(0, 10), nazivPP);
+                myVar.makeReportVehicle(idPP, odDatuma.Text.Substring(0, 10), doDatuma.Text.Substring(0, 10), nazivPP);
                 Cursor.Current = Cursors.Default;
             }
             else

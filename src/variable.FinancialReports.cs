@@ -12,7 +12,7 @@ namespace serviceVehicle
 {
     partial class variable
     {
-        public void printFinasijskeStavke(string idPP = "", string odDatum = "", string doDatum = "")
+        public void printFinansijskeStavke(string idPP = "", string odDatum = "", string doDatum = "")
         {
             string fajl = DateTime.Now.Ticks.ToString() + ".pdf";
             string selCommandText = "";

@@ -367,7 +367,7 @@ namespace serviceVehicle
 
             return strFolder;
         }
-        public void makeReportVinicle (string idPP, string odDatuma, string doDatuma, string nazivPP)
+        public void makeReportVehicle (string idPP, string odDatuma, string doDatuma, string nazivPP)
         {
 
             string _od = odDatuma.Substring(6, 4) + odDatuma.Substring(3, 2);

@@ -256,7 +256,7 @@ namespace serviceVehicle
             return res;
         }
 
-        public bool CheckVinicleReg(string input)
+        public bool CheckVehicleReg(string input)
         {
             string regexPatternFirstFourUpper = @"^[a-zA-ZšđčćžŠĐČĆŽ]{2,}\d{3,}[a-zA-ZšđčćžŠĐČĆŽ]{2,}$";
             string regexPatternFourNumber = @"^[A-Za-zšđčćžŠĐČĆŽ]\d{2}[A-Za-zšđčćžŠĐČĆŽ]\d{3}$";

@@ -190,7 +190,7 @@ namespace VService.Tests
                 Assert.Contains(marka + " A1", Ui.Field<ComboBox>(f, "fldTipVozila").Items.Cast<string>());
                 Ui.Call(f, "metroButton1_Click", null, EventArgs.Empty);
                 Ui.Field<TextBox>(f, "nazivMarke").Text = marka + " B";
-                Ui.Answer(DialogResult.Yes, () => Ui.Call(f, "dadajMarku_Click", null, EventArgs.Empty));
+                Ui.Answer(DialogResult.Yes, () => Ui.Call(f, "dodajMarku_Click", null, EventArgs.Empty));
                 Ui.Call(f, "metroButton2_Click", null, EventArgs.Empty);
                 Ui.Field<TextBox>(f, "nazivTip").Text = marka + " B1";
                 Ui.Answer(DialogResult.Yes, () => Ui.Call(f, "dodajTip_Click", null, EventArgs.Empty));
@@ -221,7 +221,7 @@ namespace VService.Tests
             Db.Scalar($"update fakture set datumPrometa = '2026-01-05', datumValute = null where id = {fak}");
             DateTime start = DateTime.Now.AddSeconds(-1);
             using (var f = Otvori(fak))
-                Ui.Answer(DialogResult.Yes, () => Ui.Call(f, "stmpaRN_Click", null, EventArgs.Empty));
+                Ui.Answer(DialogResult.Yes, () => Ui.Call(f, "stampaRN_Click", null, EventArgs.Empty));
             string broj = Db.Scalar($"select brojDokumenta from fakture where id = {fak}").ToString();
             string text = new DirectoryInfo(Path.GetTempPath()).GetFiles("*.pdf").Where(p => p.LastWriteTime >= start).Select(p =>
             {
