@@ -38,10 +38,9 @@ namespace serviceVehicle
                 paragraph.AddPageField();
                 paragraph.AddText(" od ");
                 paragraph.AddNumPagesField();
-                string x = firma;
-                string y = firma + ", " + fAdresa + ",  " + fMesto + " PIB: " + pib + " tr: " + tRacun + " telefon: " + telefon;
+                string text = firma + ", " + fAdresa + ",  " + fMesto + " PIB: " + pib + " tr: " + tRacun + " telefon: " + telefon;
                 paragraph = section.AddParagraph();
-                paragraph.AddText(y);
+                paragraph.AddText(text);
                 paragraph.AddLineBreak();
                 paragraph.AddLineBreak();
                 paragraph = section.AddParagraph();
@@ -49,12 +48,12 @@ namespace serviceVehicle
                 paragraph.Format.Font.Size = 8;
                 paragraph.AddFormattedText("Štampano ", TextFormat.Italic);
                 paragraph.AddDateField("dd.MM.yyyy HH:mm");
-                y = $"Spesifikacija artikla \r\nza period od {odDatum} do {doDatum}";
+                text = $"Spesifikacija artikla \r\nza period od {odDatum} do {doDatum}";
                 paragraph = section.AddParagraph();
                 paragraph.Format.SpaceBefore = "0.4cm";
                 paragraph.Format.Font.Size = 11;
                 paragraph.Format.Alignment = ParagraphAlignment.Center;
-                paragraph.AddFormattedText(y, TextFormat.Bold);
+                paragraph.AddFormattedText(text, TextFormat.Bold);
                 sqlStr = "select * from artikli where _unID = @idArt;";
                 selCommand = new MySqlCommand(sqlStr, conn);
                 selCommand.Parameters.AddWithValue("@idArt", idArt);
@@ -64,8 +63,8 @@ namespace serviceVehicle
                 paragraph.Format.SpaceBefore = "0.4cm";
                 paragraph.Format.Font.Size = 10;
                 paragraph.Format.Alignment = ParagraphAlignment.Left;
-                y = $"Naziv artikla: {MyDataReader["naziv"].ToString()} | Kataloški broj: {MyDataReader["kataloskiBroj"].ToString()}";
-                paragraph.AddFormattedText(y, TextFormat.NotBold);
+                text = $"Naziv artikla: {MyDataReader["naziv"].ToString()} | Kataloški broj: {MyDataReader["kataloskiBroj"].ToString()}";
+                paragraph.AddFormattedText(text, TextFormat.NotBold);
                 MyDataReader.Close();
                 paragraph.AddLineBreak();
                 paragraph.AddFormattedText("Analitika po kalkulacijama", TextFormat.NotBold);
@@ -147,8 +146,8 @@ namespace serviceVehicle
                     paragraph.Format.Alignment = ParagraphAlignment.Left;
                     paragraph.AddFormattedText("Specifikacija po Kalkulacijama u jedinici mere", TextFormat.NotBold);
                     paragraph.AddLineBreak();
-                    y = $"Ukupno je nabavljeno  {ukupnoKol} ";
-                    paragraph.AddFormattedText(y, TextFormat.NotBold);
+                    text = $"Ukupno je nabavljeno  {ukupnoKol} ";
+                    paragraph.AddFormattedText(text, TextFormat.NotBold);
                 }
                 else
                 {
@@ -256,11 +255,11 @@ namespace serviceVehicle
                     paragraph.Format.Alignment = ParagraphAlignment.Left;
                     paragraph.AddFormattedText("Specifikacija po RN u jedinici mere", TextFormat.NotBold);
                     paragraph.AddLineBreak();
-                    y = $"Ugrađeno je {ukupnoKol} | Finalizovana je {ukupnoKolFin}";
-                    paragraph.AddFormattedText(y, TextFormat.NotBold);
+                    text = $"Ugrađeno je {ukupnoKol} | Finalizovana je {ukupnoKolFin}";
+                    paragraph.AddFormattedText(text, TextFormat.NotBold);
                     paragraph.AddLineBreak();
-                    y = $"Nefakturisano je {ukupnoKolNEfak} | Fakturisano je {ukupnoKolFak}";
-                    paragraph.AddFormattedText(y, TextFormat.NotBold);
+                    text = $"Nefakturisano je {ukupnoKolNEfak} | Fakturisano je {ukupnoKolFak}";
+                    paragraph.AddFormattedText(text, TextFormat.NotBold);
                 }
                 else
                 {
@@ -347,8 +346,8 @@ namespace serviceVehicle
                     paragraph.Format.Alignment = ParagraphAlignment.Left;
                     paragraph.AddFormattedText("Specifikacija po Fakturama u jedinici mere", TextFormat.NotBold);
                     paragraph.AddLineBreak();
-                    y = $"Ukupno je fakturisano  {ukupnoKol} ";
-                    paragraph.AddFormattedText(y, TextFormat.NotBold);
+                    text = $"Ukupno je fakturisano  {ukupnoKol} ";
+                    paragraph.AddFormattedText(text, TextFormat.NotBold);
                 }
                 else
                 {
