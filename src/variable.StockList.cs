@@ -44,17 +44,16 @@ namespace serviceVehicle
                 // end of footer
 
 
-                string poslovanje = variable.firma;
                 string ceoNaziv = variable.firma + ", " + variable.fAdresa + ",  " + variable.fMesto + " PIB: " + variable.pib + " tr: " + variable.tRacun + " telefon: " + variable.telefon;
 
                 Paragraph paragraph = section.AddParagraph();
                 paragraph.AddText(ceoNaziv);
                 paragraph.AddLineBreak();
 
-                MySqlCommand command1 = new MySqlCommand(query, con);
-                MySqlDataReader dataReader1 = null;
-                dataReader1 = command1.ExecuteReader();
-                dataReader1.Read();
+                MySqlCommand command = new MySqlCommand(query, con);
+                MySqlDataReader dataReader = null;
+                dataReader = command.ExecuteReader();
+                dataReader.Read();
 
                 paragraph.AddLineBreak();
 
@@ -73,7 +72,7 @@ namespace serviceVehicle
                 paragraph.Format.Alignment = ParagraphAlignment.Center;
                 paragraph.AddFormattedText(naslov, TextFormat.Bold);
 
-                dataReader1.Close();
+                dataReader.Close();
 
                 paragraph = section.AddParagraph();
                 paragraph.AddLineBreak();
@@ -140,8 +139,8 @@ namespace serviceVehicle
                 row.Cells[9].AddParagraph("Cena");
                 row.Cells[10].AddParagraph("Vrednost");
 
-                command1 = new MySqlCommand(query, con);
-                dataReader1 = command1.ExecuteReader();
+                command = new MySqlCommand(query, con);
+                dataReader = command.ExecuteReader();
                 int rb = 0;
 
                 string idMag = "";
@@ -150,11 +149,11 @@ namespace serviceVehicle
                 double ukupnaVrMag = 0;
 
 
-                if (dataReader1.HasRows)
+                if (dataReader.HasRows)
                 {
-                    while (dataReader1.Read())
+                    while (dataReader.Read())
                     {
-                        if (idMag != dataReader1["idMag"].ToString())
+                        if (idMag != dataReader["idMag"].ToString())
                         {
                             if (ukupnaVrMag != 0)
                             {
@@ -165,35 +164,35 @@ namespace serviceVehicle
 
                                 ukupnaVrMag = 0;
                             }
-                            idMag = dataReader1["idMag"].ToString();
+                            idMag = dataReader["idMag"].ToString();
 
                             row = table.AddRow();
                             row.Format.Font.Bold = true;
                             row.Cells[0].MergeRight = 10;
-                            row.Cells[0].AddParagraph("Magacin: " + dataReader1["nazivMagacina"].ToString() + " / Lokacija: " + dataReader1["lokacija"].ToString());
+                            row.Cells[0].AddParagraph("Magacin: " + dataReader["nazivMagacina"].ToString() + " / Lokacija: " + dataReader["lokacija"].ToString());
                         }
                         row = table.AddRow();
                         row.Cells[0].AddParagraph((++rb).ToString());
-                        row.Cells[1].AddParagraph(dataReader1["id"].ToString());
-                        row.Cells[2].AddParagraph(dataReader1["naziv"].ToString());
-                        row.Cells[3].AddParagraph(dataReader1["dopunskiNaziv"].ToString() + "\r\n" + dataReader1["kataloskiBroj"].ToString());
-                        row.Cells[4].AddParagraph(dataReader1["jm"].ToString());
-                        row.Cells[5].AddParagraph(dataReader1["_ukupnoUlaz"].ToString());
-                        row.Cells[6].AddParagraph(dataReader1["_ukupnoIzlaz"].ToString());
-                        row.Cells[7].AddParagraph(dataReader1["_rezervisano"].ToString());
-                        row.Cells[8].AddParagraph(dataReader1["_trenutnoStanje"].ToString());
-                        row.Cells[9].AddParagraph(dataReader1["prodajnaCenaPDV"].ToString());
+                        row.Cells[1].AddParagraph(dataReader["id"].ToString());
+                        row.Cells[2].AddParagraph(dataReader["naziv"].ToString());
+                        row.Cells[3].AddParagraph(dataReader["dopunskiNaziv"].ToString() + "\r\n" + dataReader["kataloskiBroj"].ToString());
+                        row.Cells[4].AddParagraph(dataReader["jm"].ToString());
+                        row.Cells[5].AddParagraph(dataReader["_ukupnoUlaz"].ToString());
+                        row.Cells[6].AddParagraph(dataReader["_ukupnoIzlaz"].ToString());
+                        row.Cells[7].AddParagraph(dataReader["_rezervisano"].ToString());
+                        row.Cells[8].AddParagraph(dataReader["_trenutnoStanje"].ToString());
+                        row.Cells[9].AddParagraph(dataReader["prodajnaCenaPDV"].ToString());
 
 
-                        double vrednost = toDouble(dataReader1["_trenutnoStanje"].ToString())
-                            * toDouble(dataReader1["prodajnaCenaPDV"].ToString());
+                        double vrednost = toDouble(dataReader["_trenutnoStanje"].ToString())
+                            * toDouble(dataReader["prodajnaCenaPDV"].ToString());
 
                         row.Cells[10].AddParagraph(vrednost.ToString());
                         ukupnaVrMag += vrednost;
                         ukupnaVr += vrednost;
                     }
                 }
-                dataReader1.Close();
+                dataReader.Close();
 
                 row = table.AddRow();
                 row.Cells[0].MergeRight = 9;
