@@ -51,7 +51,6 @@ namespace serviceVehicle
                 footer.AddText(" od ");
                 footer.AddNumPagesField();
 
-                string nazivOdrediste = variable.firma;
 
                 MySqlCommand cmd = new MySqlCommand(strSql, mConnection);
                 cmd.Parameters.AddWithValue("@idPP", idPP);
@@ -201,14 +200,14 @@ namespace serviceVehicle
                 cmd = new MySqlCommand(strSql, mConnection);
                 cmd.Parameters.AddWithValue("@idPP", idPP);
                 rdr = cmd.ExecuteReader();
-                int zbir = 0;
+                int rb = 0;
                 double totalMustBe = 0;
                 double totalHave = 0;
 
                 while (rdr.Read())
                 {
                     row = tableIOS.AddRow();
-                    row.Cells[0].AddParagraph((++zbir).ToString());
+                    row.Cells[0].AddParagraph((++rb).ToString());
                     row.Cells[1].AddParagraph(rdr["brDokVeze"].ToString());
                     try
                     {
@@ -340,8 +339,8 @@ namespace serviceVehicle
                 PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(unicode);
                 pdfRenderer.Document = document;
                 pdfRenderer.RenderDocument();
-                string filename = makeDirectory() + System.IO.Path.DirectorySeparatorChar;
-                pdfRenderer.Save(filename + pdfimeFajla2);
+                string folder = makeDirectory() + System.IO.Path.DirectorySeparatorChar;
+                pdfRenderer.Save(folder + pdfimeFajla2);
 
                 mConnection.Close();
 
@@ -426,7 +425,6 @@ namespace serviceVehicle
                 footer.AddText(" od ");
                 footer.AddNumPagesField();
 
-                string nazivOdrediste = variable.firma;
 
                 String mPrimLice = variable.firma + "\r\nAdresa: " + variable.fAdresa + "\r\nMesto: " + variable.fMesto + "\r\nPIB: " + variable.pib + "\r\nMB: " + variable.__maticniBroj + "\r\n telefon: " + variable.telefon;
 
@@ -507,7 +505,7 @@ namespace serviceVehicle
                         object_event = "Us";
 
 
-                    double _duguje = toDouble(mReader["ukupno"].ToString());
+                    double ukupno = toDouble(mReader["ukupno"].ToString());
 
                     if (tmpRegistracija != mReader["reg"].ToString())
                     {
@@ -523,7 +521,7 @@ namespace serviceVehicle
 
 
 
-                    row.Cells[_mesec].AddParagraph(_duguje.ToString("N2") + "-" + object_event);
+                    row.Cells[_mesec].AddParagraph(ukupno.ToString("N2") + "-" + object_event);
 
                 }
 
