@@ -131,20 +131,20 @@ namespace serviceVehicle
                 tablePDV.Rows.LeftIndent = 0;
 
 
-                Column row = tablePDV.AddColumn("1.0cm");
-                row.Format.Alignment = ParagraphAlignment.Left;
-                row = tablePDV.AddColumn("2.cm");
-                row.Format.Alignment = ParagraphAlignment.Left;
-                row = tablePDV.AddColumn("2.0cm");
-                row.Format.Alignment = ParagraphAlignment.Left;
-                row = tablePDV.AddColumn("3.5cm");
-                row.Format.Alignment = ParagraphAlignment.Left;
-                row = tablePDV.AddColumn("6.5cm");
-                row.Format.Alignment = ParagraphAlignment.Left;
-                row = tablePDV.AddColumn("2.5cm");
-                row.Format.Alignment = ParagraphAlignment.Right;
-                row = tablePDV.AddColumn("2.5cm");
-                row.Format.Alignment = ParagraphAlignment.Right;
+                Column column = tablePDV.AddColumn("1.0cm");
+                column.Format.Alignment = ParagraphAlignment.Left;
+                column = tablePDV.AddColumn("2.cm");
+                column.Format.Alignment = ParagraphAlignment.Left;
+                column = tablePDV.AddColumn("2.0cm");
+                column.Format.Alignment = ParagraphAlignment.Left;
+                column = tablePDV.AddColumn("3.5cm");
+                column.Format.Alignment = ParagraphAlignment.Left;
+                column = tablePDV.AddColumn("6.5cm");
+                column.Format.Alignment = ParagraphAlignment.Left;
+                column = tablePDV.AddColumn("2.5cm");
+                column.Format.Alignment = ParagraphAlignment.Right;
+                column = tablePDV.AddColumn("2.5cm");
+                column.Format.Alignment = ParagraphAlignment.Right;
 
                 //PRVI RED
                 Row r1 = tablePDV.AddRow();
@@ -526,24 +526,24 @@ namespace serviceVehicle
                 tablePDV.Rows.LeftIndent = 0;
 
 
-                Column row = tablePDV.AddColumn("1.0cm");
-                row.Format.Alignment = ParagraphAlignment.Left;
-                row = tablePDV.AddColumn("1.8cm");
-                row.Format.Alignment = ParagraphAlignment.Left;
-                row = tablePDV.AddColumn("1.8cm");
-                row.Format.Alignment = ParagraphAlignment.Left;
-                row = tablePDV.AddColumn("1.9cm");
-                row.Format.Alignment = ParagraphAlignment.Left;
-                row = tablePDV.AddColumn("4.0cm");
-                row.Format.Alignment = ParagraphAlignment.Left;
-                row = tablePDV.AddColumn("3.2cm");
-                row.Format.Alignment = ParagraphAlignment.Left;
-                row = tablePDV.AddColumn("2.1cm");
-                row.Format.Alignment = ParagraphAlignment.Right;
-                row = tablePDV.AddColumn("2.1cm");
-                row.Format.Alignment = ParagraphAlignment.Right;
-                row = tablePDV.AddColumn("2.1cm");
-                row.Format.Alignment = ParagraphAlignment.Right;
+                Column column = tablePDV.AddColumn("1.0cm");
+                column.Format.Alignment = ParagraphAlignment.Left;
+                column = tablePDV.AddColumn("1.8cm");
+                column.Format.Alignment = ParagraphAlignment.Left;
+                column = tablePDV.AddColumn("1.8cm");
+                column.Format.Alignment = ParagraphAlignment.Left;
+                column = tablePDV.AddColumn("1.9cm");
+                column.Format.Alignment = ParagraphAlignment.Left;
+                column = tablePDV.AddColumn("4.0cm");
+                column.Format.Alignment = ParagraphAlignment.Left;
+                column = tablePDV.AddColumn("3.2cm");
+                column.Format.Alignment = ParagraphAlignment.Left;
+                column = tablePDV.AddColumn("2.1cm");
+                column.Format.Alignment = ParagraphAlignment.Right;
+                column = tablePDV.AddColumn("2.1cm");
+                column.Format.Alignment = ParagraphAlignment.Right;
+                column = tablePDV.AddColumn("2.1cm");
+                column.Format.Alignment = ParagraphAlignment.Right;
 
                 //PRVI RED
                 Row r1 = tablePDV.AddRow();
