@@ -47,7 +47,6 @@ namespace serviceVehicle
                 paragraph.AddText("Power by service * http://vendor.example/ * EMail:info@vendor.example  ");
 
 
-                String textH = firma;
 
                 Table tablee = section.AddTable();
                 tablee.Format.Font.Name = "Blogger Sans";
@@ -104,35 +103,35 @@ namespace serviceVehicle
                 column8 = table.AddColumn("10.0cm");
                 column8.Format.Alignment = ParagraphAlignment.Left;
 
-                String tt1 = "\r\nOtpremnica broj: " + reader["brojRN"].ToString() + "\r\n";
+                String orderText = "\r\nOtpremnica broj: " + reader["brojRN"].ToString() + "\r\n";
                 DateTime dt1 = Convert.ToDateTime(reader["datumNaloga"].ToString());
-                tt1 += "\r\nDatum dokumenta: " + dt1.ToString("dd.MM.yyyy");
-                tt1 += "\r\nOdgovorno lice: " + __OdgovornoLice;
-                String tt2 = "\r\nKomintent: " + reader["nazivfirme"].ToString();
-                tt2 += "\r\nPIB: " + reader["pib"].ToString();
+                orderText += "\r\nDatum dokumenta: " + dt1.ToString("dd.MM.yyyy");
+                orderText += "\r\nOdgovorno lice: " + __OdgovornoLice;
+                String partnerText = "\r\nKomintent: " + reader["nazivfirme"].ToString();
+                partnerText += "\r\nPIB: " + reader["pib"].ToString();
                 if (reader["maticniBroj"].ToString() != "")
                 {
-                    tt2 += "\r\nPDV broj: " + reader["maticniBroj"].ToString();
+                    partnerText += "\r\nPDV broj: " + reader["maticniBroj"].ToString();
                 }
-                tt2 += "\r\n" + reader["adresa"].ToString();
-                tt2 += "\r\n" + reader["t_PTT"].ToString() + " " + reader["t_NazivMesta"].ToString();
-                tt2 += "\r\n \r\n";
+                partnerText += "\r\n" + reader["adresa"].ToString();
+                partnerText += "\r\n" + reader["t_PTT"].ToString() + " " + reader["t_NazivMesta"].ToString();
+                partnerText += "\r\n \r\n";
 
                 Row row1 = table.AddRow();
 
-                row1.Cells[0].AddParagraph(tt1);
+                row1.Cells[0].AddParagraph(orderText);
                 row1.Cells[1].Shading.Color = Colors.WhiteSmoke;
-                row1.Cells[1].AddParagraph(tt2);
+                row1.Cells[1].AddParagraph(partnerText);
 
                 paragraph = section.AddParagraph();
                 paragraph.Format.Font.Name = "Blogger Sans";
                 paragraph.Format.Font.Size = fonSizePrn;
                 paragraph.Format.SpaceBefore = "0.2cm";
-                String tt3 = "Registracija vozila: " + reader["reg"].ToString() + " / " + reader["markaNaziv"].ToString() + " Vozač: " + reader["vozac"].ToString();
-                tt3 += "\r\nBroj motora: " + reader["brojMotora"].ToString() + " / Broj šasije: " + reader["brojSasije"].ToString() + " / KM: " + reader["km"].ToString() + " / Gorivo: " + reader["gorivo"].ToString();
-                tt3 += "\r\nManifestacija kvara: " + reader["manifestacijaKvara"].ToString();
-                tt3 += "\r\nOpis intervencije: " + reader["opis"].ToString();
-                paragraph.AddFormattedText(tt3);
+                String vehicleText = "Registracija vozila: " + reader["reg"].ToString() + " / " + reader["markaNaziv"].ToString() + " Vozač: " + reader["vozac"].ToString();
+                vehicleText += "\r\nBroj motora: " + reader["brojMotora"].ToString() + " / Broj šasije: " + reader["brojSasije"].ToString() + " / KM: " + reader["km"].ToString() + " / Gorivo: " + reader["gorivo"].ToString();
+                vehicleText += "\r\nManifestacija kvara: " + reader["manifestacijaKvara"].ToString();
+                vehicleText += "\r\nOpis intervencije: " + reader["opis"].ToString();
+                paragraph.AddFormattedText(vehicleText);
 
 
                 reader.Close();
