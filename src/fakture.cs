@@ -172,21 +172,21 @@ namespace serviceVehicle
                 fldTipVozila.Items.Clear();
                 fldTipVozila.ResetText();
 
-                string str1 = "";
-                string str2 = "";
+                string id = "";
+                string naziv = "";
                 int ss = 0;
 
                 strArrayTipovi = new string[99999];
                 while (dataReader.Read())
                 {
-                    str1 = dataReader["id"].ToString();
-                    str2 = dataReader["naziv"].ToString();
+                    id = dataReader["id"].ToString();
+                    naziv = dataReader["naziv"].ToString();
 
-                    strArrayTipovi[ss++] = str1;
-                    fldTipVozila.Items.Add(str2);
-                    if (str1 == idTipVozila)
+                    strArrayTipovi[ss++] = id;
+                    fldTipVozila.Items.Add(naziv);
+                    if (id == idTipVozila)
                     {
-                        fldTipVozila.Text = str2;
+                        fldTipVozila.Text = naziv;
                     }
                 }
                 connection.Close();
@@ -504,27 +504,27 @@ namespace serviceVehicle
                 fldMarkaVozila.Items.Clear();
                 fldMarkaVozila.ResetText();
 
-                string str1 = "";
-                string str2 = "";
+                string id = "";
+                string naziv = "";
                 int ss = 0;
 
-                fldMarkaVozila.SelectedItem = str1;
-                fldMarkaVozila.SelectedText = str2;
-                fldMarkaVozila.Text = str2;
+                fldMarkaVozila.SelectedItem = id;
+                fldMarkaVozila.SelectedText = naziv;
+                fldMarkaVozila.Text = naziv;
 
                 strArrayMarke = new string[99999];
                 while (dataReader.Read())
                 {
-                    str1 = dataReader["id"].ToString();
-                    str2 = dataReader["naziv"].ToString();
+                    id = dataReader["id"].ToString();
+                    naziv = dataReader["naziv"].ToString();
 
-                    strArrayMarke[ss++] = str1;
-                    fldMarkaVozila.Items.Add(str2);
-                    if (str1 == idMarke)
+                    strArrayMarke[ss++] = id;
+                    fldMarkaVozila.Items.Add(naziv);
+                    if (id == idMarke)
                     {
-                        fldMarkaVozila.SelectedItem = str1;
-                        fldMarkaVozila.SelectedText = str2;
-                        fldMarkaVozila.Text = str2;
+                        fldMarkaVozila.SelectedItem = id;
+                        fldMarkaVozila.SelectedText = naziv;
+                        fldMarkaVozila.Text = naziv;
                     }
                 }
                 connection.Close();
@@ -650,22 +650,22 @@ namespace serviceVehicle
                         rnBox.Items.Clear();
                         rnBox.ResetText();
 
-                        string str1 = "";
-                        string str2 = "";
+                        string id = "";
+                        string opis = "";
                         int ss = 0;
 
-                        rnBox.SelectedItem = str1;
-                        rnBox.SelectedText = str2;
-                        rnBox.Text = str2;
+                        rnBox.SelectedItem = id;
+                        rnBox.SelectedText = opis;
+                        rnBox.Text = opis;
 
                         strArrayRN = new string[999];
                         while (dataReader.Read())
                         {
-                            str1 = dataReader["id"].ToString();
-                            str2 = dataReader["brojRN"].ToString() + " - " + dataReader["ukupnoZaNalog"].ToString(); ;
+                            id = dataReader["id"].ToString();
+                            opis = dataReader["brojRN"].ToString() + " - " + dataReader["ukupnoZaNalog"].ToString();
 
-                            strArrayRN[ss++] = str1;
-                            rnBox.Items.Add(str2);
+                            strArrayRN[ss++] = id;
+                            rnBox.Items.Add(opis);
 
                         }
                     }
