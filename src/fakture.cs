@@ -314,14 +314,14 @@ namespace serviceVehicle
             MessageBoxIcon myIcon = MessageBoxIcon.Question;
             
             string barCode = boxBarCode.Text.Trim();
-            double kolicina0 = myVar.toDouble(getKolicina.Text.Trim());
-            double cena0 = myVar.toDouble(getCena.Text.Trim());
+            double kolicina = myVar.toDouble(getKolicina.Text.Trim());
+            double cena = myVar.toDouble(getCena.Text.Trim());
             double rabat = myVar.toDouble(getRabat.Text.Trim());
 
             DialogResult myResult = MessageBox.Show("Da li se odobrava upis?", "Service 2024", myButtons, myIcon);
-            if (myResult == DialogResult.Yes && kolicina0 > 0 && cena0 > 0)
+            if (myResult == DialogResult.Yes && kolicina > 0 && cena > 0)
             {
-                if (lContinue(kolicina0))
+                if (lContinue(kolicina))
                 {
                     using (MySqlConnection connection = new MySqlConnection(variable.connStr))
                     {
@@ -336,14 +336,14 @@ namespace serviceVehicle
                         double[] cene = new double[2];
                         double[] vta = new double[2];
                         double idArt = myVar.uniqueID(barCode);
-                        cene = myVar.price(cena0, idArt);
+                        cene = myVar.price(cena, idArt);
                         vta = myVar.vta(barCode);
 
-                        double ukupno = cene[0] * rabat * kolicina0;
-                        double ukupnoPDV = cene[1] * rabat * kolicina0;
+                        double ukupno = cene[0] * rabat * kolicina;
+                        double ukupnoPDV = cene[1] * rabat * kolicina;
                         double stavka = ukupno + ukupnoPDV;
 
-                        string ins = string.Format("delete from elfakture where id = {10}; Insert into elfakture (idFakture, idArt, cena, kolicina, rabat, idPoreskeStope, procStope, ukupno, ukupnoPDV, ukupnoStavka ) Values ({0}, {1}, {2}, {3}, {4}, {5}, {6}, {7}, {8}, {9} ); ", selectedRow, idArt, cena0, kolicina0, "@rabat", vta[0], vta[1], ukupno, ukupnoPDV, stavka, "@selectSt");
+                        string ins = string.Format("delete from elfakture where id = {10}; Insert into elfakture (idFakture, idArt, cena, kolicina, rabat, idPoreskeStope, procStope, ukupno, ukupnoPDV, ukupnoStavka ) Values ({0}, {1}, {2}, {3}, {4}, {5}, {6}, {7}, {8}, {9} ); ", selectedRow, idArt, cena, kolicina, "@rabat", vta[0], vta[1], ukupno, ukupnoPDV, stavka, "@selectSt");
 
                         connection.Open();
                         MySqlCommand comUpdate = new MySqlCommand(ins, connection);
@@ -355,7 +355,7 @@ namespace serviceVehicle
                         dataReaderUpdate.Close();
                         myVar.proracunajZalihu(idArt.ToString());
                         myVar.proracunajZalihu(__oldBarCode);
-                        myVar.checkNiv(selectedRow.ToString(), idArt.ToString(), kolicina0, cena0, __oldBarCode, __oldKolicina);
+                        myVar.checkNiv(selectedRow.ToString(), idArt.ToString(), kolicina, cena, __oldBarCode, __oldKolicina);
                         __oldBarCode = null;
                         odustaniStavka_Click(null, null);
                         saberiNalog();
