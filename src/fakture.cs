@@ -24,8 +24,8 @@ namespace serviceVehicle
         private string[] strArrayMarke;
         private string[] strArrayTipovi;
         private string[] strArrayRN;
-        private string __oldBarCode;
-        private double __oldKolicina;
+        private string oldIdArt;
+        private double oldKolicina;
         public fakture()
         {
             InitializeComponent();
@@ -105,8 +105,8 @@ namespace serviceVehicle
                     getKolicina.Text = dataReader["kolicina"].ToString();
                     getCena.Text = dataReader["cena"].ToString();
                     getRabat.Text = dataReader["rabat"].ToString();
-                    __oldBarCode = dataReader["idArt"].ToString();
-                    __oldKolicina = myVar.toDouble(dataReader["kolicina"].ToString());
+                    oldIdArt = dataReader["idArt"].ToString();
+                    oldKolicina = myVar.toDouble(dataReader["kolicina"].ToString());
                     dataReader.Close();
                     connection.Close();
                 }
@@ -128,9 +128,9 @@ namespace serviceVehicle
                 }
             }
             double raspolozivo = myVar.trenutnaKolicina(boxBarCode.Text.Trim(), "");
-            if (myVar.uniqueID(boxBarCode.Text.Trim()).ToString() == __oldBarCode)
+            if (myVar.uniqueID(boxBarCode.Text.Trim()).ToString() == oldIdArt)
             {
-                raspolozivo += __oldKolicina;
+                raspolozivo += oldKolicina;
             }
             return kolicina <= raspolozivo;
         }
@@ -354,9 +354,9 @@ namespace serviceVehicle
                         comUpdate = null;
                         dataReaderUpdate.Close();
                         myVar.proracunajZalihu(idArt.ToString());
-                        myVar.proracunajZalihu(__oldBarCode);
-                        myVar.checkNiv(selectedRow.ToString(), idArt.ToString(), kolicina, cena, __oldBarCode, __oldKolicina);
-                        __oldBarCode = null;
+                        myVar.proracunajZalihu(oldIdArt);
+                        myVar.checkNiv(selectedRow.ToString(), idArt.ToString(), kolicina, cena, oldIdArt, oldKolicina);
+                        oldIdArt = null;
                         odustaniStavka_Click(null, null);
                         saberiNalog();
                         ukupnoNalogText.Text = "";
