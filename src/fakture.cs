@@ -604,8 +604,8 @@ namespace serviceVehicle
                 if (result == DialogResult.Yes)
                 {
                     fileName = myVar.printFak(selectedRow.ToString(), true, true);
-                    string mesage = dgPromet.SelectedCells[1].Value.ToString() + " od " + dgPromet.SelectedCells[2].Value.ToString().Substring(0, 10);
-                    myVar.sendDocToEmail(fileName, mesage, variable.knjigovodja_email, selectedRow);
+                    string message = dgPromet.SelectedCells[1].Value.ToString() + " od " + dgPromet.SelectedCells[2].Value.ToString().Substring(0, 10);
+                    myVar.sendDocToEmail(fileName, message, variable.knjigovodja_email, selectedRow);
                     rnShow(null);
                 }
             }
@@ -787,8 +787,7 @@ namespace serviceVehicle
 
                 if (result == DialogResult.Yes)
                 {
-                    string fileName = "";
-                    fileName = myVar.printFak(selectedRow.ToString(), false, false);
+                    myVar.printFak(selectedRow.ToString(), false, false);
                 }
 
             }
@@ -820,13 +819,13 @@ namespace serviceVehicle
                 MessageBoxButtons messageButton = MessageBoxButtons.YesNo;
                 MessageBoxIcon icon = MessageBoxIcon.Question;
 
-                DialogResult result = MessageBox.Show("Da li želite štampu fiskalnog isečka izabranu fakturu/gotovinski račun?", "Service 2024", messageButton, icon);
+                MessageBox.Show("Da li želite štampu fiskalnog isečka izabranu fakturu/gotovinski račun?", "Service 2024", messageButton, icon);
 
                 rnShow(null);
 
                 string fileName = "";
-                DialogResult result1 = MessageBox.Show("Da li želite specifikaciju računa da posaljete na email kupca?", "Service 2024", messageButton, icon);
-                if (result1 == DialogResult.Yes)
+                DialogResult result = MessageBox.Show("Da li želite specifikaciju računa da posaljete na email kupca?", "Service 2024", messageButton, icon);
+                if (result == DialogResult.Yes)
                 {
                     string subj ="";
                     string email = "";
