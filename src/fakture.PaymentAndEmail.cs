@@ -109,7 +109,7 @@ namespace serviceVehicle {
                 if (result == DialogResult.Yes) {
                     string msg = "";
                     string to = "";
-                    string pbr = "";
+                    string brojFI = "";
 
                     using (MySqlConnection con = new MySqlConnection(variable.connStr)) {
                         string sql = "select * from faktureview where id = @id";
@@ -120,7 +120,7 @@ namespace serviceVehicle {
                         MySqlDataReader rdr = cmd.ExecuteReader();
                         rdr.Read();
                         msg = "Specifikacija fiskalnog računa za izvršene radove - " + rdr["brojFI"].ToString();
-                        pbr = rdr["brojFI"].ToString();
+                        brojFI = rdr["brojFI"].ToString();
                         to = rdr["email_adresa"].ToString();
 
                         rdr.Close();
@@ -128,7 +128,7 @@ namespace serviceVehicle {
                     }
                     if (to.Length > 0) {
                         attachment_file = myVar.printFak(this.selectedRow.ToString(), true, true);
-                        myVar.sendDocToEmail(attachment_file, msg, to, pbr, "F");
+                        myVar.sendDocToEmail(attachment_file, msg, to, brojFI, "F");
                     }
                     else {
                         MessageBox.Show("Ne postoji uneta email adresa za kupca, pa nismo u mogućnosti da fakturu pošaljem na email.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Hand);
