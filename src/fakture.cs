@@ -24,8 +24,8 @@ namespace serviceVehicle
         private string[] strArrayMarke;
         private string[] strArrayTipovi;
         private string[] strArrayRN;
-        private string __oldBarCode;
-        private double __oldKolicina;
+        private string oldIdArt;
+        private double oldKolicina;
         public fakture()
         {
             InitializeComponent();
@@ -105,8 +105,8 @@ namespace serviceVehicle
                     getKolicina.Text = dataReader["kolicina"].ToString();
                     getCena.Text = dataReader["cena"].ToString();
                     getRabat.Text = dataReader["rabat"].ToString();
-                    __oldBarCode = dataReader["idArt"].ToString();
-                    __oldKolicina = myVar.toDouble(dataReader["kolicina"].ToString());
+                    oldIdArt = dataReader["idArt"].ToString();
+                    oldKolicina = myVar.toDouble(dataReader["kolicina"].ToString());
                     dataReader.Close();
                     connection.Close();
                 }
@@ -128,9 +128,9 @@ namespace serviceVehicle
                 }
             }
             double raspolozivo = myVar.trenutnaKolicina(boxBarCode.Text.Trim(), "");
-            if (myVar.uniqueID(boxBarCode.Text.Trim()).ToString() == __oldBarCode)
+            if (myVar.uniqueID(boxBarCode.Text.Trim()).ToString() == oldIdArt)
             {
-                raspolozivo += __oldKolicina;
+                raspolozivo += oldKolicina;
             }
             return kolicina <= raspolozivo;
         }
@@ -172,21 +172,21 @@ namespace serviceVehicle
                 fldTipVozila.Items.Clear();
                 fldTipVozila.ResetText();
 
-                string str1 = "";
-                string str2 = "";
+                string id = "";
+                string naziv = "";
                 int ss = 0;
 
                 strArrayTipovi = new string[99999];
                 while (dataReader.Read())
                 {
-                    str1 = dataReader["id"].ToString();
-                    str2 = dataReader["naziv"].ToString();
+                    id = dataReader["id"].ToString();
+                    naziv = dataReader["naziv"].ToString();
 
-                    strArrayTipovi[ss++] = str1;
-                    fldTipVozila.Items.Add(str2);
-                    if (str1 == idTipVozila)
+                    strArrayTipovi[ss++] = id;
+                    fldTipVozila.Items.Add(naziv);
+                    if (id == idTipVozila)
                     {
-                        fldTipVozila.Text = str2;
+                        fldTipVozila.Text = naziv;
                     }
                 }
                 connection.Close();
@@ -314,14 +314,14 @@ namespace serviceVehicle
             MessageBoxIcon myIcon = MessageBoxIcon.Question;
             
             string barCode = boxBarCode.Text.Trim();
-            double kolicina0 = myVar.toDouble(getKolicina.Text.Trim());
-            double cena0 = myVar.toDouble(getCena.Text.Trim());
+            double kolicina = myVar.toDouble(getKolicina.Text.Trim());
+            double cena = myVar.toDouble(getCena.Text.Trim());
             double rabat = myVar.toDouble(getRabat.Text.Trim());
 
             DialogResult myResult = MessageBox.Show("Da li se odobrava upis?", "Service 2024", myButtons, myIcon);
-            if (myResult == DialogResult.Yes && kolicina0 > 0 && cena0 > 0)
+            if (myResult == DialogResult.Yes && kolicina > 0 && cena > 0)
             {
-                if (lContinue(kolicina0))
+                if (lContinue(kolicina))
                 {
                     using (MySqlConnection connection = new MySqlConnection(variable.connStr))
                     {
@@ -336,14 +336,14 @@ namespace serviceVehicle
                         double[] cene = new double[2];
                         double[] vta = new double[2];
                         double idArt = myVar.uniqueID(barCode);
-                        cene = myVar.price(cena0, idArt);
+                        cene = myVar.price(cena, idArt);
                         vta = myVar.vta(barCode);
 
-                        double ukupno = cene[0] * rabat * kolicina0;
-                        double ukupnoPDV = cene[1] * rabat * kolicina0;
+                        double ukupno = cene[0] * rabat * kolicina;
+                        double ukupnoPDV = cene[1] * rabat * kolicina;
                         double stavka = ukupno + ukupnoPDV;
 
-                        string ins = string.Format("delete from elfakture where id = {10}; Insert into elfakture (idFakture, idArt, cena, kolicina, rabat, idPoreskeStope, procStope, ukupno, ukupnoPDV, ukupnoStavka ) Values ({0}, {1}, {2}, {3}, {4}, {5}, {6}, {7}, {8}, {9} ); ", selectedRow, idArt, cena0, kolicina0, "@rabat", vta[0], vta[1], ukupno, ukupnoPDV, stavka, "@selectSt");
+                        string ins = string.Format("delete from elfakture where id = {10}; Insert into elfakture (idFakture, idArt, cena, kolicina, rabat, idPoreskeStope, procStope, ukupno, ukupnoPDV, ukupnoStavka ) Values ({0}, {1}, {2}, {3}, {4}, {5}, {6}, {7}, {8}, {9} ); ", selectedRow, idArt, cena, kolicina, "@rabat", vta[0], vta[1], ukupno, ukupnoPDV, stavka, "@selectSt");
 
                         connection.Open();
                         MySqlCommand comUpdate = new MySqlCommand(ins, connection);
@@ -354,9 +354,9 @@ namespace serviceVehicle
                         comUpdate = null;
                         dataReaderUpdate.Close();
                         myVar.proracunajZalihu(idArt.ToString());
-                        myVar.proracunajZalihu(__oldBarCode);
-                        myVar.checkNiv(selectedRow.ToString(), idArt.ToString(), kolicina0, cena0, __oldBarCode, __oldKolicina);
-                        __oldBarCode = null;
+                        myVar.proracunajZalihu(oldIdArt);
+                        myVar.checkNiv(selectedRow.ToString(), idArt.ToString(), kolicina, cena, oldIdArt, oldKolicina);
+                        oldIdArt = null;
                         odustaniStavka_Click(null, null);
                         saberiNalog();
                         ukupnoNalogText.Text = "";
@@ -504,27 +504,27 @@ namespace serviceVehicle
                 fldMarkaVozila.Items.Clear();
                 fldMarkaVozila.ResetText();
 
-                string str1 = "";
-                string str2 = "";
+                string id = "";
+                string naziv = "";
                 int ss = 0;
 
-                fldMarkaVozila.SelectedItem = str1;
-                fldMarkaVozila.SelectedText = str2;
-                fldMarkaVozila.Text = str2;
+                fldMarkaVozila.SelectedItem = id;
+                fldMarkaVozila.SelectedText = naziv;
+                fldMarkaVozila.Text = naziv;
 
                 strArrayMarke = new string[99999];
                 while (dataReader.Read())
                 {
-                    str1 = dataReader["id"].ToString();
-                    str2 = dataReader["naziv"].ToString();
+                    id = dataReader["id"].ToString();
+                    naziv = dataReader["naziv"].ToString();
 
-                    strArrayMarke[ss++] = str1;
-                    fldMarkaVozila.Items.Add(str2);
-                    if (str1 == idMarke)
+                    strArrayMarke[ss++] = id;
+                    fldMarkaVozila.Items.Add(naziv);
+                    if (id == idMarke)
                     {
-                        fldMarkaVozila.SelectedItem = str1;
-                        fldMarkaVozila.SelectedText = str2;
-                        fldMarkaVozila.Text = str2;
+                        fldMarkaVozila.SelectedItem = id;
+                        fldMarkaVozila.SelectedText = naziv;
+                        fldMarkaVozila.Text = naziv;
                     }
                 }
                 connection.Close();
@@ -604,8 +604,8 @@ namespace serviceVehicle
                 if (result == DialogResult.Yes)
                 {
                     fileName = myVar.printFak(selectedRow.ToString(), true, true);
-                    string mesage = dgPromet.SelectedCells[1].Value.ToString() + " od " + dgPromet.SelectedCells[2].Value.ToString().Substring(0, 10);
-                    myVar.sendDocToEmail(fileName, mesage, variable.knjigovodja_email, selectedRow);
+                    string message = dgPromet.SelectedCells[1].Value.ToString() + " od " + dgPromet.SelectedCells[2].Value.ToString().Substring(0, 10);
+                    myVar.sendDocToEmail(fileName, message, variable.knjigovodja_email, selectedRow);
                     rnShow(null);
                 }
             }
@@ -650,22 +650,22 @@ namespace serviceVehicle
                         rnBox.Items.Clear();
                         rnBox.ResetText();
 
-                        string str1 = "";
-                        string str2 = "";
+                        string id = "";
+                        string opis = "";
                         int ss = 0;
 
-                        rnBox.SelectedItem = str1;
-                        rnBox.SelectedText = str2;
-                        rnBox.Text = str2;
+                        rnBox.SelectedItem = id;
+                        rnBox.SelectedText = opis;
+                        rnBox.Text = opis;
 
                         strArrayRN = new string[999];
                         while (dataReader.Read())
                         {
-                            str1 = dataReader["id"].ToString();
-                            str2 = dataReader["brojRN"].ToString() + " - " + dataReader["ukupnoZaNalog"].ToString(); ;
+                            id = dataReader["id"].ToString();
+                            opis = dataReader["brojRN"].ToString() + " - " + dataReader["ukupnoZaNalog"].ToString();
 
-                            strArrayRN[ss++] = str1;
-                            rnBox.Items.Add(str2);
+                            strArrayRN[ss++] = id;
+                            rnBox.Items.Add(opis);
 
                         }
                     }
@@ -787,8 +787,7 @@ namespace serviceVehicle
 
                 if (result == DialogResult.Yes)
                 {
-                    string fileName = "";
-                    fileName = myVar.printFak(selectedRow.ToString(), false, false);
+                    myVar.printFak(selectedRow.ToString(), false, false);
                 }
 
             }
@@ -820,13 +819,13 @@ namespace serviceVehicle
                 MessageBoxButtons messageButton = MessageBoxButtons.YesNo;
                 MessageBoxIcon icon = MessageBoxIcon.Question;
 
-                DialogResult result = MessageBox.Show("Da li želite štampu fiskalnog isečka izabranu fakturu/gotovinski račun?", "Service 2024", messageButton, icon);
+                MessageBox.Show("Da li želite štampu fiskalnog isečka izabranu fakturu/gotovinski račun?", "Service 2024", messageButton, icon);
 
                 rnShow(null);
 
                 string fileName = "";
-                DialogResult result1 = MessageBox.Show("Da li želite specifikaciju računa da posaljete na email kupca?", "Service 2024", messageButton, icon);
-                if (result1 == DialogResult.Yes)
+                DialogResult result = MessageBox.Show("Da li želite specifikaciju računa da posaljete na email kupca?", "Service 2024", messageButton, icon);
+                if (result == DialogResult.Yes)
                 {
                     string subj ="";
                     string email = "";
