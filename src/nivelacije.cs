@@ -332,7 +332,6 @@ namespace serviceVehicle
                     using (MySqlConnection conn = new MySqlConnection(variable.connStr))
                     {
                         conn.Open();
-                        string pretraga = $"{boxBarCode.Text.Trim()}"; //barCode boxa(neophodno je trim jer moze da se doda neka prazna vrednost)
                         string sql = "SELECT * FROM artikliView where id = @id "; //sql upit
                         double dKolUFinale = 0;
                         MySqlCommand searchArt = new MySqlCommand(sql, conn);
@@ -640,7 +639,6 @@ namespace serviceVehicle
                 MySqlCommand searchArt = new MySqlCommand(sql, conn);
                 searchArt.Parameters.AddWithValue("@id", barCode);
                 MySqlDataReader dr = null;
-                dr = null;
                 dr = searchArt.ExecuteReader();
                 dr.Read();
                 id = dr.GetString(0);
@@ -991,8 +989,7 @@ namespace serviceVehicle
                                 row4.Format.Font.Bold = false;
                                 row4.Cells[0].AddParagraph(Convert.ToString(rb));
 
-                                string id = povrati["sifraArtikla"].ToString() + "\n\r" + povrati["naziv"].ToString();
-                                row4.Cells[1].AddParagraph(id);
+                                row4.Cells[1].AddParagraph(povrati["sifraArtikla"].ToString() + "\n\r" + povrati["naziv"].ToString());
                                 row4.Cells[2].AddParagraph(povrati["jm"].ToString());
                                 row4.Cells[3].AddParagraph(povrati["kolicina"].ToString());
                                 row4.Cells[4].AddParagraph(povrati["stCena"].ToString() + "\n\r" + povrati["nMPCena"].ToString());
@@ -1235,7 +1232,6 @@ namespace serviceVehicle
             if (proveri.Length == 0)
             {
                 MySqlConnection conn = new MySqlConnection(variable.connStr);
-                conn = new MySqlConnection(variable.connStr);
                 conn.Open();
                 MySqlCommand command = new MySqlCommand("SELECT * FROM nivelacije order by id desc limit 1", conn);
                 MySqlDataReader dr = null;
@@ -1337,7 +1333,7 @@ namespace serviceVehicle
             }
             else
             {
-                sql = string.Format("SELECT * FROM nivelacijeview  order BY id DESC ", pretrazi);
+                sql = "SELECT * FROM nivelacijeview  order BY id DESC ";
             }
             dokumentaShow(sql, pretrazi);
         }
