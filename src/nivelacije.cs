@@ -410,7 +410,7 @@ namespace serviceVehicle
         // provera da li se radi o poslednjoj stavci za izabranu robu
         private bool mladjaStavka(string idArt)
         {
-            bool dalEJePoslednja = true;
+            bool dalEPoslednja = true;
             using (MySqlConnection conn = new MySqlConnection(variable.connStr))
             {
                 conn.Open();
@@ -423,7 +423,7 @@ namespace serviceVehicle
                 {
                     if (dr.GetDouble(0) > Convert.ToDouble(selectedStavka))
                     {
-                        dalEJePoslednja = false;
+                        dalEPoslednja = false;
                     }
                 }
                 catch
@@ -432,7 +432,7 @@ namespace serviceVehicle
                 dr.Close();
                 conn.Close();
             }
-            return dalEJePoslednja;
+            return dalEPoslednja;
         }
 
         // prilkom duplog klika na stavke se upucuju u edit polje ukoliko je to poslednja nivelacija za izabranu robu
@@ -851,8 +851,8 @@ namespace serviceVehicle
         {
             string CautionStr = "Da li želite štampu izabrane nivelacije?";
             string CautionCap = "Service 2024";
-            string oo;
-            oo = DateTime.Now.Ticks.ToString() + ".pdf";
+            string fajl;
+            fajl = DateTime.Now.Ticks.ToString() + ".pdf";
 
             if (selectedRow != null)
             {
@@ -871,10 +871,10 @@ namespace serviceVehicle
                         using (MySqlConnection conn = new MySqlConnection(variable.connStr))
                         {
                             conn.Open();
-                            MySqlCommand searchArt4 = new MySqlCommand(sql, conn);
-                            searchArt4.Parameters.AddWithValue("@id", selectedRow);
+                            MySqlCommand command = new MySqlCommand(sql, conn);
+                            command.Parameters.AddWithValue("@id", selectedRow);
                             MySqlDataReader povrati = null;
-                            povrati = searchArt4.ExecuteReader();
+                            povrati = command.ExecuteReader();
                             povrati.Read();
 
                             Document MyMigraDoc = new Document();
@@ -977,9 +977,9 @@ namespace serviceVehicle
 
                             //selektovanje stavki nivelacije na osnovu id-a
                             sql = "Select * from stnivelacijeview where idNivelacije = @id";
-                            searchArt4 = new MySqlCommand(sql, conn);
-                            searchArt4.Parameters.AddWithValue("@id", selectedRow);
-                            povrati = searchArt4.ExecuteReader();
+                            command = new MySqlCommand(sql, conn);
+                            command.Parameters.AddWithValue("@id", selectedRow);
+                            povrati = command.ExecuteReader();
                             int rb = 0;
                             //1 upis
                             while (povrati.Read())
@@ -1003,9 +1003,9 @@ namespace serviceVehicle
                             //2 red
 
                             sql = "Select * from nivelacijeview where id = @id";
-                            searchArt4 = new MySqlCommand(sql, conn);
-                            searchArt4.Parameters.AddWithValue("@id", selectedRow);
-                            povrati = searchArt4.ExecuteReader();
+                            command = new MySqlCommand(sql, conn);
+                            command.Parameters.AddWithValue("@id", selectedRow);
+                            povrati = command.ExecuteReader();
                             povrati.Read();
                             row4 = table4.AddRow();
                             row4.Format.Font.Bold = true;
@@ -1057,9 +1057,9 @@ namespace serviceVehicle
                             PdfDocumentRenderer PdfWriter = new PdfDocumentRenderer(unicode);
                             PdfWriter.Document = MyMigraDoc;
                             PdfWriter.RenderDocument();
-                            PdfWriter.Save(tmpFolder + oo);
+                            PdfWriter.Save(tmpFolder + fajl);
 
-                            variable.openFile(tmpFolder + oo);
+                            variable.openFile(tmpFolder + fajl);
                             conn.Close();
                         }
                     }
@@ -1239,8 +1239,8 @@ namespace serviceVehicle
                 dr.Read();
                 try
                 {
-                    string sql = dr.GetString(1);
-                    int povecaj = Convert.ToInt32(sql);
+                    string poslednjiBroj = dr.GetString(1);
+                    int povecaj = Convert.ToInt32(poslednjiBroj);
                     povecaj++;
                     fldBrojDok.Text = povecaj.ToString();
                     if (fldBrojDok.Text.Trim().Length == 0)
@@ -1277,7 +1277,7 @@ namespace serviceVehicle
                     command.Parameters.AddWithValue("@id", selectedStavka);
                     MySqlDataReader dr = command.ExecuteReader();
                     dr.Read();
-                    bool test = false;
+                    bool mozeBrisanje = false;
                     object tPCena = null;
                     object idArtStavke = null;
                     if (dr.HasRows)
@@ -1287,7 +1287,7 @@ namespace serviceVehicle
                             tPCena = dr["stCena"];
                             idArtStavke = dr["idArt"];
                             sql = "delete from stNivelacije where id = @id; update artikli set prodajnaCenaPDV=@cena where _unID = @idArt";
-                            test = true;
+                            mozeBrisanje = true;
                         }
                         else
                         {
@@ -1295,7 +1295,7 @@ namespace serviceVehicle
                         }
                     }
                     dr.Close();
-                    if (test)
+                    if (mozeBrisanje)
                     {
                         MessageBoxButtons CautionBut = MessageBoxButtons.YesNo;
                         MessageBoxIcon CautionIco = MessageBoxIcon.Question;
