@@ -24,8 +24,8 @@ namespace serviceVehicle
             string firma = variable.firma;
 
             double fakIznos = 0;
-            double popust1Iznos = 0;
-            double iznosPDV = 0;
+            double rabatIznos = 0;
+            double ukupnoRuc = 0;
            
 
             double[,] tabelaPdv = new double[99, 5];
@@ -45,9 +45,8 @@ namespace serviceVehicle
                     konekcija.Open();
                     MySqlCommand komanda = new MySqlCommand(upit, konekcija);
                     komanda.Parameters.AddWithValue("@id", selectedRow);
-                    MySqlDataReader citac = null;
 
-                    citac = komanda.ExecuteReader();
+                    MySqlDataReader citac = komanda.ExecuteReader();
 
                     citac.Read();
                     bool ok = true;
@@ -99,11 +98,11 @@ namespace serviceVehicle
                         par.Format.Font.Size = Unit.FromPoint(12);
                         par.Format.Alignment = ParagraphAlignment.Center;
 
-                        DateTime A = Convert.ToDateTime(citac["datumDok"].ToString());
+                        DateTime datumDok = Convert.ToDateTime(citac["datumDok"].ToString());
 
                         par.AddFormattedText("Kalkulacija broj " + citac["brojKCeo"].ToString()
                             + " od "
-                            + A.ToString("dd.MM.yyyy"), TextFormat.Bold);
+                            + datumDok.ToString("dd.MM.yyyy"), TextFormat.Bold);
                         //------------------ Zaglavlje --------------------------------------------
 
                         //------------------ Dobavljac/Primalac --------------------------------------------
@@ -115,9 +114,9 @@ namespace serviceVehicle
 
                         par.AddFormattedText("Dobavljač: " + citac["nazivfirme"].ToString() + " PIB: " + citac["pib"].ToString(), TextFormat.NotBold);
                         par.AddLineBreak();
-                        DateTime B = Convert.ToDateTime(citac["datumUlDok"].ToString());
+                        DateTime datumUlDok = Convert.ToDateTime(citac["datumUlDok"].ToString());
                         par.AddFormattedText("Otpremnica/Faktura broj: " + citac["brojUlDokumenta"].ToString()
-                          + " Datum Otpremnice/Fakture : " + B.ToString("dd.MM.yyyy"), TextFormat.NotBold);
+                          + " Datum Otpremnice/Fakture : " + datumUlDok.ToString("dd.MM.yyyy"), TextFormat.NotBold);
 
 
                         par = sec.AddParagraph();
@@ -151,7 +150,6 @@ namespace serviceVehicle
                         col = table.AddColumn("1.8cm");
                         col.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         col = table.AddColumn("1.4cm");
-                        col.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         col.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         col = table.AddColumn("1.5cm");
                         col.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
@@ -212,23 +210,23 @@ namespace serviceVehicle
                         citac.Close();
                         citac = komanda.ExecuteReader();
                         int rb = 0;
-                        double popust;
+                        double netoCena;
                         double popust1 = 0;
                         double popust2 = 0;
-                        double popusta = 2;
-                        double porez;
+                        double popust3 = 2;
+                        double ruc;
 
-                        double ukupnoNetoIznos = 0;
-                        double popust1Ukupno = 0;
+                        double ukupnoTroskovi = 0;
+                        double ukupnoOsnovica = 0;
                         while (citac.Read())
                         {
                             rb = rb + 1;
                             row = table.AddRow();
                             row.Format.Font.Bold = false;
                             row.Cells[0].AddParagraph(Convert.ToString(rb));
-                            string barkodArtikla = citac["sifraArtikla"].ToString() + "\r\n" + citac["naziv"].ToString() + "\r\n% PDV - " + citac["procenatPoreza"].ToString();
+                            string opisArtikla = citac["sifraArtikla"].ToString() + "\r\n" + citac["naziv"].ToString() + "\r\n% PDV - " + citac["procenatPoreza"].ToString();
 
-                            row.Cells[1].AddParagraph(barkodArtikla);
+                            row.Cells[1].AddParagraph(opisArtikla);
                             row.Cells[2].AddParagraph(Math.Round(citac.GetDouble(5), 3).ToString("0.000"));
 
                             row.Cells[3].AddParagraph(Math.Round(citac.GetDouble(6), 3).ToString("0.000"));
@@ -238,52 +236,52 @@ namespace serviceVehicle
                             row.Cells[4].AddParagraph(citac["rabat1"].ToString() + "%");
                             row.Cells[4].AddParagraph(citac["rabat2"].ToString() + "%");
                             row.Cells[4].AddParagraph(citac["rabat3"].ToString() + "%");
-                            popust = citac.GetDouble(6);
+                            netoCena = citac.GetDouble(6);
 
                             try
                             {
                                 popust1 = (1.0 - citac.GetDouble(11) / 100.0) ;
-                                popust *= popust1;
+                                netoCena *= popust1;
                             }
                             catch { }
 
                             try
                             {
                                 popust2 = (1.0 - citac.GetDouble(12) / 100.0);
-                                popust *= popust2;
+                                netoCena *= popust2;
 
                             }
                             catch { }
                             try
                             {
-                                popusta = (1.0 - citac.GetDouble(13) / 100.0);
-                                popust *= popusta;
+                                popust3 = (1.0 - citac.GetDouble(13) / 100.0);
+                                netoCena *= popust3;
 
                             }
                             catch { }
-                            popust1Iznos += ((citac.GetDouble(6) - popust) * citac.GetDouble(5));
+                            rabatIznos += ((citac.GetDouble(6) - netoCena) * citac.GetDouble(5));
                             row.Cells[5].AddParagraph(Math.Round(citac.GetDouble(7), 2).ToString("0.00"));
                             row.Cells[5].AddParagraph("");
                             row.Cells[5].AddParagraph(Math.Round(citac.GetDouble(7) * citac.GetDouble(5), 2).ToString("0.00"));
 
 
-                            porez = Math.Round((citac.GetDouble(14) / (popust + citac.GetDouble(9)) - 1) * 100.0, variable._zaokruzenje);
-                            row.Cells[6].AddParagraph(porez.ToString("0.00") + "%");
+                            ruc = Math.Round((citac.GetDouble(14) / (netoCena + citac.GetDouble(9)) - 1) * 100.0, variable._zaokruzenje);
+                            row.Cells[6].AddParagraph(ruc.ToString("0.00") + "%");
 
-                            porez = citac.GetDouble(14) - popust - citac.GetDouble(9);
-                            row.Cells[6].AddParagraph(Math.Round(porez, 2).ToString());
-                            row.Cells[6].AddParagraph(Math.Round(porez * citac.GetDouble(5), 2).ToString());
-                            iznosPDV = iznosPDV + (porez * citac.GetDouble(5));
+                            ruc = citac.GetDouble(14) - netoCena - citac.GetDouble(9);
+                            row.Cells[6].AddParagraph(Math.Round(ruc, 2).ToString());
+                            row.Cells[6].AddParagraph(Math.Round(ruc * citac.GetDouble(5), 2).ToString());
+                            ukupnoRuc = ukupnoRuc + (ruc * citac.GetDouble(5));
 
                             row.Cells[7].AddParagraph(Math.Round(citac.GetDouble(10), 2).ToString("0.00"));
                             row.Cells[7].AddParagraph("");
                             row.Cells[7].AddParagraph(Math.Round(citac.GetDouble(10) * citac.GetDouble(5), 2).ToString("0.00"));
-                            ukupnoNetoIznos += Math.Round(citac.GetDouble(10) * citac.GetDouble(5), 2);
+                            ukupnoTroskovi += Math.Round(citac.GetDouble(10) * citac.GetDouble(5), 2);
 
                             row.Cells[8].AddParagraph(Math.Round(citac.GetDouble(14), 2).ToString("0.00"));
                             row.Cells[8].AddParagraph("");
                             row.Cells[8].AddParagraph(Math.Round(citac.GetDouble(14) * citac.GetDouble(5), 2).ToString("0.00"));
-                            popust1Ukupno += Math.Round(citac.GetDouble(14) * citac.GetDouble(5), 2);
+                            ukupnoOsnovica += Math.Round(citac.GetDouble(14) * citac.GetDouble(5), 2);
 
                             row.Cells[9].AddParagraph(Math.Round(citac.GetDouble(15), 2).ToString("0.00"));
                             row.Cells[9].AddParagraph("");
@@ -294,7 +292,7 @@ namespace serviceVehicle
                             row.Cells[10].AddParagraph(Math.Round(citac.GetDouble(17), 2).ToString("0.00"));
                             //----------------------------------------------------------------------------------------
                             tabelaPdv[citac.GetInt32(3), 0] = citac.GetInt32(3);
-                            tabelaPdv[citac.GetInt32(3), 1] = tabelaPdv[citac.GetInt32(3), 1] + (popust * citac.GetDouble(5));
+                            tabelaPdv[citac.GetInt32(3), 1] = tabelaPdv[citac.GetInt32(3), 1] + (netoCena * citac.GetDouble(5));
                             tabelaPdv[citac.GetInt32(3), 2] = tabelaPdv[citac.GetInt32(3), 2] + (citac.GetDouble(7) * citac.GetDouble(5));
                             tabelaPdv[citac.GetInt32(3), 3] = tabelaPdv[citac.GetInt32(3), 3] + (citac.GetDouble(14) * citac.GetDouble(5));
                             tabelaPdv[citac.GetInt32(3), 4] = tabelaPdv[citac.GetInt32(3), 4] + (citac.GetDouble(15) * citac.GetDouble(5));
@@ -317,14 +315,14 @@ namespace serviceVehicle
                         row.Cells[2].AddParagraph("Neto roba");
                         row.Cells[2].AddParagraph("Ukupno");
                         row.Cells[5].AddParagraph( fakIznos.ToString("0.00"));
-                        row.Cells[5].AddParagraph( popust1Iznos.ToString("0.00"));
-                        row.Cells[5].AddParagraph( (fakIznos - popust1Iznos).ToString("0.00"));
-                        row.Cells[5].AddParagraph(Math.Round(citac.GetDouble(8) +(fakIznos - popust1Iznos), 2).ToString("0.00"));
+                        row.Cells[5].AddParagraph( rabatIznos.ToString("0.00"));
+                        row.Cells[5].AddParagraph( (fakIznos - rabatIznos).ToString("0.00"));
+                        row.Cells[5].AddParagraph(Math.Round(citac.GetDouble(8) +(fakIznos - rabatIznos), 2).ToString("0.00"));
                         row.Cells[6].AddParagraph(Math.Round(citac.GetDouble(9), 2).ToString("0.00"));
-                        row.Cells[7].AddParagraph(iznosPDV.ToString("0.00"));
+                        row.Cells[7].AddParagraph(ukupnoRuc.ToString("0.00"));
                    
-                        row.Cells[8].AddParagraph(ukupnoNetoIznos.ToString("0.00"));
-                        row.Cells[9].AddParagraph(popust1Ukupno.ToString("0.00"));
+                        row.Cells[8].AddParagraph(ukupnoTroskovi.ToString("0.00"));
+                        row.Cells[9].AddParagraph(ukupnoOsnovica.ToString("0.00"));
                         row.Cells[10].AddParagraph(Math.Round(citac.GetDouble(11), 2).ToString("0.00"));
                         row.Cells[10].AddParagraph(Math.Round(citac.GetDouble(12), 2).ToString("0.00"));
 
