@@ -11,7 +11,6 @@ namespace serviceVehicle
     public partial class kalkulacije : ComponentFactory.Krypton.Toolkit.KryptonForm
     {
         private double _procenatPoreza;
-        private string ___idArt;
         private System.Windows.Forms.Button btnOdustaniDok;
         private System.Windows.Forms.Button btnIzmena;
         private System.Windows.Forms.Button btnDodaj;
@@ -341,9 +340,9 @@ namespace serviceVehicle
         {
             try
             {
-                string danPotrazuje = dgPromet.Rows[e.RowIndex].Cells[11].Value.ToString();
+                string razlika = dgPromet.Rows[e.RowIndex].Cells[11].Value.ToString();
 
-                if (myVar.toDouble(danPotrazuje) != 0)
+                if (myVar.toDouble(razlika) != 0)
                 {
                     dgPromet.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.Red;
                 }
@@ -440,13 +439,12 @@ namespace serviceVehicle
                 {
                     conn.Open();
 
-                    string Sqlcommand = "SELECT * FROM kalkulacije where brojUlDokumenta = @broj and idPP = @idPP";
-                    MySqlCommand myCommand = new MySqlCommand(Sqlcommand, conn);
+                    string sql = "SELECT * FROM kalkulacije where brojUlDokumenta = @broj and idPP = @idPP";
+                    MySqlCommand myCommand = new MySqlCommand(sql, conn);
                     myCommand.Parameters.AddWithValue("@broj", broj);
                     myCommand.Parameters.AddWithValue("@idPP", ppPIB);
-                    MySqlDataReader Reader = null;
-                    Reader = myCommand.ExecuteReader();
-                    if (!Reader.HasRows)
+                    MySqlDataReader reader = myCommand.ExecuteReader();
+                    if (!reader.HasRows)
                     {
                         postoji = false;
                     }
@@ -514,11 +512,11 @@ namespace serviceVehicle
 
         private void dgStavke_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            string porukaBrisanje = "Da li želite da promenite selektovanu stavku?";
+            string poruka = "Da li želite da promenite selektovanu stavku?";
             string caption = "Service 2024";
             MessageBoxButtons buttons = MessageBoxButtons.YesNo;
             MessageBoxIcon icon = MessageBoxIcon.Question;
-            DialogResult result = MessageBox.Show(porukaBrisanje, caption, buttons, icon);
+            DialogResult result = MessageBox.Show(poruka, caption, buttons, icon);
             if (result == DialogResult.Yes)
             {
 
@@ -527,14 +525,12 @@ namespace serviceVehicle
                     if (Convert.ToInt32(selectedStavka) > 0)
                     {
                         MySqlConnection konekcija = new MySqlConnection(variable.connStr);
-                        konekcija = new MySqlConnection(variable.connStr);
                         konekcija.Open();
                         dgStavke.Visible = false;
 
                         MySqlCommand mysqlKomanda = new MySqlCommand("SELECT * FROM stKalkulacijeview where id = " + selectedStavka, konekcija);
-                        MySqlDataReader mysqlCitac = null;
 
-                        mysqlCitac = mysqlKomanda.ExecuteReader();
+                        MySqlDataReader mysqlCitac = mysqlKomanda.ExecuteReader();
                         mysqlCitac.Read();
                         this.boxBarCode.Text = mysqlCitac["sifraArtikla"].ToString();
                         boxBarCode_Leave(null, null);
@@ -879,8 +875,8 @@ namespace serviceVehicle
         // na izlazu iz polja šifre izvlači podatke o artiklu; ako artikal ne postoji otvara upis novog artikla
         private void boxBarCode_Leave(object sender, EventArgs e)
         {
-            string _barCode = boxBarCode.Text.Trim();
-            if (_barCode.Length == 0)
+            string sifra = boxBarCode.Text.Trim();
+            if (sifra.Length == 0)
             {
                 boxNazivArt.Enabled = true;
                 boxNazivArt.ReadOnly = false;
@@ -892,7 +888,7 @@ namespace serviceVehicle
                 {
                     conn.Open();
                     MySqlCommand searchArt = new MySqlCommand("SELECT * FROM artikliView where id = @id", conn);
-                    searchArt.Parameters.AddWithValue("@id", _barCode);
+                    searchArt.Parameters.AddWithValue("@id", sifra);
                     MySqlDataReader artPovrati = searchArt.ExecuteReader();
                     artPovrati.Read();
                     if (!artPovrati.HasRows)
@@ -902,7 +898,7 @@ namespace serviceVehicle
                         splitContainer5.Panel2.Enabled = true;
                         napuniPoreskeStope();
                         napuniGrupeArt();
-                        toolStripL.Text = "Artikal sa šifrom " + _barCode + " ne postoji, upišite novi artikal.";
+                        toolStripL.Text = "Artikal sa šifrom " + sifra + " ne postoji, upišite novi artikal.";
                         naziv.Focus();
                     }
                     else if (artPovrati["roba"].ToString() == "Y")
@@ -915,7 +911,7 @@ namespace serviceVehicle
                         oldMP.Text = artPovrati["prodajnaCenaPDV"].ToString();
                         mpCenaBox.Text = oldMP.Text;
                         rucBox.Text = "";
-                        boxAKolicina.Text = myVar.trenutnaKolicina(_barCode, "").ToString();
+                        boxAKolicina.Text = myVar.trenutnaKolicina(sifra, "").ToString();
                         boxCena.Text = myVar.zadnjaNabavnaCena(idArt.ToString()).ToString();
                         addArtBox.Visible = false;
                         boxKolicina.Focus();
