@@ -62,8 +62,7 @@ namespace serviceVehicle
                         String sql = "SELECT * FROM artikli where id = @id";
                         MySqlCommand cmd = new MySqlCommand(sql, conn);
                         cmd.Parameters.AddWithValue("@id", id);
-                        MySqlDataReader dataReader = null;
-                        dataReader = cmd.ExecuteReader();
+                        MySqlDataReader dataReader = cmd.ExecuteReader();
 
                         dataReader.Read();
 
@@ -118,7 +117,7 @@ namespace serviceVehicle
                             command.Parameters.AddWithValue("@kataloskiBroj", katbr);
                             command.Parameters.AddWithValue("@prodajnaCenaPDV", prodajnaCena);
                             command.Parameters.AddWithValue("@roba", jeRoba);
-                            MySqlDataReader reader = command.ExecuteReader();
+                            command.ExecuteReader();
                             MessageBox.Show("Uspešno upisan slog.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         catch (Exception ex)
@@ -250,12 +249,12 @@ namespace serviceVehicle
                     reader.Read();
 
                     string iznos_uplate = iznosPlacanja.Text;
-                    string opisDokumenta = reader["brojUlDokumenta"].ToString();
-                    string comboFirma = reader["idPP"].ToString();
+                    string brojDokumenta = reader["brojUlDokumenta"].ToString();
+                    string idPP = reader["idPP"].ToString();
                     string datum_knjizenja = datum_uplate.Text;
-                    string b_ivoda = broj_izvoda.Text;
-                    string d_izvoda = datum_izvoda.Text.Substring(0, 10);
-                    string b_anka = banka.Text;
+                    string brojIzvoda = broj_izvoda.Text;
+                    string datumIzvoda = datum_izvoda.Text.Substring(0, 10);
+                    string nazivBanke = banka.Text;
 
                     reader.Close();
 
@@ -268,18 +267,18 @@ namespace serviceVehicle
                             "Values (@idPP, STR_TO_DATE(@datumKnjizenja, GET_FORMAT(DATE,'EUR')), @opisDokumenta, @brDokVeze, @idDokVeze, @duguje, @potrazuje, @tip, @idKalkulacije, @broj_izvoda, STR_TO_DATE(@datum_izvoda, GET_FORMAT(DATE,'EUR')), @banka )";
 
                         command = new MySqlCommand(Query, conn);
-                        command.Parameters.AddWithValue("@idPP", comboFirma);
+                        command.Parameters.AddWithValue("@idPP", idPP);
                         command.Parameters.AddWithValue("@datumKnjizenja", datum_knjizenja);
-                        command.Parameters.AddWithValue("@opisDokumenta", "Uplata po prijemnom dokumentu broj " + opisDokumenta);
-                        command.Parameters.AddWithValue("@brDokVeze", opisDokumenta);
+                        command.Parameters.AddWithValue("@opisDokumenta", "Uplata po prijemnom dokumentu broj " + brojDokumenta);
+                        command.Parameters.AddWithValue("@brDokVeze", brojDokumenta);
                         command.Parameters.AddWithValue("@idDokVeze", selectedRow);
                         command.Parameters.AddWithValue("@duguje", 0);
                         command.Parameters.AddWithValue("@potrazuje", iznos_uplate);
                         command.Parameters.AddWithValue("@tip", "K");
                         command.Parameters.AddWithValue("@idKalkulacije", selectedRow);
-                        command.Parameters.AddWithValue("@broj_izvoda", b_ivoda);
-                        command.Parameters.AddWithValue("@datum_izvoda", d_izvoda);
-                        command.Parameters.AddWithValue("@banka", b_anka);
+                        command.Parameters.AddWithValue("@broj_izvoda", brojIzvoda);
+                        command.Parameters.AddWithValue("@datum_izvoda", datumIzvoda);
+                        command.Parameters.AddWithValue("@banka", nazivBanke);
                         reader = command.ExecuteReader();
                         reader.Close();
                         setFilter_Click(null, null);
