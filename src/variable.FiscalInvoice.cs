@@ -18,7 +18,7 @@ namespace serviceVehicle
     {
         public void printZFak(string idFak)
         {
-            string printFaktura = System.DateTime.Now.Ticks.ToString() + ".pdf";
+            string filename = System.DateTime.Now.Ticks.ToString() + ".pdf";
 
             string qry = "Select * from faktureview where id = @idFak";
 
@@ -63,7 +63,6 @@ namespace serviceVehicle
                 paragraph.AddNumPagesField();
 
 
-                string bodyHeader = (string)firma;
                 Column column;
 
 
@@ -144,64 +143,64 @@ namespace serviceVehicle
 
 
                 //red za broj
-                string left1 = "";
-                string right1 = "";
-                string right2 = "";
+                string naslov = "";
+                string izdaoTekst = "";
+                string datum = "";
 
-                left1 = "Faktura broj: ";
-                right1 = "Fakturu  izdao";
+                naslov = "Faktura broj: ";
+                izdaoTekst = "Fakturu  izdao";
 
-                string fOut = (string)dataReader["brojDokumenta"].ToString();
+                string brojDok = dataReader["brojDokumenta"].ToString();
 
 
-                string docpocetak = "\r\n" + left1 + fOut + "\r\n";
+                string docpocetak = "\r\n" + naslov + brojDok + "\r\n";
                 DateTime dt;
                 try
                 {
-                    dt = Convert.ToDateTime((string)dataReader["datumDok"].ToString());
-                    right2 = dt.ToString("dd.MM.yyyy");
+                    dt = Convert.ToDateTime(dataReader["datumDok"].ToString());
+                    datum = dt.ToString("dd.MM.yyyy");
                 }
                 catch
                 {
-                    right2 = "";
+                    datum = "";
                 }
-                docpocetak = docpocetak + "\r\nDatum dokumenta: " + right2;
+                docpocetak = docpocetak + "\r\nDatum dokumenta: " + datum;
 
 
                 try
                 {
-                    dt = Convert.ToDateTime((string)dataReader["datumIzdavanja"].ToString());
-                    right2 = dt.ToString("dd.MM.yyyy");
+                    dt = Convert.ToDateTime(dataReader["datumIzdavanja"].ToString());
+                    datum = dt.ToString("dd.MM.yyyy");
                 }
                 catch
                 {
-                    right2 = "";
+                    datum = "";
                 }
-                docpocetak = docpocetak + "\r\nDatum izdavanja: " + right2;
+                docpocetak = docpocetak + "\r\nDatum izdavanja: " + datum;
 
                 try
                 {
-                    dt = Convert.ToDateTime((string)dataReader["datumPrometa"].ToString());
-                    right2 = dt.ToString("dd.MM.yyyy");
+                    dt = Convert.ToDateTime(dataReader["datumPrometa"].ToString());
+                    datum = dt.ToString("dd.MM.yyyy");
                 }
                 catch
                 {
-                    right2 = "";
+                    datum = "";
                 }
-                docpocetak = docpocetak + "\r\nDatum prometa: " + right2;
+                docpocetak = docpocetak + "\r\nDatum prometa: " + datum;
 
                 try
                 {
-                    dt = Convert.ToDateTime((string)dataReader["datumValute"].ToString());
-                    right2 = dt.ToString("dd.MM.yyyy");
+                    dt = Convert.ToDateTime(dataReader["datumValute"].ToString());
+                    datum = dt.ToString("dd.MM.yyyy");
                 }
                 catch
                 {
-                    right2 = "";
+                    datum = "";
                 }
-                docpocetak = docpocetak + "\r\nDatum valute: " + right2;
+                docpocetak = docpocetak + "\r\nDatum valute: " + datum;
 
-                docpocetak = docpocetak + "\r\nMesto izdavanja: " + (string)dataReader["mestoIzdavanja"].ToString();
+                docpocetak = docpocetak + "\r\nMesto izdavanja: " + dataReader["mestoIzdavanja"].ToString();
                 docpocetak = docpocetak + "\r\nOdgovorno lice: " + __OdgovornoLice;
                 docpocetak = docpocetak + "\r\nBroj FI: " + brojeviFI(idFak);
 
@@ -209,10 +208,10 @@ namespace serviceVehicle
 
 
                 //drugarecenica
-                string drugaRecenica = "\r\n\r\n\r\nKomintent: " + (string)dataReader["nazivfirme"].ToString();
-                drugaRecenica = drugaRecenica + "\r\nPIB: " + (string)dataReader["pib"].ToString();
-                drugaRecenica = drugaRecenica + "\r\n" + (string)dataReader["adresa"].ToString();
-                drugaRecenica = drugaRecenica + "\r\n" + (string)dataReader["PTT"].ToString() + " " + (string)dataReader["NazivMesta"].ToString();
+                string drugaRecenica = "\r\n\r\n\r\nKomintent: " + dataReader["nazivfirme"].ToString();
+                drugaRecenica = drugaRecenica + "\r\nPIB: " + dataReader["pib"].ToString();
+                drugaRecenica = drugaRecenica + "\r\n" + dataReader["adresa"].ToString();
+                drugaRecenica = drugaRecenica + "\r\n" + dataReader["PTT"].ToString() + " " + dataReader["NazivMesta"].ToString();
                 drugaRecenica = drugaRecenica + "\r\n" + " " + "\r\n";
 
 
@@ -308,17 +307,17 @@ namespace serviceVehicle
                         r.Format.Font.Bold = false;
                         r.Cells[0].AddParagraph((++rb).ToString());
 
-                        r.Cells[1].AddParagraph((string)dataReader["brojRN"].ToString());
+                        r.Cells[1].AddParagraph(dataReader["brojRN"].ToString());
 
 
-                        dt = Convert.ToDateTime((string)dataReader["datumNaloga"].ToString());
-                        right2 = dt.ToString("dd.MM.yyyy");
+                        dt = Convert.ToDateTime(dataReader["datumNaloga"].ToString());
+                        datum = dt.ToString("dd.MM.yyyy");
 
 
 
-                        string vozilo = "Reg: " + dataReader["reg"].ToString() + " / " + (string)dataReader["markaNaziv"].ToString() + " - " + (string)dataReader["tipNaziv"].ToString() + "\r\nVozač: " + dataReader["vozac"].ToString();
+                        string vozilo = "Reg: " + dataReader["reg"].ToString() + " / " + dataReader["markaNaziv"].ToString() + " - " + dataReader["tipNaziv"].ToString() + "\r\nVozač: " + dataReader["vozac"].ToString();
 
-                        r.Cells[2].AddParagraph(right2);
+                        r.Cells[2].AddParagraph(datum);
                         r.Cells[3].AddParagraph(vozilo);
                         r.Cells[4].AddParagraph(toDouble(dataReader["ukupno"].ToString()).ToString("0.00"));
                         r.Cells[5].AddParagraph(toDouble(dataReader["ukupnoPDV"].ToString()).ToString("0.00"));
@@ -424,7 +423,7 @@ namespace serviceVehicle
 
                 //red za pdv
 
-                textPDV = string.Format("Prilikom uplate pozvati se na broj {0}.", fOut);
+                textPDV = string.Format("Prilikom uplate pozvati se na broj {0}.", brojDok);
 
                 textPDV = textPDV + "\r\nSvojim potpisom potvrđujemo da smo preuzeli navednu robu u količini i asortimanu.";
                 textPDV = textPDV + "\r\nZa neblagovremeno plaćanje zaračunavamo zakonsku kamatu.";
@@ -479,7 +478,7 @@ namespace serviceVehicle
                 Row av = tablecall.AddRow();
                 av.Cells[0].AddParagraph("Overa dokumenta");
                 av.Cells[1].AddParagraph("MP");
-                av.Cells[2].AddParagraph(right1);
+                av.Cells[2].AddParagraph(izdaoTekst);
 
                 av = tablecall.AddRow();
                 av.Cells[0].AddParagraph("\r\n_______________");
@@ -493,7 +492,6 @@ namespace serviceVehicle
                 dataReader.Close();
 
 
-                string filename = printFaktura;
 
 
                 // Unicode encoding in PDF document
@@ -567,15 +565,9 @@ namespace serviceVehicle
                     dataReader = cmd.ExecuteReader();
                     while (dataReader.Read())
                     {
-                        double rabat = 0;
-                        if (toDouble(dataReader["rabat"].ToString()) > 0)
-                        {
-                            rabat = toDouble(dataReader["kolicina"].ToString()) * ((toDouble(dataReader["rabat"].ToString()) / 100.0) * toDouble(dataReader["cena"].ToString()));
-                        }
-                        double cenaPorus = toDouble(dataReader["ukupnoStavka"].ToString()) / toDouble(dataReader["kolicina"].ToString());
-                        int tt = Convert.ToInt16(toDouble(dataReader["idPoreskeStope"].ToString()));
-                        result[tt, 1] = result[tt, 1] + (toDouble(dataReader["ukupnoStavka"].ToString()) - toDouble(dataReader["ukupnoPDV"].ToString()));
-                        result[tt, 2] = result[tt, 2] + toDouble(dataReader["ukupnoPDV"].ToString());
+                        int idStope = Convert.ToInt16(toDouble(dataReader["idPoreskeStope"].ToString()));
+                        result[idStope, 1] = result[idStope, 1] + (toDouble(dataReader["ukupnoStavka"].ToString()) - toDouble(dataReader["ukupnoPDV"].ToString()));
+                        result[idStope, 2] = result[idStope, 2] + toDouble(dataReader["ukupnoPDV"].ToString());
                     }
                     dataReader.Close();
                 }
@@ -602,16 +594,16 @@ namespace serviceVehicle
                 dataReader = cmd.ExecuteReader();
                 Cursor.Current = Cursors.WaitCursor;
 
-                double porez;
+                double cena;
                 double _stopa = 0;
                 while (dataReader.Read())
                 {
-                    porez = Math.Round((toDouble(dataReader["ukupnoStavka"].ToString()) / toDouble(dataReader["kolicina"].ToString())) , 2);
+                    cena = Math.Round((toDouble(dataReader["ukupnoStavka"].ToString()) / toDouble(dataReader["kolicina"].ToString())) , 2);
                     _stopa = Convert.ToInt16(dataReader["idPoreskeStope"].ToString()) - 1;
                     ispis = ispis + dataReader["idArt"].ToString().Trim()
                                  + "    " + _stopa.ToString()
                                  + dataReader["naziv"].ToString()
-                                 + "    " + porez.ToString("0.00")
+                                 + "    " + cena.ToString("0.00")
                                  + "    " + dataReader["kolicina"].ToString()
                                  + "\r\n"; ;
                 }
@@ -641,16 +633,16 @@ namespace serviceVehicle
                 dataReader = cmd.ExecuteReader();
                 Cursor.Current = Cursors.WaitCursor;
 
-                double porez;
+                double cena;
                 double _stopa = 0;
                 while (dataReader.Read())
                 {
-                    porez = Math.Round((toDouble(dataReader["ukupnoStavka"].ToString()) / toDouble(dataReader["kolicina"].ToString())), 2);
+                    cena = Math.Round((toDouble(dataReader["ukupnoStavka"].ToString()) / toDouble(dataReader["kolicina"].ToString())), 2);
                     _stopa = Convert.ToInt16(dataReader["idPoreskeStope"].ToString()) - 1;
                     ispis = ispis + dataReader["idArt"].ToString().Trim()
                                  + "    " + _stopa.ToString()
                                  + dataReader["naziv"].ToString()
-                                 + "    " + porez.ToString("0.00")
+                                 + "    " + cena.ToString("0.00")
                                  + "    " + dataReader["kolicina"].ToString()
                                  + "\r\n"; ;
                 }
