@@ -19,7 +19,7 @@ namespace serviceVehicle {
         #region database
         public string makeFak(string idFak)
         {
-            string pdfPath = System.DateTime.Now.Ticks.ToString() + ".pdf";
+            string fileName = System.DateTime.Now.Ticks.ToString() + ".pdf";
 
             string mySql = "Select * from faktureview where id = @id";
             using (MySqlConnection conn = new MySqlConnection(connStr))
@@ -270,16 +270,16 @@ namespace serviceVehicle {
                 mySql = "select * from poreskestope ";
                 cmd = new MySqlCommand(mySql, conn);
                 dr = cmd.ExecuteReader();
-                double[,] vrsteDok = new double[10,3];
+                double[,] pdvStope = new double[10,3];
                 while (dr.Read())
                 {
                     if (dr["t_allowed"].ToString() == "Y")
                     {
-                        vrsteDok[dr.GetInt16(0), 0] = dr.GetInt16(2);
+                        pdvStope[dr.GetInt16(0), 0] = dr.GetInt16(2);
                         
                     }
                     else {
-                        vrsteDok[dr.GetInt16(0), 0] = -1;
+                        pdvStope[dr.GetInt16(0), 0] = -1;
                     }
 
                   }
@@ -305,8 +305,8 @@ namespace serviceVehicle {
                         row.Cells[3].AddParagraph(dr["jm"].ToString());
                         row.Cells[4].AddParagraph(toDouble(dr["kolicina"].ToString()).ToString("0.000"));
 
-                        double naPdv = (toDouble(dr["ukupnoStavka"].ToString()) - toDouble(dr["ukupnoPDV"].ToString())) / toDouble(dr["kolicina"].ToString());
-                        row.Cells[5].AddParagraph(naPdv.ToString("0.00"));
+                        double cenaBezPdv = (toDouble(dr["ukupnoStavka"].ToString()) - toDouble(dr["ukupnoPDV"].ToString())) / toDouble(dr["kolicina"].ToString());
+                        row.Cells[5].AddParagraph(cenaBezPdv.ToString("0.00"));
                         row.Cells[6].AddParagraph(dr["rabat"].ToString());
                         popust = 0;
                         if (toDouble(dr["rabat"].ToString()) > 0)
@@ -317,18 +317,18 @@ namespace serviceVehicle {
 
                         row.Cells[7].AddParagraph(dr["procStope"].ToString() + "%");
                         row.Cells[8].AddParagraph(toDouble(dr["ukupnoPDV"].ToString()).ToString("0.00"));
-                        double baPdv = toDouble(dr["ukupnoStavka"].ToString()) / toDouble(dr["kolicina"].ToString());
-                        row.Cells[9].AddParagraph(String.Format(culture, "{0:N}", baPdv));
+                        double cenaSaPdv = toDouble(dr["ukupnoStavka"].ToString()) / toDouble(dr["kolicina"].ToString());
+                        row.Cells[9].AddParagraph(String.Format(culture, "{0:N}", cenaSaPdv));
 
                         row.Cells[10].AddParagraph(String.Format(culture, "{0:N}", toDouble(dr["ukupnoStavka"].ToString())));
                         zbirZa = zbirZa + toDouble(dr["ukupnoStavka"].ToString());
                         
                         int pozicija;
                         pozicija = Convert.ToInt16(toDouble(dr["idPoreskeStope"].ToString()));
-                        vrsteDok[pozicija, 1] = vrsteDok[pozicija, 1] + toDouble(dr["ukupnoStavka"].ToString()) - toDouble(dr["ukupnoPDV"].ToString()); // bez pdv-a
+                        pdvStope[pozicija, 1] = pdvStope[pozicija, 1] + toDouble(dr["ukupnoStavka"].ToString()) - toDouble(dr["ukupnoPDV"].ToString()); // bez pdv-a
                        
 
-                        vrsteDok[pozicija, 2] = vrsteDok[pozicija, 2] + toDouble(dr["ukupnoPDV"].ToString());
+                        pdvStope[pozicija, 2] = pdvStope[pozicija, 2] + toDouble(dr["ukupnoPDV"].ToString());
                     }
                 
                 }
@@ -363,20 +363,20 @@ namespace serviceVehicle {
 
                 for (int i = 1; i < 10; i++)
                 {
-                    if (vrsteDok[i, 0] > -1 && vrsteDok[i,1] > 0)
+                    if (pdvStope[i, 0] > -1 && pdvStope[i,1] > 0)
                     {
                         row4 = table4.AddRow();
-                        redZaPdf = string.Format("Iznos osnovice {0}%: ", vrsteDok[i, 0]);
+                        redZaPdf = string.Format("Iznos osnovice {0}%: ", pdvStope[i, 0]);
                         row4.Cells[1].AddParagraph(redZaPdf);
-                        row4.Cells[2].AddParagraph(String.Format(culture, "{0:N}", vrsteDok[i, 1]) + "€");
+                        row4.Cells[2].AddParagraph(String.Format(culture, "{0:N}", pdvStope[i, 1]) + "€");
 
                         row4 = table4.AddRow();
-                        redZaPdf = string.Format("PDV iznos {0}%: ", vrsteDok[i,0] );
+                        redZaPdf = string.Format("PDV iznos {0}%: ", pdvStope[i,0] );
                         row4.Cells[1].AddParagraph(redZaPdf);
-                        row4.Cells[2].AddParagraph(String.Format(culture, "{0:N}", vrsteDok[i, 2]) + "€");
+                        row4.Cells[2].AddParagraph(String.Format(culture, "{0:N}", pdvStope[i, 2]) + "€");
 
-                        bezPdv += vrsteDok[i, 1];
-                        iznosPdv += vrsteDok[i, 2];
+                        bezPdv += pdvStope[i, 1];
+                        iznosPdv += pdvStope[i, 2];
                     }
 
                 }
@@ -464,12 +464,12 @@ namespace serviceVehicle {
                 pdfRenderer.Document = documentPdf;
                 pdfRenderer.RenderDocument();
 
-                pdfRenderer.Save(variable.tmpFolder + pdfPath);
+                pdfRenderer.Save(variable.tmpFolder + fileName);
 
                 conn.Close();
             }
 
-            return variable.tmpFolder + pdfPath;
+            return variable.tmpFolder + fileName;
 
         }
 
@@ -480,7 +480,6 @@ namespace serviceVehicle {
 
         public string DateToString(string dateStr) {
             DateTime dTime;
-            dTime = default(DateTime);
             dTime = Convert.ToDateTime(dateStr);
             dateStr = dTime.ToString("dd.MM.yyyy");
 
