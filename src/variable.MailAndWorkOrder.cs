@@ -27,7 +27,7 @@ namespace serviceVehicle
             try
             {                
                 MailMessage email = new MailMessage();
-                SmtpClient SmtpServer = new SmtpClient(variable.SmtpServer);
+                SmtpClient smtpClient = new SmtpClient(variable.SmtpServer);
                 email.From = new MailAddress(variable.MailAddress);
                 email.To.Add(toEmail);
                 email.Subject = docName;
@@ -55,12 +55,12 @@ namespace serviceVehicle
                 attachment = new System.Net.Mail.Attachment(fakName);
                 email.Attachments.Add(attachment);
 
-                SmtpServer.Port = toInt(variable.Port);
+                smtpClient.Port = toInt(variable.Port);
 
-                SmtpServer.Credentials = new NetworkCredential(variable.MailAddress, variable.Credentials);
-                SmtpServer.EnableSsl = variable.EnableSsl;
+                smtpClient.Credentials = new NetworkCredential(variable.MailAddress, variable.Credentials);
+                smtpClient.EnableSsl = variable.EnableSsl;
 
-                SmtpServer.Send(email);
+                smtpClient.Send(email);
                 System.Windows.Forms.MessageBox.Show("Dokument je poslat na email kupca", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch
@@ -93,11 +93,11 @@ namespace serviceVehicle
         {
             string fakName = DateTime.Now.Ticks.ToString() + ".pdf";
 
-            string SQLcommslave = "Select * from rnview where id = @id";
+            string sql = "Select * from rnview where id = @id";
                 using (MySqlConnection con = new MySqlConnection(connStr))
                 {
                     con.Open();
-                    MySqlCommand cmd = new MySqlCommand(SQLcommslave, con);
+                    MySqlCommand cmd = new MySqlCommand(sql, con);
                     cmd.Parameters.AddWithValue("@id", idRN);
                     MySqlDataReader dbRead = null;
                     dbRead = cmd.ExecuteReader();
@@ -120,7 +120,6 @@ namespace serviceVehicle
                 footerPargraph.Format.Font.Size = 7;
                 footerPargraph.AddText("Power by service * http://vendor.example/ * EMail:info@vendor.example  ");
 
-                string my_Firma = variable.firma;
 
                 Table table1 = section.AddTable();
                 table1.Format.Font.Name = "Blogger Sans";
@@ -255,8 +254,8 @@ namespace serviceVehicle
 
                     int i = 0;
 
-                    SQLcommslave = "select * from rnelmview where idRN = @idRN";
-                    cmd = new MySqlCommand(SQLcommslave, con);
+                    sql = "select * from rnelmview where idRN = @idRN";
+                    cmd = new MySqlCommand(sql, con);
                     cmd.Parameters.AddWithValue("@idRN", idRN);
                     dbRead = cmd.ExecuteReader();
                     i = 0;
