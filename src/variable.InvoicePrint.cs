@@ -315,9 +315,9 @@ namespace serviceVehicle
                         row1.Cells[9].AddParagraph(string.Format(myCI, "{0:N}", tS));
                         row1.Cells[10].AddParagraph(string.Format(myCI, "{0:N}", toDouble(myReader["ukupnoStavka"].ToString())));
                         total += toDouble(myReader["ukupnoStavka"].ToString());
-                        int breakPoint = Convert.ToInt16(toDouble(myReader["idPoreskeStope"].ToString()));
-                        pdvStope[breakPoint, 1] += (toDouble(myReader["ukupnoStavka"].ToString()) - toDouble(myReader["ukupnoPDV"].ToString()));
-                        pdvStope[breakPoint, 2] += toDouble(myReader["ukupnoPDV"].ToString());
+                        int idStope = Convert.ToInt16(toDouble(myReader["idPoreskeStope"].ToString()));
+                        pdvStope[idStope, 1] += (toDouble(myReader["ukupnoStavka"].ToString()) - toDouble(myReader["ukupnoPDV"].ToString()));
+                        pdvStope[idStope, 2] += toDouble(myReader["ukupnoPDV"].ToString());
 
                     }
 
@@ -424,9 +424,9 @@ namespace serviceVehicle
                     myReader.Read();
 
                     string man = myReader["manifestacijaKvara"].ToString();
-                    string manKvar = myReader["napomena_prijem"].ToString();
+                    string napomenaPrijem = myReader["napomena_prijem"].ToString();
                     string intervencija = myReader["opis"].ToString();
-                    if (manKvar.Length == 0) manKvar = "NEMA";
+                    if (napomenaPrijem.Length == 0) napomenaPrijem = "NEMA";
 
                     myReader.Close();
                     paragraph3 = section.AddParagraph();
@@ -439,7 +439,7 @@ namespace serviceVehicle
                     paragraph3 = section.AddParagraph();
                     paragraph3.Format.Font.Name = "Blogger Sans";
                     paragraph3.AddFormattedText("Posebna napomena na prijemu: ", MigraDocCore.DocumentObjectModel.TextFormat.Bold);
-                    paragraph3.AddFormattedText(manKvar);
+                    paragraph3.AddFormattedText(napomenaPrijem);
 
                     paragraph3 = section.AddParagraph();
                     paragraph3.Format.Font.Name = "Blogger Sans";
