@@ -94,7 +94,7 @@ namespace serviceVehicle
                 column.LeftPadding = "0.8cm";
                 string opis = "";
                 string opis2 = "";
-                string opisBackup = "";
+                string izdaoTekst = "";
                 string tipDok = myReader["tipDok"].ToString();
 
                 switch (tipDok)
@@ -102,17 +102,17 @@ namespace serviceVehicle
 
                     case "F":
                         opis = "Faktura broj: ";
-                        opisBackup = "Fakturu  izdao";
+                        izdaoTekst = "Fakturu  izdao";
                         break;
                     case "G":
                         opis = "Gotovinski račun: ";
-                        opisBackup = "Gotovinski račun izdao";
+                        izdaoTekst = "Gotovinski račun izdao";
 
                         break;
 
                     case "P":
                         opis = "Profaktura broj: ";
-                        opisBackup = "Profakturu izdao";
+                        izdaoTekst = "Profakturu izdao";
                         break;
                 }
                 string broj = myReader["brojDokumenta"].ToString();
@@ -534,7 +534,7 @@ namespace serviceVehicle
                 row1 = table4.AddRow();
                 row1.Cells[0].AddParagraph("Overa dokumenta");
                 row1.Cells[1].AddParagraph("MP");
-                row1.Cells[2].AddParagraph(opisBackup);
+                row1.Cells[2].AddParagraph(izdaoTekst);
                 row1 = table4.AddRow();
                 row1.Cells[0].AddParagraph("\r\n_______________");
 
