@@ -94,7 +94,7 @@ namespace serviceVehicle
                 column.LeftPadding = "0.8cm";
                 string opis = "";
                 string opis2 = "";
-                string opisBackup = "";
+                string izdaoTekst = "";
                 string tipDok = myReader["tipDok"].ToString();
 
                 switch (tipDok)
@@ -102,17 +102,17 @@ namespace serviceVehicle
 
                     case "F":
                         opis = "Faktura broj: ";
-                        opisBackup = "Fakturu  izdao";
+                        izdaoTekst = "Fakturu  izdao";
                         break;
                     case "G":
                         opis = "Gotovinski račun: ";
-                        opisBackup = "Gotovinski račun izdao";
+                        izdaoTekst = "Gotovinski račun izdao";
 
                         break;
 
                     case "P":
                         opis = "Profaktura broj: ";
-                        opisBackup = "Profakturu izdao";
+                        izdaoTekst = "Profakturu izdao";
                         break;
                 }
                 string broj = myReader["brojDokumenta"].ToString();
@@ -315,9 +315,9 @@ namespace serviceVehicle
                         row1.Cells[9].AddParagraph(string.Format(myCI, "{0:N}", tS));
                         row1.Cells[10].AddParagraph(string.Format(myCI, "{0:N}", toDouble(myReader["ukupnoStavka"].ToString())));
                         total += toDouble(myReader["ukupnoStavka"].ToString());
-                        int breakPoint = Convert.ToInt16(toDouble(myReader["idPoreskeStope"].ToString()));
-                        pdvStope[breakPoint, 1] += (toDouble(myReader["ukupnoStavka"].ToString()) - toDouble(myReader["ukupnoPDV"].ToString()));
-                        pdvStope[breakPoint, 2] += toDouble(myReader["ukupnoPDV"].ToString());
+                        int idStope = Convert.ToInt16(toDouble(myReader["idPoreskeStope"].ToString()));
+                        pdvStope[idStope, 1] += (toDouble(myReader["ukupnoStavka"].ToString()) - toDouble(myReader["ukupnoPDV"].ToString()));
+                        pdvStope[idStope, 2] += toDouble(myReader["ukupnoPDV"].ToString());
 
                     }
 
@@ -424,9 +424,9 @@ namespace serviceVehicle
                     myReader.Read();
 
                     string man = myReader["manifestacijaKvara"].ToString();
-                    string manKvar = myReader["napomena_prijem"].ToString();
+                    string napomenaPrijem = myReader["napomena_prijem"].ToString();
                     string intervencija = myReader["opis"].ToString();
-                    if (manKvar.Length == 0) manKvar = "NEMA";
+                    if (napomenaPrijem.Length == 0) napomenaPrijem = "NEMA";
 
                     myReader.Close();
                     paragraph3 = section.AddParagraph();
@@ -439,7 +439,7 @@ namespace serviceVehicle
                     paragraph3 = section.AddParagraph();
                     paragraph3.Format.Font.Name = "Blogger Sans";
                     paragraph3.AddFormattedText("Posebna napomena na prijemu: ", MigraDocCore.DocumentObjectModel.TextFormat.Bold);
-                    paragraph3.AddFormattedText(manKvar);
+                    paragraph3.AddFormattedText(napomenaPrijem);
 
                     paragraph3 = section.AddParagraph();
                     paragraph3.Format.Font.Name = "Blogger Sans";
@@ -534,7 +534,7 @@ namespace serviceVehicle
                 row1 = table4.AddRow();
                 row1.Cells[0].AddParagraph("Overa dokumenta");
                 row1.Cells[1].AddParagraph("MP");
-                row1.Cells[2].AddParagraph(opisBackup);
+                row1.Cells[2].AddParagraph(izdaoTekst);
                 row1 = table4.AddRow();
                 row1.Cells[0].AddParagraph("\r\n_______________");
 
