@@ -30,15 +30,15 @@ namespace serviceVehicle
                 _dbPass.Text = registryKey.GetValue("pass").ToString();
                 _dbName.Text = registryKey.GetValue("DataBase").ToString();
                 _nazivFirme.Text = registryKey.GetValue("firma").ToString();
-                _mestoPrometa.Text = Convert.ToString(registryKey.GetValue("mestoPrometa").ToString());
-                _racun.Text = Convert.ToString(registryKey.GetValue("racun").ToString());
-                _telefon.Text = Convert.ToString(registryKey.GetValue("telefon").ToString());
-                _pib.Text = Convert.ToString(registryKey.GetValue("pib").ToString());
-                _adresa.Text = Convert.ToString(registryKey.GetValue("fAdresa").ToString());
-                _mesto.Text = Convert.ToString(registryKey.GetValue("fMesto").ToString());
-                _pdvBroj.Text = Convert.ToString(registryKey.GetValue("pdvBroj").ToString());
-                _OdgLice.Text = Convert.ToString(registryKey.GetValue("odgovornoLice").ToString());
-                _mbFirme.Text = Convert.ToString(registryKey.GetValue("maticniBroj").ToString());
+                _mestoPrometa.Text = registryKey.GetValue("mestoPrometa").ToString();
+                _racun.Text = registryKey.GetValue("racun").ToString();
+                _telefon.Text = registryKey.GetValue("telefon").ToString();
+                _pib.Text = registryKey.GetValue("pib").ToString();
+                _adresa.Text = registryKey.GetValue("fAdresa").ToString();
+                _mesto.Text = registryKey.GetValue("fMesto").ToString();
+                _pdvBroj.Text = registryKey.GetValue("pdvBroj").ToString();
+                _OdgLice.Text = registryKey.GetValue("odgovornoLice").ToString();
+                _mbFirme.Text = registryKey.GetValue("maticniBroj").ToString();
                 _in.Text    = registryKey.GetValue("folderIn").ToString();
                 _out.Text   = registryKey.GetValue("folderOut").ToString();
 
@@ -78,7 +78,7 @@ namespace serviceVehicle
                 using (MySqlConnection conn = new MySqlConnection(variable.connStr))
                 {
                     conn.Open();
-                    string sql = string.Format("SELECT * FROM system limit 1");
+                    string sql = "SELECT * FROM system limit 1";
                     MySqlCommand cmd = new MySqlCommand(sql, conn);
                     MySqlDataReader rdr = cmd.ExecuteReader();
                     rdr.Read();
@@ -131,7 +131,6 @@ namespace serviceVehicle
                     registryKey.SetValue("pib", _pib.Text.Trim());
                     registryKey.SetValue("mestoPrometa", _mestoPrometa.Text.Trim());
                     registryKey.SetValue("pdvBroj", _pdvBroj.Text.Trim());
-                    registryKey.SetValue("odgovornoLice", _OdgLice.Text.Trim());
                     registryKey.SetValue("odgovornoLice", _OdgLice.Text.Trim());
                     registryKey.SetValue("racun", _racun.Text.Trim());
                     registryKey.SetValue("telefon", _telefon.Text.Trim());
@@ -203,15 +202,15 @@ namespace serviceVehicle
                     }
                     if (_galeb.Checked)
                     {
-                        registryKey.SetValue("__TipKase", (int)1);
+                        registryKey.SetValue("__TipKase", 1);
                     }
                     if(_hcp.Checked)
                     {
-                        registryKey.SetValue("__TipKase", (int)2);
+                        registryKey.SetValue("__TipKase", 2);
                     }
                     if(_inRaster.Checked)
                     {
-                        registryKey.SetValue("__TipKase", (int)3);
+                        registryKey.SetValue("__TipKase", 3);
                     }
                     registryKey.SetValue("folderIn", _in.Text.Trim());
                     registryKey.SetValue("folderOut", _out.Text.Trim());
