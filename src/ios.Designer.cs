@@ -131,24 +131,24 @@ namespace serviceVehicle
             {
                 connection.Open();
                 MySql.Data.MySqlClient.MySqlCommand command = new MySql.Data.MySqlClient.MySqlCommand("SELECT * FROM PP  order by nazivfirme", connection);
-                MySql.Data.MySqlClient.MySqlDataReader MyDr1222 = null;
-                MyDr1222 = command.ExecuteReader();
+                MySql.Data.MySqlClient.MySqlDataReader reader = null;
+                reader = command.ExecuteReader();
                 fldPP.Items.Clear();
                 fldPP.ResetText();
-                string id1, naziv1;
-                int i1 = 0;
+                string id, naziv;
+                int i = 0;
                 strArraylist = new string[99999];
-                while (MyDr1222.Read())
+                while (reader.Read())
                 {
-                    id1 = MyDr1222["id"].ToString();
-                    naziv1 = MyDr1222["nazivfirme"].ToString() + " - " + MyDr1222["pib"].ToString();
-                    strArraylist[i1++] = id1;
-                    fldPP.Items.Add(naziv1);
-                    if (id1 == idPP)
+                    id = reader["id"].ToString();
+                    naziv = reader["nazivfirme"].ToString() + " - " + reader["pib"].ToString();
+                    strArraylist[i++] = id;
+                    fldPP.Items.Add(naziv);
+                    if (id == idPP)
                     {
-                        fldPP.SelectedItem = id1;
-                        fldPP.SelectedText = naziv1;
-                        fldPP.Text = naziv1;
+                        fldPP.SelectedItem = id;
+                        fldPP.SelectedText = naziv;
+                        fldPP.Text = naziv;
                     }
                 }
                 connection.Close();
@@ -180,11 +180,11 @@ namespace serviceVehicle
                 {
                     connection.Open();
                     MySql.Data.MySqlClient.MySqlCommand command = new MySql.Data.MySqlClient.MySqlCommand("select * from pp where pravnoLice = 'Y'", connection);
-                    MySql.Data.MySqlClient.MySqlDataReader MyDr1222 = null;
-                    MyDr1222 = command.ExecuteReader();
-                    while (MyDr1222.Read())
+                    MySql.Data.MySqlClient.MySqlDataReader reader = null;
+                    reader = command.ExecuteReader();
+                    while (reader.Read())
                     {
-                        myVar.printIOS(MyDr1222["id"].ToString());
+                        myVar.printIOS(reader["id"].ToString());
                     }
                     connection.Close();
                 }

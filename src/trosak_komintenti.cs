@@ -37,24 +37,24 @@ namespace serviceVehicle
             using (MySqlConnection myConnection = new MySqlConnection(variable.connStr))
             {
                 myConnection.Open();
-                MySqlCommand myCommand1 = new MySqlCommand("SELECT * FROM PP  order by nazivfirme", myConnection);
-                MySqlDataReader rdr1 = null;
-                rdr1 = myCommand1.ExecuteReader();
+                MySqlCommand myCommand = new MySqlCommand("SELECT * FROM PP  order by nazivfirme", myConnection);
+                MySqlDataReader rdr = null;
+                rdr = myCommand.ExecuteReader();
                 fldPP.Items.Clear();
                 fldPP.ResetText();
-                string idPPX;
+                string id;
                 string pp;
                 int iPP = 0;
                 strArraylist = new string[99999];
-                while (rdr1.Read())
+                while (rdr.Read())
                 {
-                    idPPX = rdr1["id"].ToString();
-                    pp = rdr1["nazivfirme"].ToString() + " - " + rdr1["pib"].ToString();
-                    strArraylist[iPP++] = idPPX;
+                    id = rdr["id"].ToString();
+                    pp = rdr["nazivfirme"].ToString() + " - " + rdr["pib"].ToString();
+                    strArraylist[iPP++] = id;
                     fldPP.Items.Add(pp);
-                    if (idPPX == idPP)
+                    if (id == idPP)
                     {
-                        fldPP.SelectedItem = idPPX;
+                        fldPP.SelectedItem = id;
                         fldPP.SelectedText = pp;
                         fldPP.Text = pp;
                     }
