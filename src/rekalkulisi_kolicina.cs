@@ -183,14 +183,14 @@ namespace serviceVehicle
                             string naziv = rs["naziv"].ToString();
                             trenutni++;
 
-                                double _value = Math.Round((trenutni / ukupno) * 100, 2);
+                                double procenat = Math.Round((trenutni / ukupno) * 100, 2);
                                 double preostalo = ukupno - trenutni;
 
                                 opis.BeginInvoke((MethodInvoker)delegate()
                                         {
                                             opis.Text = "Proračunavaju se količine za " + naziv;
                                             preostalo_art.Text = "Preostalo artikala za rekalkulaciju: " + preostalo.ToString();
-                                            progressBar.Value = (int)_value;
+                                            progressBar.Value = (int)procenat;
                                         });
 
                                 
