@@ -21,7 +21,6 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class KryptonPalette : Component
     {
-        public KryptonPalette() { }
         public KryptonPalette(IContainer container) { container?.Add(this); }
         public FormStyleSet FormStyles { get; } = new FormStyleSet();
         public HeaderStyleSet HeaderStyles { get; } = new HeaderStyleSet();

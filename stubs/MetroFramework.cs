@@ -25,7 +25,6 @@ namespace MetroFramework.Controls
         public MetroButton CustomButton { get; } = new MetroButton();
         public bool UseSelectable { get; set; }
         public MetroThemeStyle Theme { get; set; }
-        public MetroColorStyle Style { get; set; }
         public string WaterMark { get; set; }
         public Color WaterMarkColor { get; set; }
         public Font WaterMarkFont { get; set; }
@@ -35,21 +34,16 @@ namespace MetroFramework.Controls
     public class MetroLabel : Label
     {
         public MetroLabelWeight FontWeight { get; set; }
-        public MetroThemeStyle Theme { get; set; }
-        public MetroColorStyle Style { get; set; }
     }
 
     public class MetroDateTime : DateTimePicker
     {
         public MetroThemeStyle Theme { get; set; }
-        public MetroColorStyle Style { get; set; }
     }
 
     public class MetroRadioButton : RadioButton
     {
         public bool UseSelectable { get; set; }
-        public MetroThemeStyle Theme { get; set; }
-        public MetroColorStyle Style { get; set; }
     }
 
     public class MetroToggle : CheckBox
@@ -62,13 +56,11 @@ namespace MetroFramework.Controls
     public class MetroGrid : DataGridView
     {
         public MetroThemeStyle Theme { get; set; }
-        public MetroColorStyle Style { get; set; }
     }
 
     public class MetroComboBox : ComboBox
     {
         public bool UseSelectable { get; set; }
         public MetroThemeStyle Theme { get; set; }
-        public MetroColorStyle Style { get; set; }
     }
 }
