@@ -24,25 +24,25 @@ namespace serviceVehicle
             myVar.getDBParam();
             try
             {
-                postavke registryKey = new postavke();
-                _dbAddress.Text = registryKey.GetValue("DataBaseAddress").ToString();
-                _dbUser.Text = registryKey.GetValue("dbUser").ToString();
-                _dbPass.Text = registryKey.GetValue("pass").ToString();
-                _dbName.Text = registryKey.GetValue("DataBase").ToString();
-                _nazivFirme.Text = registryKey.GetValue("firma").ToString();
-                _mestoPrometa.Text = registryKey.GetValue("mestoPrometa").ToString();
-                _racun.Text = registryKey.GetValue("racun").ToString();
-                _telefon.Text = registryKey.GetValue("telefon").ToString();
-                _pib.Text = registryKey.GetValue("pib").ToString();
-                _adresa.Text = registryKey.GetValue("fAdresa").ToString();
-                _mesto.Text = registryKey.GetValue("fMesto").ToString();
-                _pdvBroj.Text = registryKey.GetValue("pdvBroj").ToString();
-                _OdgLice.Text = registryKey.GetValue("odgovornoLice").ToString();
-                _mbFirme.Text = registryKey.GetValue("maticniBroj").ToString();
-                _in.Text    = registryKey.GetValue("folderIn").ToString();
-                _out.Text   = registryKey.GetValue("folderOut").ToString();
+                postavke podesavanja = new postavke();
+                _dbAddress.Text = podesavanja.GetValue("DataBaseAddress").ToString();
+                _dbUser.Text = podesavanja.GetValue("dbUser").ToString();
+                _dbPass.Text = podesavanja.GetValue("pass").ToString();
+                _dbName.Text = podesavanja.GetValue("DataBase").ToString();
+                _nazivFirme.Text = podesavanja.GetValue("firma").ToString();
+                _mestoPrometa.Text = podesavanja.GetValue("mestoPrometa").ToString();
+                _racun.Text = podesavanja.GetValue("racun").ToString();
+                _telefon.Text = podesavanja.GetValue("telefon").ToString();
+                _pib.Text = podesavanja.GetValue("pib").ToString();
+                _adresa.Text = podesavanja.GetValue("fAdresa").ToString();
+                _mesto.Text = podesavanja.GetValue("fMesto").ToString();
+                _pdvBroj.Text = podesavanja.GetValue("pdvBroj").ToString();
+                _OdgLice.Text = podesavanja.GetValue("odgovornoLice").ToString();
+                _mbFirme.Text = podesavanja.GetValue("maticniBroj").ToString();
+                _in.Text    = podesavanja.GetValue("folderIn").ToString();
+                _out.Text   = podesavanja.GetValue("folderOut").ToString();
 
-                if (registryKey.GetValue("__printHeader").ToString() == "Y")
+                if (podesavanja.GetValue("__printHeader").ToString() == "Y")
                 {
                     _prnHeader.Checked = true;
                 }
@@ -50,9 +50,9 @@ namespace serviceVehicle
                 {
                     _prnHeader.Checked = false;
                 }
-                _font.Text  = registryKey.GetValue("fonSizePrn").ToString();
+                _font.Text  = podesavanja.GetValue("fonSizePrn").ToString();
 
-                if (registryKey.GetValue("activeProcessCheck").ToString() == "true")
+                if (podesavanja.GetValue("activeProcessCheck").ToString() == "true")
                 {
                     checkPrinter.Checked = true;
                 }
@@ -61,7 +61,7 @@ namespace serviceVehicle
                     checkPrinter.Checked = false;
                 }
 
-                double tFisk = myVar.toDouble(registryKey.GetValue("__TipKase").ToString());
+                double tFisk = myVar.toDouble(podesavanja.GetValue("__TipKase").ToString());
                 
                 if (tFisk == 1)
                 {
@@ -123,27 +123,27 @@ namespace serviceVehicle
             {
                 try
                 {
-                    postavke registryKey = new postavke();
-                    registryKey.SetValue("firma", _nazivFirme.Text.Trim());
-                    registryKey.SetValue("fAdresa", _adresa.Text.Trim());
-                    registryKey.SetValue("fMesto", _mesto.Text.Trim());
-                    registryKey.SetValue("maticniBroj", _mbFirme.Text.Trim());
-                    registryKey.SetValue("pib", _pib.Text.Trim());
-                    registryKey.SetValue("mestoPrometa", _mestoPrometa.Text.Trim());
-                    registryKey.SetValue("pdvBroj", _pdvBroj.Text.Trim());
-                    registryKey.SetValue("odgovornoLice", _OdgLice.Text.Trim());
-                    registryKey.SetValue("racun", _racun.Text.Trim());
-                    registryKey.SetValue("telefon", _telefon.Text.Trim());
+                    postavke podesavanja = new postavke();
+                    podesavanja.SetValue("firma", _nazivFirme.Text.Trim());
+                    podesavanja.SetValue("fAdresa", _adresa.Text.Trim());
+                    podesavanja.SetValue("fMesto", _mesto.Text.Trim());
+                    podesavanja.SetValue("maticniBroj", _mbFirme.Text.Trim());
+                    podesavanja.SetValue("pib", _pib.Text.Trim());
+                    podesavanja.SetValue("mestoPrometa", _mestoPrometa.Text.Trim());
+                    podesavanja.SetValue("pdvBroj", _pdvBroj.Text.Trim());
+                    podesavanja.SetValue("odgovornoLice", _OdgLice.Text.Trim());
+                    podesavanja.SetValue("racun", _racun.Text.Trim());
+                    podesavanja.SetValue("telefon", _telefon.Text.Trim());
 
                     if (_prnHeader.Checked)
                     {
-                        registryKey.SetValue("__printHeader", "Y");
+                        podesavanja.SetValue("__printHeader", "Y");
                     }
                     else
                     {
-                        registryKey.SetValue("__printHeader", "N");
+                        podesavanja.SetValue("__printHeader", "N");
                     }
-                    registryKey.SetValue("fonSizePrn",_font.Text.Trim());
+                    podesavanja.SetValue("fonSizePrn",_font.Text.Trim());
                     MessageBox.Show("Podešavanja su uspešno promenjena. Aplikacija će biti restartovana", "service", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     Application.Restart();
                     Environment.Exit(0);
@@ -168,11 +168,11 @@ namespace serviceVehicle
             {
                 try
                 {
-                    postavke registryKey = new postavke();
-                    registryKey.SetValue("DataBaseAddress", _dbAddress.Text);
-                    registryKey.SetValue("dbUser", _dbUser.Text);
-                    registryKey.SetValue("DataBase", _dbName.Text);
-                    registryKey.SetValue("pass", _dbPass.Text);
+                    postavke podesavanja = new postavke();
+                    podesavanja.SetValue("DataBaseAddress", _dbAddress.Text);
+                    podesavanja.SetValue("dbUser", _dbUser.Text);
+                    podesavanja.SetValue("DataBase", _dbName.Text);
+                    podesavanja.SetValue("pass", _dbPass.Text);
                     MessageBox.Show("Podešavanja su uspešno promenjena. Aplikacija će biti restartovana", "service", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     Application.Restart();
                     Environment.Exit(0);
@@ -191,29 +191,29 @@ namespace serviceVehicle
             {
                 try
                 {
-                    postavke registryKey = new postavke();
+                    postavke podesavanja = new postavke();
                     if (checkPrinter.Checked)
                     {
-                        registryKey.SetValue("activeProcessCheck", "true");
+                        podesavanja.SetValue("activeProcessCheck", "true");
                     }
                     else
                     {
-                        registryKey.SetValue("activeProcessCheck", "false");
+                        podesavanja.SetValue("activeProcessCheck", "false");
                     }
                     if (_galeb.Checked)
                     {
-                        registryKey.SetValue("__TipKase", 1);
+                        podesavanja.SetValue("__TipKase", 1);
                     }
                     if(_hcp.Checked)
                     {
-                        registryKey.SetValue("__TipKase", 2);
+                        podesavanja.SetValue("__TipKase", 2);
                     }
                     if(_inRaster.Checked)
                     {
-                        registryKey.SetValue("__TipKase", 3);
+                        podesavanja.SetValue("__TipKase", 3);
                     }
-                    registryKey.SetValue("folderIn", _in.Text.Trim());
-                    registryKey.SetValue("folderOut", _out.Text.Trim());
+                    podesavanja.SetValue("folderIn", _in.Text.Trim());
+                    podesavanja.SetValue("folderOut", _out.Text.Trim());
                     using (MySqlConnection conn = new MySqlConnection(variable.connStr))
                     {
                         conn.Open();
