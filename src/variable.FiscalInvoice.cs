@@ -393,14 +393,14 @@ namespace serviceVehicle
                 }
 
                 r = tablex.AddRow();
-                sumaReda = string.Format("Poreska osnovica: ");
+                sumaReda = "Poreska osnovica: ";
                 r.Cells[1].AddParagraph(sumaReda);
                 r.Cells[2].AddParagraph(String.Format(cul, "{0:N}", _sumaReda) + "€");
 
 
 
                 r = tablex.AddRow();
-                sumaReda = string.Format("Ukupno PDV: ");
+                sumaReda = "Ukupno PDV: ";
                 r.Cells[1].AddParagraph(sumaReda);
                 r.Cells[2].AddParagraph(String.Format(cul, "{0:N}", _ukdpdv) + "€");
 
@@ -409,7 +409,7 @@ namespace serviceVehicle
 
                 r = tablex.AddRow();
                 r.Format.Font.Bold = true;
-                sumaReda = string.Format("Ukupno za uplatu: ");
+                sumaReda = "Ukupno za uplatu: ";
                 r.Cells[1].AddParagraph(sumaReda);
                 r.Cells[2].AddParagraph(String.Format(cul, "{0:N}", _sumaSvega) + "€");
 
@@ -661,7 +661,7 @@ namespace serviceVehicle
             {
                 conn.Open();
 
-                string qry = string.Format(" SELECT * from  system");
+                string qry = " SELECT * from  system";
                 MySqlCommand cmd = new MySqlCommand(qry, conn);
                 MySqlDataReader dataReader = null;
                 dataReader = cmd.ExecuteReader();
@@ -691,7 +691,7 @@ namespace serviceVehicle
             {
                 conn.Open();
 
-                string qry = string.Format(" SELECT * from  system");
+                string qry = " SELECT * from  system";
                 MySqlCommand cmd = new MySqlCommand(qry, conn);
                 MySqlDataReader dataReader = null;
                 dataReader = cmd.ExecuteReader();

@@ -381,18 +381,18 @@ namespace serviceVehicle {
 
                 }
                 row4 = table4.AddRow();
-                redZaPdf = string.Format("Poreska osnovica: ");
+                redZaPdf = "Poreska osnovica: ";
                 row4.Cells[1].AddParagraph(redZaPdf);
                 row4.Cells[2].AddParagraph(String.Format(culture, "{0:N}", bezPdv) + "€");
 
                 row4 = table4.AddRow();
-                redZaPdf = string.Format("Ukupno PDV: ");
+                redZaPdf = "Ukupno PDV: ";
                 row4.Cells[1].AddParagraph(redZaPdf);
                 row4.Cells[2].AddParagraph(String.Format(culture, "{0:N}", iznosPdv) + "€");
 
                 row4 = table4.AddRow();
                 row4.Format.Font.Bold = true;
-                redZaPdf = string.Format("Ukupno za uplatu: ");
+                redZaPdf = "Ukupno za uplatu: ";
                 row4.Cells[1].AddParagraph(redZaPdf);
                 row4.Cells[2].AddParagraph(String.Format(culture, "{0:N}", zbirZa) + "€");
 

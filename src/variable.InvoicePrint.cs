@@ -385,18 +385,18 @@ namespace serviceVehicle
 
                 };
                 row1 = table3.AddRow();
-                s = string.Format("Poreska osnovica: ");
+                s = "Poreska osnovica: ";
 
                 row1.Cells[1].AddParagraph(s);
                 row1.Cells[2].AddParagraph(string.Format(myCI, "{0:N}", pOs) + "€");
                 row1 = table3.AddRow();
-                s = string.Format("Ukupno PDV: ");
+                s = "Ukupno PDV: ";
 
                 row1.Cells[1].AddParagraph(s);
                 row1.Cells[2].AddParagraph(string.Format(myCI, "{0:N}", pdv) + "€");
                 row1 = table3.AddRow();
                 row1.Format.Font.Bold = true;
-                s = string.Format("Ukupno za uplatu: ");
+                s = "Ukupno za uplatu: ";
 
                 row1.Cells[1].AddParagraph(s);
                 row1.Cells[2].AddParagraph(string.Format(myCI, "{0:N}", total) + "€");

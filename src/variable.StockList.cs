@@ -65,7 +65,7 @@ namespace serviceVehicle
                 paragraph.AddFormattedText("Štampano ", TextFormat.Italic);
                 paragraph.AddDateField("dd.MM.yyyy HH:mm");
                 
-                string naslov = string.Format("Lager lista artikala ");
+                string naslov = "Lager lista artikala ";
                 paragraph = section.AddParagraph();
                 paragraph.Format.SpaceBefore = "0.4cm";
                 paragraph.Format.Font.Size = 11;
